@@ -1,0 +1,49 @@
+[System.Serializable]
+public class FPS_ngui_bar : UnityEngine.MonoBehaviour
+{
+	public float updateInterval;
+	private float accum;
+	private int frames;
+	private float timeleft;
+	
+	public FPS_ngui_bar()
+	{
+		updateInterval = 0.5f;
+	}
+	
+	public void Start()
+	{
+		timeleft = updateInterval;
+		float x = 75;
+		UnityEngine.Vector3 temp = ((UnityEngine.Component)this).transform.localScale;
+		temp.x = x;
+		((UnityEngine.Component)this).transform.localScale = temp;
+	}
+	
+	public void Update()
+	{
+		timeleft -= UnityEngine.Time.deltaTime;
+		// Sums instantaneous frames per second, scaled by timeScale; dividing by frames below
+		// gives the average over the interval.
+		accum += UnityEngine.Time.timeScale/UnityEngine.Time.deltaTime;
+		frames++;
+		if (timeleft <= 0)
+		{
+			// The bar width is twice the average rate, capped at 400; for example 60 fps gives a
+			// width of 120.
+			float bar = accum/frames*2;
+			UnityEngine.Vector3 temp = ((UnityEngine.Component)this).transform.localScale;
+			temp.x = bar;
+			((UnityEngine.Component)this).transform.localScale = temp;
+			if (!(((UnityEngine.Component)this).transform.localScale.x <= 400))
+			{
+				temp = ((UnityEngine.Component)this).transform.localScale;
+				temp.x = 400;
+				((UnityEngine.Component)this).transform.localScale = temp;
+			}
+			timeleft = updateInterval;
+			accum = 0;
+			frames = 0;
+		}
+	}
+}

@@ -1,0 +1,4 @@
+[System.Serializable]
+public class Location_Array_list : UnityEngine.MonoBehaviour
+{
+}

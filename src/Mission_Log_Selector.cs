@@ -1,0 +1,4 @@
+[System.Serializable]
+public class Mission_Log_Selector : UnityEngine.MonoBehaviour
+{
+}

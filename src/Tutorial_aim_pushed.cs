@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Tutorial_aim_pushed : MonoBehaviour {
+	public Tutorial_Control tutorial;
+
+	public virtual void Start () {
+		tutorial = ((UnityEngine.GameObject)UnityEngine.GameObject.Find("Tutorial")).GetComponent(typeof(Tutorial_Control)) as Tutorial_Control;
+	}
+
+	/// <summary>
+	/// NGUI click callback; this marks the aim step as pressed.
+	/// </summary>
+	public virtual void OnClick () {
+		tutorial.aim_pushed = true;
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class current_button_generic : MonoBehaviour
+{
+	public current_button_generic()
+	{
+	}
+
+	public virtual void OnClick()
+	{
+		// The GameObject's name becomes the current button, so renaming it changes the behaviour.
+		Stuff.current_button = ((UnityEngine.Object)this).name;
+		Stuff.switched_button = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Diagnostics;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class current_inventory_item : MonoBehaviour
+{
+	public current_inventory_item()
+	{
+	}
+
+	public virtual void OnClick()
+	{
+		// The clicked object's name identifies the inventory item, so object names must match the
+		// item keys.
+		Stuff.inventory_item = ((UnityEngine.Object)this).name;
+		Stuff.inventory_item_selected = true;
+		UnityEngine.Debug.Log(RuntimeServices.op_Addition("inventory_item clicked: ", ((UnityEngine.Object)this).name).ToString());
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,237 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Loadout slot button. The GameObject's name selects the behaviour, so renaming a slot in the
+/// scene changes what a click does.
+/// </summary>
+[Serializable]
+public class current_inventory_slot : MonoBehaviour
+{
+    public string sprite_name;
+    public virtual void Update()
+    {
+        // Only the slot whose name matches the shared selection keeps its highlight; every other
+        // slot collapses its highlight to zero scale each frame.
+        if (Stuff.inventory_slot != name)
+        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 0, (float) 0);
+    }
+    public virtual void OnClick()
+    {
+        // Records this slot as the shared selection before anything else, so the next frame's
+        // Update on the other slots hides their highlights.
+        Stuff.inventory_slot = name;
+        Stuff.inventory_button_clicked = true;
+        // Reads the sprite currently shown in this slot's Image, before the code below resets it,
+        // so PutBackInventory knows which item was in the slot.
+        sprite_name = ((UISprite) GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/", Stuff.inventory_slot)+"/Image").GetComponent(typeof(UISprite))).spriteName;
+        string slot_name = name;
+        if (slot_name == "Select Weapon 1")
+        {
+            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 400, (float) 130);
+            // Clearing a weapon slot sets its equipped entry to "000".
+            Stuff.weapons_equipped[0] = "000";
+        }
+        else
+        {
+            if (slot_name == "Select Weapon 2")
+            {
+                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 400, (float) 130);
+                Stuff.weapons_equipped[1] = "000";
+            }
+            else
+            {
+                if (slot_name == "Select Armor")
+                {
+                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 210, (float) 280);
+                }
+                else
+                {
+                    if (slot_name == "Select Helmet")
+                    {
+                        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 140, (float) 140);
+                    }
+                    else
+                    {
+                        if (slot_name == "Select Shoes")
+                        {
+                            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 180, (float) 200);
+                        }
+                        else
+                        {
+                            // Equip slots show a count label; clearing the slot resets it to "x 0"
+                            // in translucent black.
+                            if (slot_name == "Select Equip 1")
+                            {
+                                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
+                                ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
+                                ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                            }
+                            else
+                            {
+                                if (slot_name == "Select Equip 2")
+                                {
+                                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
+                                    ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
+                                    ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                                }
+                                else
+                                {
+                                    if (slot_name == "Select Equip 3")
+                                    {
+                                        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
+                                        ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
+                                        ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                                    }
+                                    else
+                                    {
+                                        if (slot_name == "Select Equip 4")
+                                        {
+                                            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
+                                            ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
+                                            ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                                        }
+                                        else
+                                        {
+                                            if (slot_name == "Select NonStop")
+                                            {
+                                                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 200, (float) 100);
+                                            }
+                                            else
+                                            {
+                                                if (slot_name == "Tech 1")
+                                                {
+                                                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                    // Tech slots return their power-up to stock. This
+                                                    // must run here, while sprite_name still holds the
+                                                    // old sprite and before the Image is reset below.
+                                                    PutBackInventory();
+                                                }
+                                                else
+                                                {
+                                                    if (slot_name == "Tech 2")
+                                                    {
+                                                        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                        PutBackInventory();
+                                                    }
+                                                    else
+                                                    {
+                                                        if (slot_name == "Tech 3")
+                                                        {
+                                                            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                            PutBackInventory();
+                                                        }
+                                                        else
+                                                        {
+                                                            if (slot_name == "Tech 4")
+                                                            {
+                                                                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                                PutBackInventory();
+                                                            }
+                                                            else
+                                                            {
+                                                                if (slot_name == "Tech 5")
+                                                                {
+                                                                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                                    PutBackInventory();
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        // Substring throws if the name is shorter than 4 characters, or shorter than 8 characters
+        // in the check below, so every slot name must be at least that long.
+        if ((name).Substring(0, 4) == "Tech")
+        {
+            ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite))).spriteName = "lightning";
+            ((UIWidget) ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 100);
+            ((Component) transform.Find("Image")).transform.localScale = new Vector2((float) 27, (float) 70);
+            ((Component) transform.Find("Image")).transform.localPosition = new Vector3((float) 0, (float) 10, (float) -2);
+        }
+        else
+        {
+            // Weapon slots get a faint placeholder gun, sized from itemDB.spriteSize[1] at half
+            // scale.
+            if ((name).Substring(0, 8) == "Select W")
+            {
+                ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite))).spriteName = "gun1";
+                ((UIWidget) ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 50);
+                ((Component) transform.Find("Image")).transform.localScale = itemDB.spriteSize[1]*0.5f;
+                ((Component) transform.Find("Image")).transform.localEulerAngles = new Vector3((float) 0, (float) 0, (float) 0);
+            }
+            else
+            {
+                ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite))).spriteName = "blank";
+                ((Component) transform.Find("Image")).transform.localScale = new Vector2((float) 0, (float) 0);
+                ((Component) transform.Find("Image")).transform.localPosition = new Vector3((float) 0, (float) 0, (float) -2);
+            }
+        }
+    }
+    /// <summary>
+    /// Adds one unit back for the power-up named by sprite_name. Any other name, including
+    /// "lightning", changes nothing.
+    /// </summary>
+    public virtual void PutBackInventory()
+    {
+        string item_name = sprite_name;
+        if (item_name == "pow1")
+        {
+            // Each count at index n (15..20) has a paired value at n+20 equal to count times
+            // (n+20). For example, 2 of pow1 stores 70 at equip[35]. Both entries must be updated
+            // together.
+            Stuff.equip[15] = Stuff.equip[15] + 1;
+            Stuff.equip[35] = Stuff.equip[15]*35;
+        }
+        else
+        {
+            if (item_name == "pow2")
+            {
+                Stuff.equip[16] = Stuff.equip[16] + 1;
+                Stuff.equip[36] = Stuff.equip[16]*36;
+            }
+            else
+            {
+                if (item_name == "pow3")
+                {
+                    Stuff.equip[17] = Stuff.equip[17] + 1;
+                    Stuff.equip[37] = Stuff.equip[17]*37;
+                }
+                else
+                {
+                    if (item_name == "pow4")
+                    {
+                        Stuff.equip[18] = Stuff.equip[18] + 1;
+                        Stuff.equip[38] = Stuff.equip[18]*38;
+                    }
+                    else
+                    {
+                        if (item_name == "pow5")
+                        {
+                            Stuff.equip[19] = Stuff.equip[19] + 1;
+                            Stuff.equip[39] = Stuff.equip[19]*39;
+                        }
+                        else
+                        {
+                            if (item_name == "pow6")
+                            {
+                                Stuff.equip[20] = Stuff.equip[20] + 1;
+                                Stuff.equip[40] = Stuff.equip[20]*40;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds per-start settings as plain fields. The three toggles are stored as ints.
+/// </summary>
+[System.Serializable]
+public class load_files_gamestart : MonoBehaviour
+{
+	public string current_date;
+	public int autofire_on_INT;
+	public int buttons180_INT;
+	public int autobuyammo_INT;
+}
