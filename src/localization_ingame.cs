@@ -64,19 +64,19 @@ public class localization_ingame : MonoBehaviour {
 		// uses the English one.
 		switch(Language.CurrentLanguage())
 		{
-			case LanguageCode.ko:
+			case LanguageCode.KO:
 				selected_font = korean_font;
 				break;
-			case LanguageCode.ja:
+			case LanguageCode.JA:
 				selected_font = japanese_font;
 				break;
-			case LanguageCode.ru:
+			case LanguageCode.RU:
 				selected_font = russian_font;
 				break;
-			case LanguageCode.th:
+			case LanguageCode.TH:
 				selected_font = thai_font;
 				break;
-			case LanguageCode.zh:
+			case LanguageCode.ZH:
 				selected_font = chinese_font;
 				break;
 			default:

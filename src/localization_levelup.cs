@@ -30,22 +30,22 @@ public class localization_levelup : MonoBehaviour {
 	{
 		// Unlike the in-game screen, Arabic gets its own font here.
 		switch(Language.CurrentLanguage()){
-			case LanguageCode.ko:
+			case LanguageCode.KO:
 				selected_font = korean_font;
 				break;
-			case LanguageCode.ja:
+			case LanguageCode.JA:
 				selected_font = japanese_font;
 				break;
-			case LanguageCode.ru:
+			case LanguageCode.RU:
 				selected_font = russian_font;
 				break;
-			case LanguageCode.th:
+			case LanguageCode.TH:
 				selected_font = thai_font;
 				break;
-			case LanguageCode.zh:
+			case LanguageCode.ZH:
 				selected_font = chinese_font;
 				break;
-			case LanguageCode.ar:
+			case LanguageCode.AR:
 				selected_font = arabic_font;
 				break;
 			default:

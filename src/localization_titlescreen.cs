@@ -40,23 +40,23 @@ public class localization_titlescreen : MonoBehaviour
 	public virtual void RefreshLanguage()
 	{
 		var cs = Language.CurrentLanguage();
-		if (cs == LanguageCode.KOREAN)
+		if (cs == LanguageCode.KO)
 		{
 			selected_font = korean_font;
 		}
-		else if (cs == LanguageCode.JAPANESE)
+		else if (cs == LanguageCode.JA)
 		{
 			selected_font = japanese_font;
 		}
-		else if (cs == LanguageCode.RUSSIAN)
+		else if (cs == LanguageCode.RU)
 		{
 			selected_font = russian_font;
 		}
-		else if (cs == LanguageCode.THAI)
+		else if (cs == LanguageCode.TH)
 		{
 			selected_font = thai_font;
 		}
-		else if (cs == LanguageCode.CHINESE)
+		else if (cs == LanguageCode.ZH)
 		{
 			selected_font = chinese_font;
 		}
