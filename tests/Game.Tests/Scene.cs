@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -14,14 +16,17 @@ public abstract class Scene
 	protected Scene()
 	{
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game_tests", Guid.NewGuid().ToString("N"));
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
-		Engine.Restart();
+		Relaunch();
 	}
+
+	/// <summary>Stuff's fields as the program starts, taken before any test runs (a type initializer does not run twice).</summary>
+	static readonly (FieldInfo field, object value)[] fresh =
+		typeof(Stuff).GetFields(BindingFlags.Static | BindingFlags.Public).Select(f => (f, f.GetValue(null))).ToArray();
 
 	/// <summary>A fresh start of the program that keeps the saved data, as a player's next launch does.</summary>
 	protected static void Relaunch()
 	{
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		foreach (var (field, value) in fresh) field.SetValue(null, value is Array a ? a.Clone() : value);
 		Engine.Restart();
 	}
 
