@@ -7,14 +7,14 @@ public class debug_change_language : MonoBehaviour {
     public UILabel button_text;
     public int language_amount;
 	public int language_select;
-	public string[] language = new string[10];
+	public string[] language = new string[16];
 	public Sale_Control sale;
 	
 	public void Start()
 	{
 		string[] langs = Language.GetLanguages();
 		for (int i = 0; i < langs.Length; i++) {
-			// The array holds 10 entries, so more than 10 languages would overflow it.
+			// The array holds 16 entries, one for each language table.
 			language[language_amount]= langs[i];
 			language_amount ++;
 		}
