@@ -719,11 +719,11 @@ public class localization_map : MonoBehaviour
 		ACH_HEADSHOTS_200.text = Language.Get("ACH_HEADSHOTS_200");
 		ACH_HEADSHOTS_500.text = Language.Get("ACH_HEADSHOTS_500");
 		ACH_HEADSHOTS_1000.text = Language.Get("ACH_HEADSHOTS_1000");
-		ACH_SOLDIERKILLS_SUBTITLE[0].text = RuntimeServices.op_Addition("25 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[1].text = RuntimeServices.op_Addition("100 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[2].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[3].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[4].text = RuntimeServices.op_Addition("2000 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
+		ACH_SOLDIERKILLS_SUBTITLE[0].text = RuntimeServices.op_Addition("20 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
+		ACH_SOLDIERKILLS_SUBTITLE[1].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
+		ACH_SOLDIERKILLS_SUBTITLE[2].text = RuntimeServices.op_Addition("200 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
+		ACH_SOLDIERKILLS_SUBTITLE[3].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
+		ACH_SOLDIERKILLS_SUBTITLE[4].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
 		ACH_SOLDIERKILLS_20.text = Language.Get("ACH_SOLDIERKILLS_20");
 		ACH_SOLDIERKILLS_50.text = Language.Get("ACH_SOLDIERKILLS_50");
 		ACH_SOLDIERKILLS_200.text = Language.Get("ACH_SOLDIERKILLS_200");
