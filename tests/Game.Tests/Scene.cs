@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -14,15 +16,23 @@ public abstract class Scene
 	protected Scene()
 	{
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game_tests", Guid.NewGuid().ToString("N"));
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		NewPlayer();
 		Engine.Restart();
 	}
 
 	/// <summary>A fresh start of the program that keeps the saved data, as a player's next launch does.</summary>
 	protected static void Relaunch()
 	{
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		NewPlayer();
 		Engine.Restart();
+	}
+
+	// Stuff as its type initializer left it (.NET runs a type initializer once only, also when invoked).
+	static readonly (FieldInfo field, object value)[] new_player = typeof(Stuff).GetFields(BindingFlags.Public | BindingFlags.Static).Select(f => (f, f.GetValue(null) is Array a ? a.Clone() : f.GetValue(null))).ToArray();
+
+	static void NewPlayer()
+	{
+		foreach (var (field, value) in new_player) field.SetValue(null, value is Array a ? a.Clone() : value);
 	}
 
 	protected static T Make<T>(string name, Transform parent = null) where T : Component
