@@ -16,12 +16,14 @@ public class loadout_reset : MonoBehaviour
 
     public virtual void OnClick()
     {
-        // The window and all four tabs are turned off, so none of them stays open on its own.
+        // The window and all six tabs are turned off, so none of them stays open on its own.
         loadout_script.inventory_window.SetActiveRecursively(false);
         loadout_script.gun_inventory.SetActiveRecursively(false);
         loadout_script.armor_inventory.SetActiveRecursively(false);
         loadout_script.helmet_inventory.SetActiveRecursively(false);
         loadout_script.tech_inventory.SetActiveRecursively(false);
+        loadout_script.nonstop_inventory.SetActiveRecursively(false);
+        loadout_script.equ_inventory.SetActiveRecursively(false);
     }
 
     public virtual void Main()
