@@ -26,9 +26,9 @@ public partial class _Mission_Generator : MonoBehaviour
 		{
 			RegularMission(i);
 		}
-		CreateDescription();
 		DisplayMissions();
 		BossMission();
+		CreateDescription();
 		yield break;
 	}
 
