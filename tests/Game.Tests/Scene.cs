@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -11,17 +14,31 @@ using Xunit;
 /// </summary>
 public abstract class Scene
 {
+	// Stuff as a new player has it, copied before any test changes it (the runtime does not run a
+	// type initializer a second time, so each start restores this copy).
+	static readonly Dictionary<FieldInfo, object> newPlayer = typeof(Stuff)
+		.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
+		.Where(f => !f.IsLiteral && !f.IsInitOnly)
+		.ToDictionary(f => f, f => Copy(f.GetValue(null)));
+
+	static object Copy(object value) => value is Array a ? a.Clone() : value;
+
+	static void NewPlayer()
+	{
+		foreach (var field in newPlayer) field.Key.SetValue(null, Copy(field.Value));
+	}
+
 	protected Scene()
 	{
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game_tests", Guid.NewGuid().ToString("N"));
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		NewPlayer();
 		Engine.Restart();
 	}
 
 	/// <summary>A fresh start of the program that keeps the saved data, as a player's next launch does.</summary>
 	protected static void Relaunch()
 	{
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		NewPlayer();
 		Engine.Restart();
 	}
 
