@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public class level_INIT_backup : MonoBehaviour
+public class level_INIT : MonoBehaviour
 {
 	public bool play_again=false;
 	public bool times_up=false;
