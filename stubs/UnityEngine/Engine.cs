@@ -239,7 +239,7 @@ namespace UnityEngine
 					if (Method(b.GetType(), name) != null)
 					{
 						received = true;
-						Call(b, name, value);
+						if (Call(b, name, value) is IEnumerator routine) StartCoroutine(b, routine);
 					}
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + name + " has no receiver!");
