@@ -12,9 +12,8 @@ public class Defend_enemy_points : MonoBehaviour {
 		defend_spawner = (DefendSpawner_script)GameObject.Find("_SuperSpawner").GetComponent(typeof(DefendSpawner_script));
 		sprite_script = (UISlicedSprite)transform.GetComponent(typeof(UISlicedSprite));
 		sprite_script.enabled = false;
-		// Integer division if enemy_win_points is an int: 300/200 gives 1, not 1.5, and a zero
-		// value throws.
-		factor = 300/Stuff.enemy_win_points;
+		// The bar is 300 units wide at the win threshold: 200 points give 1.5, 1000 give 0.3.
+		factor = 300f/Stuff.enemy_win_points;
 	}
 	
 	public void Update () {
