@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -14,14 +16,28 @@ public abstract class Scene
 	protected Scene()
 	{
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game_tests", Guid.NewGuid().ToString("N"));
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		NewStuff();
 		Engine.Restart();
+	}
+
+	/// <summary>
+	/// Stuff as a new start holds it. Its static initializers run once per process (invoking the
+	/// type initializer again does nothing), so each start puts back the values they gave.
+	/// </summary>
+	static readonly (FieldInfo field, object value)[] newStuff = typeof(Stuff).GetFields(BindingFlags.Static | BindingFlags.Public)
+		.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, Copy(f.GetValue(null)))).ToArray();
+
+	static object Copy(object value) => value is Array a ? a.Clone() : value;
+
+	static void NewStuff()
+	{
+		foreach (var (field, value) in newStuff) field.SetValue(null, Copy(value));
 	}
 
 	/// <summary>A fresh start of the program that keeps the saved data, as a player's next launch does.</summary>
 	protected static void Relaunch()
 	{
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		NewStuff();
 		Engine.Restart();
 	}
 
