@@ -535,6 +535,24 @@ public class EnemyTests : Scene
 		NoErrors();
 	}
 
+	// J14: the aircraft health overlay
+	[Fact]
+	public void Aircraft_health_overlay_shows_the_idle_aircrafts_hit_points()
+	{
+		Make("_SuperSpawner");
+		var ship = Make("ES_SpaceShip", Make("spaceship_aim", Make("aircraft", Make("aircraft_idle").transform).transform).transform);
+		ship.AddComponent<AircraftDamageReceiver>().smoke = Make("smoke", ship.transform).AddComponent<ParticleEmitter>();
+		var overlay = Make<GUIText>("debug_aircrafthealth");
+		overlay.gameObject.AddComponent<debug_aircrafthealth>();
+
+		Engine.RunFrames(1);
+		Assert.Equal("100", overlay.text);
+		Shoot(ship.transform, 30);
+		Engine.RunFrames(1);
+		Assert.Equal("70", overlay.text);
+		NoErrors();
+	}
+
 	// ---- the scene's objects ----
 
 	static void Mission(string type, int total)

@@ -85,6 +85,38 @@ public class MissionTests : Scene
 		return m;
 	}
 
+	// J35, the older infantry spawner
+	[Fact]
+	public void Older_infantry_spawner_starts_after_two_seconds_and_spawns_tinted_soldiers_one_a_wait_up_to_its_cap()
+	{
+		BuildMission("WAVE");
+		var soldier = Make("soldier");
+		soldier.AddComponent<in_shadow>();
+		Make<Renderer>("gun_aim", soldier.transform);
+		Engine.MakePrefab(soldier);
+		var spawner = Make<EnemySpawner_script>("EnemySpawner");
+		spawner.enemy = new[] { soldier };
+		spawner.spawn_point = new[] { Make("spawn_point").transform };
+		spawner.spawn_point[0].position = new Vector3(4, 0, 30);
+		spawner.spawn_color = new[] { new Color32(10, 20, 30, 255) };
+		spawner.spawn_color_shadow = new[] { true };
+		spawner.enemy_amount_max = 2;
+		spawner.time_wait = 1;
+
+		Engine.RunSeconds(1.9f);
+		Assert.Empty(Clones("soldier"));
+		Engine.RunSeconds(0.3f);
+		var first = Assert.Single(Clones("soldier"));
+		Assert.Equal(new Vector3(4, 0, 30), first.transform.position);
+		Assert.Equal(((Color)new Color32(10, 20, 30, 255)).b, first.transform.Find("gun_aim").renderer.material.colors["_Emission"].b);
+		Assert.True(first.GetComponent<in_shadow>().xt);
+		Assert.Equal(1, Stuff.total_enemy_spawns);
+		Engine.RunSeconds(3f);
+		Assert.Equal(2, Clones("soldier").Length);
+		Assert.Equal(2, spawner.enemy_amount);
+		AssertNoExceptions();
+	}
+
 	static void SetMoney(int money)
 	{
 		Stuff.mg_player_array[10] = money;
