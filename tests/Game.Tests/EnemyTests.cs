@@ -567,9 +567,6 @@ public class EnemyTests : Scene
 
 	static int Clones(string name) => Engine.Objects.Count(g => g.name == name + "(Clone)");
 
-	static void Shoot(Component part, float damage) =>
-		part.SendMessage("ApplyDamage", new object[] { damage, false }, SendMessageOptions.DontRequireReceiver);
-
 	static GameObject Player()
 	{
 		var player = Make("Player");
@@ -600,28 +597,13 @@ public class EnemyTests : Scene
 		return spawner;
 	}
 
-	static Transform Point(string name, Vector3 at, Transform parent = null)
-	{
-		var t = Make(name, parent).transform;
-		t.position = at;
-		return t;
-	}
-
 	static Transform[] Points(string name, params Vector3[] at) => at.Select((p, i) => Point(name + i, p)).ToArray();
-
-	static SWS.PathManager Path(string name, params Vector3[] at)
-	{
-		var manager = GameObject.Find("Waypoint Manager") ?? Make("Waypoint Manager");
-		var path = Make<SWS.PathManager>(name, manager.transform);
-		path.waypoints = at.Select((p, i) => Point("waypoint" + i, p, path.transform)).ToArray();
-		return path;
-	}
 
 	/// <summary>Paths name1..name3, each from its spawn point right by 10, then 20 toward the player; returns the spawn points.</summary>
 	static Transform[] Paths(string name) => Enumerable.Range(0, 3).Select(i =>
 	{
 		var start = new Vector3(30 * i - 30, 0, 40);
-		Path(name + (i + 1), start + new Vector3(10, 0, 0), start + new Vector3(10, 0, -20));
+		WaypointPath(name + (i + 1), start + new Vector3(10, 0, 0), start + new Vector3(10, 0, -20));
 		return Point(name + "spawn" + i, start);
 	}).ToArray();
 
@@ -648,7 +630,7 @@ public class EnemyTests : Scene
 		spawner.spawn_point = Points("defend_spawn", new Vector3(0, 0, 40), new Vector3(0, 0, 40), new Vector3(0, 0, 40));
 		foreach (var group in new[] { "SWS_path_defend_", "SWS_path_defend_B_" })
 			for (int i = 1; i <= 3; i++)
-				Path(group + i, new Vector3(0, 0, 30), new Vector3(0, 0, 20));
+				WaypointPath(group + i, new Vector3(0, 0, 30), new Vector3(0, 0, 20));
 		return spawner;
 	}
 
@@ -658,29 +640,6 @@ public class EnemyTests : Scene
 		label = Make<UILabel>("points_label", bar.transform);
 		bar.gameObject.AddComponent<Defend_enemy_points>().label = label;
 		return bar;
-	}
-
-	static Transform Effect(string name) => Engine.MakePrefab(Make(name)).transform;
-
-	static readonly string[] Looping = { "run_forward", "run_backward", "run_45L", "run_45R", "run_R", "run_L", "walk_forward", "walk_backward", "stopped", "crouch", "die", "headshot" };
-	static readonly string[] Once = { "hurt", "run_to_stop", "run_backward_stop", "run_45L_stop", "run_L_stop", "run_45R_to_forward", "run_45L_to_forward", "run_forward_to_R", "run_forward_to_L", "run_back_to_L", "run_L_to_back", "run_R_to_back", "walk_forward_to_stop", "stop_to_walk_backwards", "crouch_to_stand" };
-
-	/// <summary>The sprite child with its clips (death clips hold their last frame).</summary>
-	static GameObject Sprite(GameObject root, string defaultClip = null)
-	{
-		var sprite = Make("sprite", root.transform);
-		var anim = sprite.AddComponent<exSpriteAnimation>();
-		anim.animations = Looping.Select(n => new exSpriteAnimClip { name = n, loop = true })
-			.Concat(Once.Select(n => new exSpriteAnimClip { name = n, length = 0.5f })).ToList();
-		anim.defaultAnimation = anim.animations.Find(c => c.name == defaultClip);
-		return sprite;
-	}
-
-	static GameObject Enemy(string name)
-	{
-		var root = Make(name);
-		root.tag = "Enemy";
-		return root;
 	}
 
 	static GameObject Soldier(string name, type? temper = null, bool sniper = false)
@@ -735,23 +694,6 @@ public class EnemyTests : Scene
 		return Engine.MakePrefab(boss);
 	}
 
-	static GameObject PathSniper(string name)
-	{
-		var root = Enemy(name);
-		root.AddComponent<Rigidbody>();
-		root.AddComponent<SWS.splineMove>().speed = 5;
-		var control = root.AddComponent<sniper_control>();
-		(control.xp_earn, control.money_earn) = (30, 20);
-		root.AddComponent<EnemyDamageReceiver>();
-		root.AddComponent<defend_enemy_control>();
-		root.AddComponent<defend_enemy_direction>();
-		var sprite = Sprite(root);
-		sprite.AddComponent<anim_player_Defend_PATH_sniper>();
-		sprite.AddComponent<EnemyHeadDamageReceiver_Sniper_PATH>();
-		sprite.AddComponent<Collider>();
-		return Engine.MakePrefab(root);
-	}
-
 	/// <summary>The defend soldier's head receiver keeps the sprite's run going; its head has no collider, shots hit the body.</summary>
 	static GameObject DefendSoldier(string name)
 	{
@@ -766,25 +708,6 @@ public class EnemyTests : Scene
 		var sprite = Sprite(root, "run_forward");
 		sprite.AddComponent<anim_player_Defend_PATH>();
 		sprite.AddComponent<EnemyHeadDamageReceiver>();
-		return Engine.MakePrefab(root);
-	}
-
-	static GameObject Tank(string name, bool defend = false)
-	{
-		var root = Enemy(name);
-		root.AddComponent<Rigidbody>();
-		root.AddComponent<SWS.splineMove>().speed = 10;
-		if (defend)
-			root.AddComponent<defend_vehicle_control>().points = 100;
-		else
-			root.AddComponent<tank_control>();
-		var hp = root.AddComponent<VehicleDamageReceiver>();
-		(hp.hitPoints, hp.xp_earn, hp.money_earn, hp.effectDelay) = (200, 50, 40, 0.5f);
-		hp.smoke = Make("smoke", root.transform).AddComponent<ParticleEmitter>();
-		hp.half_explosion = Effect("half_explosion");
-		hp.deathEffect = Effect("explosion");
-		Make("half_explode_from", root.transform);
-		Make("turret", root.transform).AddComponent<Vehicle_TransferDamage>();
 		return Engine.MakePrefab(root);
 	}
 

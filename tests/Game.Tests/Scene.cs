@@ -45,4 +45,82 @@ public abstract class Scene
 	}
 
 	protected static void Click(Component button) => button.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+
+	protected static void Shoot(Component part, float damage) =>
+		part.SendMessage("ApplyDamage", new object[] { damage, false }, SendMessageOptions.DontRequireReceiver);
+
+	protected static Transform Point(string name, Vector3 at, Transform parent = null)
+	{
+		var t = Make(name, parent).transform;
+		t.position = at;
+		return t;
+	}
+
+	/// <summary>An SWS path under "Waypoint Manager", its waypoints at the points given.</summary>
+	protected static SWS.PathManager WaypointPath(string name, params Vector3[] at)
+	{
+		var manager = GameObject.Find("Waypoint Manager") ?? Make("Waypoint Manager");
+		var path = Make<SWS.PathManager>(name, manager.transform);
+		path.waypoints = at.Select((p, i) => Point("waypoint" + i, p, path.transform)).ToArray();
+		return path;
+	}
+
+	protected static Transform Effect(string name) => Engine.MakePrefab(Make(name)).transform;
+
+	static readonly string[] Looping = { "run_forward", "run_backward", "run_45L", "run_45R", "run_R", "run_L", "walk_forward", "walk_backward", "stopped", "crouch", "die", "headshot" };
+	static readonly string[] Once = { "hurt", "run_to_stop", "run_backward_stop", "run_45L_stop", "run_L_stop", "run_45R_to_forward", "run_45L_to_forward", "run_forward_to_R", "run_forward_to_L", "run_back_to_L", "run_L_to_back", "run_R_to_back", "walk_forward_to_stop", "stop_to_walk_backwards", "crouch_to_stand" };
+
+	/// <summary>The sprite child with its clips (death clips hold their last frame).</summary>
+	protected static GameObject Sprite(GameObject root, string defaultClip = null)
+	{
+		var sprite = Make("sprite", root.transform);
+		var anim = sprite.AddComponent<exSpriteAnimation>();
+		anim.animations = Looping.Select(n => new exSpriteAnimClip { name = n, loop = true })
+			.Concat(Once.Select(n => new exSpriteAnimClip { name = n, length = 0.5f })).ToList();
+		anim.defaultAnimation = anim.animations.Find(c => c.name == defaultClip);
+		return sprite;
+	}
+
+	protected static GameObject Enemy(string name)
+	{
+		var root = Make(name);
+		root.tag = "Enemy";
+		return root;
+	}
+
+	protected static GameObject PathSniper(string name)
+	{
+		var root = Enemy(name);
+		root.AddComponent<Rigidbody>();
+		root.AddComponent<SWS.splineMove>().speed = 5;
+		var control = root.AddComponent<sniper_control>();
+		(control.xp_earn, control.money_earn) = (30, 20);
+		root.AddComponent<EnemyDamageReceiver>();
+		root.AddComponent<defend_enemy_control>();
+		root.AddComponent<defend_enemy_direction>();
+		var sprite = Sprite(root);
+		sprite.AddComponent<anim_player_Defend_PATH_sniper>();
+		sprite.AddComponent<EnemyHeadDamageReceiver_Sniper_PATH>();
+		sprite.AddComponent<Collider>();
+		return Engine.MakePrefab(root);
+	}
+
+	protected static GameObject Tank(string name, bool defend = false)
+	{
+		var root = Enemy(name);
+		root.AddComponent<Rigidbody>();
+		root.AddComponent<SWS.splineMove>().speed = 10;
+		if (defend)
+			root.AddComponent<defend_vehicle_control>().points = 100;
+		else
+			root.AddComponent<tank_control>();
+		var hp = root.AddComponent<VehicleDamageReceiver>();
+		(hp.hitPoints, hp.xp_earn, hp.money_earn, hp.effectDelay) = (200, 50, 40, 0.5f);
+		hp.smoke = Make("smoke", root.transform).AddComponent<ParticleEmitter>();
+		hp.half_explosion = Effect("half_explosion");
+		hp.deathEffect = Effect("explosion");
+		Make("half_explode_from", root.transform);
+		Make("turret", root.transform).AddComponent<Vehicle_TransferDamage>();
+		return Engine.MakePrefab(root);
+	}
 }

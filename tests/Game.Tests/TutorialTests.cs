@@ -10,6 +10,8 @@ public class TutorialTests : Scene
 		public Tutorial_Control control;
 		public Tutorial_Airstrike airstrike;
 		public Tutorial_InfantrySpawner infantry;
+		public Tutorial_SniperSpawner sniper;
+		public Tutorial_VehicleSpawner tank;
 		public Tutorial_musicplayer music;
 		public PlayerHealth health;
 		public barrier_health barrier;
@@ -28,8 +30,9 @@ public class TutorialTests : Scene
 
 	/// <summary>
 	/// A tutorial scene, named and parented as Tutorial_Control, its hooks and spawners find its
-	/// objects, with the Inspector fields set. The sniper and tank spawners are not in it yet (they
-	/// need the enemy classes); the enemies' deaths are counted as their damage receivers count them.
+	/// objects, with the Inspector fields set. The sniper and the tank are the enemy prefabs of a
+	/// mission; their scripts report to the mission spawners on "_SuperSpawner", which spawn nothing
+	/// here: no level_INIT readies their spawner_global.
 	/// </summary>
 	static Tutorial BuildTutorial()
 	{
@@ -40,12 +43,15 @@ public class TutorialTests : Scene
 		t.control = tut.AddComponent<Tutorial_Control>();
 		t.airstrike = tut.AddComponent<Tutorial_Airstrike>();
 		t.infantry = tut.AddComponent<Tutorial_InfantrySpawner>();
+		t.sniper = tut.AddComponent<Tutorial_SniperSpawner>();
+		t.tank = tut.AddComponent<Tutorial_VehicleSpawner>();
 		var c = t.control;
 
 		t.barrier = Make<barrier_health>("Barrier_System");
 		for (int i = 0; i < 5; i++) t.barrier.damage_geo[i] = Make<Renderer>("damage_" + i, t.barrier.transform).gameObject;
 		t.barrier.collider_transform = Make("barrier_collider", t.barrier.transform).transform;
 		t.health = Make<PlayerHealth>("Player");
+		t.health.gameObject.tag = "Player";
 		t.view = Make("controlfreakA", t.health.transform).transform;
 		var cam = Make<PlayerWeapons>("Weapon Camera", Make("controlfreakB", t.view).transform).transform;
 		var motion = Make("GunMotion", cam).transform;
@@ -136,6 +142,17 @@ public class TutorialTests : Scene
 		Make<Renderer>("gun_aim", soldier.transform);
 		t.infantry.enemy = new[] { Engine.MakePrefab(soldier) };
 		t.infantry.spawn_point = Make("infantry_spawn").transform;
+
+		var super = Make("_SuperSpawner");
+		super.AddComponent<spawner_global>();
+		super.AddComponent<SniperSpawner_script>();
+		super.AddComponent<VehicleSpawner_script>();
+		t.sniper.enemy = PathSniper("sniper");
+		t.sniper.spawn_point = Enumerable.Range(0, 3).Select(i => Point("sniper_spawn" + i, new Vector3(-20, 0, 50))).ToArray();
+		WaypointPath("SWS_path_sniper_1", new Vector3(-10, 0, 50), new Vector3(-10, 0, 35));
+		t.tank.enemy = Tank("tank");
+		t.tank.spawn_point = Point("tank_spawn", new Vector3(0, 0, 90));
+		WaypointPath("SWS_path_ground_1", new Vector3(0, 0, 70), new Vector3(0, 0, 50));
 		return t;
 	}
 
@@ -154,6 +171,9 @@ public class TutorialTests : Scene
 		Stuff.level_infantry_kills++;
 		Object.Destroy(Clones("soldier").First());
 	}
+
+	/// <summary>The sniper shot in the head, as a weapon's hit reaches it.</summary>
+	static void ShootSniper() => Shoot(Clones("sniper").Single().transform.Find("sprite"), 150);
 
 	/// <summary>Plays the tutorial as the player would, up to the prompt named: "medkit", "drag", "shoot" or "aim".</summary>
 	static void PlayTo(Tutorial t, string prompt)
@@ -222,23 +242,25 @@ public class TutorialTests : Scene
 		Click(t.crouch);
 		Engine.RunSeconds(5);
 		AssertSays("TUTORIAL_AIM");
+		var sniper = Assert.Single(Clones("sniper"));
+		Assert.Equal("SWS_path_sniper_1", sniper.GetComponent<SWS.splineMove>().pathContainer.name);
 		Click(t.aim);
-		// The sniper goes down.
-		Stuff.level_kills++;
-		Stuff.level_sniper_kills++;
+		ShootSniper();
 		Engine.RunSeconds(13);
-		Assert.True(c.tank_go);
+		Assert.False(sniper);
+		Assert.Equal((3, 2), (Stuff.level_kills, Stuff.level_sniper_kills));
+		var tank = Assert.Single(Clones("tank"));
+		Assert.Equal("SWS_path_ground_1", tank.GetComponent<SWS.splineMove>().pathContainer.name);
 		AssertSays("TUTORIAL_AIRSTRIKE");
 
-		var tank = Make<Tank>("tank");
-		tank.gameObject.tag = "Enemy";
 		Click(t.strike);
 		Engine.RunFrames(1);
 		AssertSays("SUBTITLE_BOMBERS_BOMBSAWAY");
 		Assert.Equal("0", t.strike.label.text);
 		Engine.RunSeconds(2);
-		Assert.Equal(3000f, tank.damage);
-		Assert.Equal(2, Stuff.level_vehicle_kills);
+		Assert.False(tank);
+		Assert.Single(Clones("explosion"));
+		Assert.Equal((4, 2), (Stuff.level_kills, Stuff.level_vehicle_kills));
 		Engine.RunSeconds(3);
 		AssertSays("TUTORIAL_ALLCLEAR");
 		Assert.False(t.music.audio.isPlaying);
@@ -332,16 +354,16 @@ public class TutorialTests : Scene
 		PlayTo(t, "aim");
 		AssertSays("TUTORIAL_AIM");
 		Click(t.aim);
-		if (!alive) Stuff.level_sniper_kills++;
+		if (!alive) ShootSniper();
 		Engine.RunSeconds(4.5f);
 		Assert.False(c.arrow_aim.activeSelf);
 		AssertSays(alive ? "TUTORIAL_TAKEOUTSNIPER" : "TUTORIAL_TANK");
-		Assert.Equal(!alive, c.tank_go);
+		Assert.Equal(alive ? 0 : 1, Clones("tank").Length);
 		if (alive) return;
 		Assert.Equal(2, Stuff.level_sniper_kills);
-		c.tank_go = false;
 		Engine.RunSeconds(10);
 		Assert.False(c.tank_go);
+		Assert.Single(Clones("tank"));
 		AssertSays("TUTORIAL_AIRSTRIKE");
 		Assert.True(c.airstrike_button.activeSelf);
 	}
@@ -350,21 +372,21 @@ public class TutorialTests : Scene
 	public void Intro_shells_each_open_position_and_the_airstrike_bombs_them_again_then_hits_each_enemy_once()
 	{
 		var t = BuildTutorial();
-		var tank = Make<Tank>("tank");
-		tank.gameObject.tag = "Enemy";
+		var tank = ((GameObject)Object.Instantiate(t.tank.enemy, Vector3.zero, Quaternion.identity)).GetComponent<VehicleDamageReceiver>();
+		tank.hitPoints = 10000;
 		Engine.RunSeconds(5);
 		Assert.Equal(new[] { t.positions[0].position, t.positions[2].position }, Clones("bomb_sound").Select(g => g.transform.position));
 		Assert.Equal(new[] { t.positions[1].position }, Clones("bomb").Select(g => g.transform.position));
-		Assert.Equal(0f, tank.damage);
+		Assert.Equal(10000f, tank.hitPoints);
 
 		t.airstrike.airstrike = true;
 		Engine.RunSeconds(0.5f);
 		Assert.Equal(new[] { 1, 0, 2 }.Select(i => t.positions[i].position), Clones("bomb").Select(g => g.transform.position));
 		Assert.Equal(new[] { 0, 2, 1 }.Select(i => t.positions[i].position), Clones("bomb_sound").Select(g => g.transform.position));
-		Assert.Equal(3000f, tank.damage);
+		Assert.Equal(7000f, tank.hitPoints);
 		Assert.False(t.airstrike.airstrike);
 		Engine.RunSeconds(1);
-		Assert.Equal(3000f, tank.damage);
+		Assert.Equal(7000f, tank.hitPoints);
 		Assert.Equal(6, Clones("bomb").Length + Clones("bomb_sound").Length);
 	}
 
@@ -389,18 +411,5 @@ public class TutorialTests : Scene
 		Engine.RunSeconds(10);
 		Assert.Equal(2, Clones("soldier").Length);
 		Assert.Equal(2, Stuff.total_enemy_spawns);
-	}
-
-	/// <summary>The tank as the airstrike reaches it: its damage receiver counts the kill when the hits take its hit points.</summary>
-	public class Tank : MonoBehaviour
-	{
-		public float damage;
-
-		public void ApplyDamage(object[] Arr)
-		{
-			damage += System.Convert.ToSingle(Arr[0]);
-			if (damage >= 300 && Stuff.level_vehicle_kills == 0)
-				Stuff.level_vehicle_kills++;
-		}
 	}
 }
