@@ -17,21 +17,6 @@ public class BalanceBonusAdsTests : Scene
 {
 	static int Today => UnbiasedTime.Instance.Now().DayOfYear;
 
-	// Balances set with the code's own encoding (display_error18, display_hex128).
-	static void SetMoney(int m)
-	{
-		Stuff.mg_player_array[10] = m;
-		Stuff.mg_bin_array[4] = (m + 1283) * 9;
-		Stuff.mg_bin_array[5] = m * 7 + 15987;
-	}
-
-	static void SetGold(int g)
-	{
-		Stuff.mg_player_array[11] = g;
-		Stuff.mg_bin_array[7] = (g + 1457) * 6;
-		Stuff.mg_bin_array[10] = g * 13 + 2763;
-	}
-
 	static UILabel Label<T>(string name) where T : Component
 	{
 		var label = Make<UILabel>(name);

@@ -45,7 +45,7 @@ public class EnemyTests : Scene
 		Engine.RunSeconds(5.5f);
 		Assert.Equal((2, 1, 1, 1, 1), (infantry.enemy_amount, sniper.enemy_amount, vehicle.enemy_amount, aircraft.enemy_amount, mech.enemy_amount));
 		Assert.Equal(6, Stuff.total_enemy_spawns);
-		Assert.Equal(2, Clones("infantry_1"));
+		Assert.Equal(2, Clones("infantry_1").Length);
 		Assert.Equal(2, Stuff.infantry_spawned_count);
 		OnItsPath(sniper.enemy_spawned, sniper.enemy_spawned.GetComponent<sniper_control>().path_ID, "SWS_path_sniper_", sniper.path_occupied);
 		OnItsPath(vehicle.enemy_spawned, vehicle.enemy_spawned.GetComponent<tank_control>().path_ID, "SWS_path_ground_", vehicle.path_occupied);
@@ -114,7 +114,7 @@ public class EnemyTests : Scene
 		Assert.False(tank.transform.Find("smoke").GetComponent<ParticleEmitter>().emit);
 		Shoot(turret, 30);
 		Assert.True(tank.transform.Find("smoke").GetComponent<ParticleEmitter>().emit);
-		Assert.Equal(1, Clones("half_explosion"));
+		Assert.Equal(1, Clones("half_explosion").Length);
 
 		Shoot(turret, 100);
 		Engine.RunSeconds(0.3f);
@@ -122,7 +122,7 @@ public class EnemyTests : Scene
 		Assert.Equal(0, Stuff.level_kills);
 		Engine.RunSeconds(0.3f);
 		Assert.False(tank);
-		Assert.Equal(1, Clones("explosion"));
+		Assert.Equal(1, Clones("explosion").Length);
 		Assert.Equal((1, 1), (Stuff.level_kills, Stuff.level_vehicle_kills));
 		Assert.Equal((50, 40), (Stuff.level_xp, Stuff.level_money_earned));
 		Assert.False(spawner.path_occupied[path]);
@@ -154,7 +154,7 @@ public class EnemyTests : Scene
 		Assert.False(Stuff.mission_failed);
 
 		Engine.RunSeconds(6f);
-		Assert.Equal(4, Clones("defend_infantry_1"));
+		Assert.Equal(4, Clones("defend_infantry_1").Length);
 		Assert.True(Stuff.mission_failed);
 		Assert.False(Stuff.mission_complete);
 		Assert.Equal(1000f, Stuff.current_enemy_points);
@@ -309,7 +309,7 @@ public class EnemyTests : Scene
 		Assert.Null(GameObject.Find("boss(Clone)"));
 		Engine.RunSeconds(4f);
 		var boss = GameObject.Find("boss(Clone)");
-		Assert.Equal(0, Clones("infantry_1"));
+		Assert.Equal(0, Clones("infantry_1").Length);
 		Assert.True(Stuff.boss_approaching);
 		var rim = boss.transform.Find("shield").GetComponent<SM_TransRimShaderIrisator>();
 		Assert.Equal((2f, 1f), (rim.topStr, rim.botStr));
@@ -403,7 +403,7 @@ public class EnemyTests : Scene
 		Assert.False(Stuff.take_out_aircraft);
 		Engine.RunSeconds(4f);
 		Assert.True(Stuff.take_out_aircraft);
-		Assert.True(Clones("bullet") > 0);
+		Assert.True(Clones("bullet").Length > 0);
 
 		Shoot(plane.transform, 60);
 		Assert.True(plane.transform.Find("smoke").GetComponent<ParticleEmitter>().emit);
@@ -439,7 +439,7 @@ public class EnemyTests : Scene
 		Shoot(legs.transform, 10000);
 		Assert.Equal((3, 3), (hp.stage_of_destruction, parts.Count(p => p.localScale.x == 0)));
 		Assert.True(hp.smoke.emit);
-		Assert.Equal(3, Clones("half_explosion"));
+		Assert.Equal(3, Clones("half_explosion").Length);
 
 		Shoot(legs.transform, 4000);
 		Assert.Equal(4, parts.Count(p => p.localScale.x == 0));
@@ -474,8 +474,8 @@ public class EnemyTests : Scene
 		Shoot(grenade, 10);
 		Engine.RunFrames(1);
 		Assert.False(grenade);
-		Assert.Equal(1, Clones(left));
-		Assert.Equal(0, Clones(won ? "grenade_blast" : "dud"));
+		Assert.Equal(1, Clones(left).Length);
+		Assert.Equal(0, Clones(won ? "grenade_blast" : "dud").Length);
 		NoErrors();
 	}
 
@@ -562,10 +562,6 @@ public class EnemyTests : Scene
 		Stuff.location = "harbour";
 		Stuff.clear_type = "none";
 	}
-
-	static void NoErrors() => Assert.DoesNotContain(Debug.messages, m => m.StartsWith("Error"));
-
-	static int Clones(string name) => Engine.Objects.Count(g => g.name == name + "(Clone)");
 
 	static GameObject Player()
 	{

@@ -117,20 +117,6 @@ public class MissionTests : Scene
 		AssertNoExceptions();
 	}
 
-	static void SetMoney(int money)
-	{
-		Stuff.mg_player_array[10] = money;
-		Stuff.mg_bin_array[4] = (money + 1283) * 9;
-		Stuff.mg_bin_array[5] = money * 7 + 15987;
-	}
-
-	static void SetGold(int gold)
-	{
-		Stuff.mg_player_array[11] = gold;
-		Stuff.mg_bin_array[7] = (gold + 1457) * 6;
-		Stuff.mg_bin_array[10] = gold * 13 + 2763;
-	}
-
 	static void AssertMoney(int money)
 	{
 		Assert.Equal(money, Stuff.mg_player_array[10]);
@@ -145,9 +131,6 @@ public class MissionTests : Scene
 		Assert.Equal(gold, (Stuff.mg_bin_array[10] - 2763) / 13);
 	}
 
-	static void AssertNoExceptions() => Assert.DoesNotContain(Debug.messages, s => s.Contains("Exception"));
-
-	static GameObject[] Clones(string name) => Engine.Objects.Where(g => g.name == name + "(Clone)").ToArray();
 
 	[Fact]
 	public void Mission_resets_its_stats_releases_the_spawners_and_ends_a_won_clear_mission_in_the_end_panel()

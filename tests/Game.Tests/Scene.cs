@@ -44,6 +44,27 @@ public abstract class Scene
 		return go;
 	}
 
+	/// <summary>Balances set with the code's own encoding (display_error18, display_hex128).</summary>
+	protected static void SetMoney(int money)
+	{
+		Stuff.mg_player_array[10] = money;
+		Stuff.mg_bin_array[4] = (money + 1283) * 9;
+		Stuff.mg_bin_array[5] = money * 7 + 15987;
+	}
+
+	protected static void SetGold(int gold)
+	{
+		Stuff.mg_player_array[11] = gold;
+		Stuff.mg_bin_array[7] = (gold + 1457) * 6;
+		Stuff.mg_bin_array[10] = gold * 13 + 2763;
+	}
+
+	protected static void NoErrors() => Assert.DoesNotContain(Debug.messages, m => m.StartsWith("Error"));
+
+	protected static void AssertNoExceptions() => Assert.DoesNotContain(Debug.messages, s => s.Contains("Exception"));
+
+	protected static GameObject[] Clones(string name) => Engine.Objects.Where(g => g.name == name + "(Clone)").ToArray();
+
 	protected static void Click(Component button) => button.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
 
 	protected static void Shoot(Component part, float damage) =>

@@ -40,7 +40,6 @@ public class StoreTests : Scene
 
 	static int Money() => Stuff.mg_bin_array[4] / 9 - 1283;
 
-	static void NoErrors() => Assert.DoesNotContain(Debug.messages, m => m.StartsWith("Error"));
 
 	[Fact]
 	public void Store_buttons_show_their_list_tab_and_back_button_and_the_save_button_saves()

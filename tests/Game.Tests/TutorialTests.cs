@@ -160,9 +160,6 @@ public class TutorialTests : Scene
 
 	static void AssertSays(string key) => Assert.Equal(Language.Get(key), Subtitle);
 
-	static void AssertNoExceptions() => Assert.DoesNotContain(Debug.messages, s => s.Contains("Exception"));
-
-	static GameObject[] Clones(string name) => Engine.Objects.Where(g => g.name == name + "(Clone)").ToArray();
 
 	/// <summary>A soldier's death as its brain counts it: the kill, and the body gone.</summary>
 	static void KillSoldier()
