@@ -4,7 +4,8 @@ using UnityScript.Lang;
 /// <summary>
 /// The gun store's ray from the centred item highlight: like DUU_store_database_armor, it takes the
 /// encoded coin (bin, aws) and gold (lux, na) prices of the gun under the ray from itemDB, for
-/// buy_store_item and buy_store_item_gold. Gun names are "gun" and the item id, 1 to 30.
+/// buy_store_item and buy_store_item_gold, with the gun's name, buy text and prices for the yes
+/// buttons. Gun names are "gun" and the item id, 1 to 30.
 /// </summary>
 public class DUU_store_database_guns : MonoBehaviour {
 public int bin;
@@ -22,6 +23,11 @@ public virtual void Update(){
 			aws = itemDB.aws[item_ID];
 			lux = itemDB.lux[item_ID];
 			na = itemDB.na[item_ID];
+			Stuff.item_name = itemDB.name[item_ID];
+			Stuff.selected_item = selected_item;
+			Stuff.buy_text = "Buy  " + Stuff.item_name + "  for:";
+			Stuff.price = itemDB.cashprice[item_ID];
+			Stuff.gold = itemDB.goldprice[item_ID];
 		}
 	}
 }

@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The game's global state, shared by every scene. It starts as a new player: level 1, no XP,
-/// 0 money and 0 gold with their check values in step, gun1 in the first weapon slot, and no
-/// purchases, unlocks or slot tokens.
+/// 0 money and 0 gold with their check values in step, gun1 owned and in the first weapon slot,
+/// and no other purchases, unlocks or slot tokens.
 /// </summary>
 public class Stuff
 {
@@ -250,5 +250,8 @@ public class Stuff
 	{
 		// Bonus streak 0, sealed as 0 * 21 + 37.
 		equip[14] = 37;
+		// gun1 owned: "s0" and a check of three characters then 1 * 87.
+		items_list[1] = "s0";
+		items_check[1] = "105" + 87;
 	}
 }

@@ -100,7 +100,7 @@ public class buy_store_item_gold : MonoBehaviour
 		{
 			database_store_equipment = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/UIPanel_store_window/Centered Item Highlight/slider_ray_shoot").GetComponent(typeof(DUU_store_database_equipment)) as DUU_store_database_equipment;
 		}
-		// For guns, selected_item is not updated, so it keeps the value from an earlier selection.
+		// For guns, the gun store's ray has already set selected_item.
 		string name2 = ((UnityEngine.Object)store_object).name;
 		if (name2 == "Group_guns")
 		{

@@ -148,7 +148,7 @@ public class LoadoutTests : Scene
 		Stuff.armor_store_stock[2] = 70;
 		Stuff.tech_slot_equipped[0] = "pow1";
 		Stuff.locked_slots[2] = "uiy564fg";
-		Funds(5000, 0);
+		Funds(8000, 0);
 		Build();
 		Click(open.transform);
 		Engine.RunFrames(1);
@@ -171,15 +171,16 @@ public class LoadoutTests : Scene
 		var picture = panel.Find("UIPanel_guns/UIGrid_guns/gun3/Buttons_Group/picture");
 		Assert.Equal(("gun3", 400f / 1.8f), (picture.GetComponent<UISprite>().spriteName, picture.localScale.x));
 		Assert.Equal("Equip", loadout.gunbutton_label[3].text);
-		Assert.Equal("Buy", loadout.gunbutton_label[1].text);
+		Assert.Equal("Equip", loadout.gunbutton_label[1].text);
+		Assert.Equal("Buy", loadout.gunbutton_label[8].text);
 		Assert.Equal("Unlock", loadout.gunbutton_label[2].text);
 		Assert.True(loadout.gun_padlock[2].activeSelf);
 		Assert.False(loadout.gun_padlock[1].activeSelf);
-		Click(panel.Find("UIPanel_guns/UIGrid_guns/gun1"));
+		Click(panel.Find("UIPanel_guns/UIGrid_guns/gun8"));
 		Engine.RunFrames(1);
 		Assert.True(loadout.buy_screen.activeSelf);
-		Assert.Equal("Buy  " + Language.Get("GUN_NAME_1"), loadout.buy_screen_text.text);
-		Assert.Equal("1000", loadout.buy_screen_price.text);
+		Assert.Equal("Buy  " + Language.Get("GUN_NAME_8"), loadout.buy_screen_text.text);
+		Assert.Equal("7500", loadout.buy_screen_price.text);
 		Assert.True(loadout.button_buy_yes.activeSelf);
 		Assert.False(loadout.gun_inventory.activeSelf);
 		Assert.Equal("000", Stuff.weapons_equipped[0]);
@@ -248,7 +249,7 @@ public class LoadoutTests : Scene
 	}
 
 	[Theory]
-	[InlineData("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun1", 999, 0, false, null, "1000")]
+	[InlineData("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun8", 7499, 0, false, null, "7500")]
 	[InlineData("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun2", 0, 10, true, "STORE_UNLOCK GUN_NAME_2", "10")]
 	[InlineData("Select Weapon 1", "UIPanel_guns/UIGrid_guns/gun2", 0, 9, true, null, "10")]
 	[InlineData("Select NonStop", "UIPanel_nonstop/UIGrid_nonstop/pow7", 0, 1000, true, "STORE_BUY TECH_NONSTOP", "1000")]
@@ -267,6 +268,35 @@ public class LoadoutTests : Scene
 		Assert.Equal(offer == null ? Language.Get("STORE_NOTENOUGH") : Language.Get(keys[0]) + "  " + Language.Get(keys[1]), text.text);
 		Assert.Equal(price, shown_price.text);
 		Assert.Equal(offer != null, yes.activeSelf);
+	}
+
+	[Fact]
+	public void A_locked_slot_opens_its_unlock_prompt_and_yes_takes_the_gold_and_opens_the_slot()
+	{
+		Funds(0, 30);
+		Build();
+		loadout.star_effect = Effect("star").gameObject;
+		var locked = Slot("Select Weapon 2 LOCK").AddComponent<button_unlock_slot>();
+		locked.loadout_script = loadout;
+		var yes = loadout.button_unlock_yes.AddComponent<buy_yes_gun_gold>();
+		(yes.buy_screen, yes.buy_screen_text) = (loadout.unlock_screen, loadout.unlock_screen_text);
+		Click(open.transform);
+		Engine.RunFrames(1);
+
+		Click(locked);
+		Assert.Equal(Language.Get("STORE_UNLOCK") + "  Weapon Slot", loadout.unlock_screen_text.text);
+		Assert.Equal("30", loadout.unlock_screen_price.text);
+		Click(yes);
+		Engine.RunFrames(1);
+		Assert.Equal((0, 0), (Stuff.mg_bin_array[7] / 6 - 1457, (Stuff.mg_bin_array[10] - 2763) / 13));
+		Assert.Equal("dsa4532g", Stuff.locked_slots[8]);
+		Assert.False(loadout.unlock_screen.activeSelf);
+		Assert.True(Slot("Select Weapon 2").activeSelf);
+		Assert.False(Slot("Select Weapon 2 LOCK").activeSelf);
+		Assert.Single(Clones("star"));
+		var saved = JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")));
+		Assert.Equal("dsa4532g", (string)saved["locked_slots"][8]);
+		NoErrors();
 	}
 
 	[Fact]

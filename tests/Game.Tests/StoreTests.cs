@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -174,13 +175,17 @@ public class StoreTests : Scene
 		public UILabel text, price;
 	}
 
-	/// <summary>A confirmation panel, hidden, with its add-money button pointing the store's animation before playing it.</summary>
+	/// <summary>A confirmation panel, hidden, with its yes button and its add-money button pointing the store's animation before playing it.</summary>
 	static Dialog MakeDialog(string name, Animation store_guns)
 	{
 		var d = new Dialog { screen = At(W + name) };
 		d.text = At<UILabel>(W + name + "/Label_text");
 		d.price = At<UILabel>(W + name + "/Label_price");
 		d.yes = At(W + name + "/button_yes");
+		if (name.EndsWith("_gold"))
+			d.yes.AddComponent<buy_yes_gun_gold>().buy_screen = d.screen;
+		else
+			d.yes.AddComponent<buy_yes>().buy_screen = d.screen;
 		d.no = At<buy_no>(W + name + "/button_no").gameObject;
 		d.no.GetComponent<buy_no>().buy_screen = d.screen;
 		var add = At<button_addmoney>(W + name + "/button_addmoney");
@@ -245,6 +250,112 @@ public class StoreTests : Scene
 		Assert.Equal("10", golds.price.text);
 		Assert.StartsWith(Language.Get("STORE_UNLOCK") + "  ", golds.text.text);
 		Assert.Equal((itemDB.lux[2], itemDB.na[2]), (Stuff.item_lux, Stuff.item_na));
+		NoErrors();
+	}
+
+	static JsonNode Saved() => JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")));
+
+	static int Gold() => Stuff.mg_bin_array[7] / 6 - 1457;
+
+	[Fact]
+	public void Yes_buys_the_centred_gun_with_coins_marks_it_owned_closes_and_saves()
+	{
+		var (buy, _, coins, _, _) = GunStore();
+		Balance(6000, 0);
+		Click(buy);
+		Assert.Equal("Buy  " + itemDB.name[2] + "  for:", coins.text.text);
+
+		Click(coins.yes.GetComponent<buy_yes>());
+		Assert.Equal((1000, 1000, 1000), (Money(), (Stuff.mg_bin_array[5] - 15987) / 7, Stuff.mg_player_array[10]));
+		Assert.Equal("s0", Stuff.items_list[2]);
+		Assert.Equal(2 * 87, int.Parse(Stuff.items_check[2].Substring(3)));
+		Assert.False(coins.screen.activeSelf);
+		Assert.True(Stuff.equip_purchase);
+		Assert.Equal("s0", (string)Saved()["items_list"][2]);
+		NoErrors();
+	}
+
+	/// <summary>A gold buy button of a store (its group or panel two levels up) with its confirmation.</summary>
+	static Dialog GoldButton(string path, out buy_store_item_gold button)
+	{
+		var d = MakeDialog("Panel_buy_confirmation_gold", Make<Animation>("anim"));
+		button = At<buy_store_item_gold>(path);
+		(button.buy_screen, button.buy_screen_text, button.buy_screen_price) = (d.screen, d.text, d.price);
+		(button.button_buy_yes, button.button_buy_no, button.button_addmoney, button.button_okay) = (d.yes, d.no, d.addmoney, d.okay);
+		return d;
+	}
+
+	[Fact]
+	public void Yes_unlocks_armour_with_gold_at_full_stock_but_not_once_the_gold_falls_short()
+	{
+		Make<_itemDB_init>("_itemDB");
+		ArmorStore();
+		var d = GoldButton(W + "Panel_store_armor/Group_armor/Buttons/Button_gold_buy", out var gold);
+		Balance(0, 30);
+		Engine.RunFrames(1);
+		Click(gold);
+		var yes = d.yes.GetComponent<buy_yes_gun_gold>();
+
+		Balance(0, 24);
+		Click(yes);
+		Assert.Equal((24, null), (Gold(), Stuff.items_list[37]));
+		Assert.True(d.screen.activeSelf);
+		Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "player.txt")));
+
+		Balance(0, 30);
+		Click(yes);
+		Engine.RunFrames(1);
+		Assert.Equal((5, 5), (Gold(), (Stuff.mg_bin_array[10] - 2763) / 13));
+		Assert.Equal(("qv3", "4a7"), (Stuff.items_list[37], Stuff.items_check[37]));
+		Assert.Equal(itemDB.maxhitpoints[2], Stuff.armor_store_stock[2]);
+		Assert.True(At(W + "Panel_store_armor/Group_armor/Buttons/Button_owned").activeSelf);
+		Assert.False(d.screen.activeSelf);
+		NoErrors();
+	}
+
+	[Fact]
+	public void Yes_adds_one_to_an_equipment_count_with_its_check_value()
+	{
+		Make<_itemDB_init>("_itemDB");
+		EquipmentStore();
+		var d = GoldButton(W + "Panel_store_equipment/Buttons/Button_gold_buy", out var gold);
+		Stuff.equip[3] = 2;
+		Stuff.equip[23] = 2 * 23;
+		Balance(0, 10);
+		Engine.RunFrames(1);
+		Click(gold);
+		Click(d.yes.GetComponent<buy_yes_gun_gold>());
+		Engine.RunFrames(1);
+		Assert.Equal((3, 3 * 23), (Stuff.equip[3], Stuff.equip[23]));
+		Assert.Equal(10 - itemDB.goldprice[75], Gold());
+		Assert.Equal("3", Label(W + "Panel_store_equipment/Buttons/Label_youown_amount"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void Yes_after_repair_fills_the_armour_stock_for_the_repair_cost()
+	{
+		Make<_itemDB_init>("_itemDB");
+		ArmorStore();
+		var d = MakeDialog("Panel_buy_confirmation", Make<Animation>("anim"));
+		var repair = At<buy_store_item>(W + "Panel_store_armor/Group_armor/Buttons/Group_Repair/Button_repair");
+		(repair.store_object, repair.buy_screen, repair.buy_screen_text, repair.buy_screen_price) = (At(W + "Panel_store_armor/Group_armor"), d.screen, d.text, d.price);
+		(repair.button_buy_yes, repair.button_buy_no, repair.button_addmoney, repair.button_okay) = (d.yes, d.no, d.addmoney, d.okay);
+		repair.database_store_guns = Make<DUU_store_database_guns>("guns_db");
+		repair.database_store_guns.gameObject.SetActive(false);
+		Stuff.items_list[37] = "qv3";
+		Stuff.items_check[37] = "4a7";
+		Stuff.armor_store_stock[2] = 70;
+		Balance(1000, 0);
+		Engine.RunFrames(1);
+		int cost = int.Parse(Label(W + "Panel_store_armor/Group_armor/Buttons/Group_Repair/Button_repair/Label_repaircost"));
+
+		Click(repair);
+		Assert.Equal(cost.ToString(), d.price.text);
+		Click(d.yes.GetComponent<buy_yes>());
+		Assert.Equal(itemDB.maxhitpoints[2], Stuff.armor_store_stock[2]);
+		Assert.Equal(1000 - cost, Money());
+		Assert.True(cost > 0);
 		NoErrors();
 	}
 
