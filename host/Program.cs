@@ -19,6 +19,7 @@ static class Program
 		Engine.Restart();
 		var root = new GameObject("UI Root").transform;
 		new GameObject("_itemDB").AddComponent<_itemDB_init>();
+		new GameObject("load_files").AddComponent<load_files_gamestart>();
 		new GameObject("ads_init").AddComponent<ads_init_general>();
 		var splash = new GameObject("localization").AddComponent<localization_splashscreen>();
 		splash.presents = Label("presents", root);
