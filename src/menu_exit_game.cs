@@ -51,6 +51,9 @@ public class menu_exit_game : MonoBehaviour
             Stuff.can_exit_safely = false;
             Stuff.exit_scoresubmitted = false;
         }
+        // Exit quits; the save ran when the panel opened.
+        if (Stuff.exitbutton_pushed)
+            Application.Quit();
     }
 
     public virtual void Main()
