@@ -146,9 +146,8 @@ public class DailyBonus_control : MonoBehaviour
 		// increment if consecutive day
 		if (is_consecutive_day)
 		{
-			// No upper bound here: a streak of 30 or more would index past day_BG's 30 entries and
-			// fall through every payout case.
-			Stuff.equip[12] = Stuff.equip[12] + 1;
+			// After day 30 the calendar starts again at day 1 (streak 0).
+			Stuff.equip[12] = (Stuff.equip[12] + 1) % 30;
 		} else
 		{
 			// A broken streak resets to 0, which pays as calendar day 1.
