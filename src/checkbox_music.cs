@@ -37,7 +37,7 @@ public class checkbox_music : MonoBehaviour
 
 	public virtual void OnClick()
 	{
-		// Any value of 1 or more counts as on. The player is stopped in both branches.
+		// Any value of 1 or more counts as on. Off stops the player, on plays it.
 		if (Stuff.volume_music >= 1)
 		{
 			Stuff.volume_music = 0;
@@ -51,7 +51,7 @@ public class checkbox_music : MonoBehaviour
 			Stuff.volume_music = 1;
 			Stuff.volume_music_INT = 1;
 			checkbox_sprite.SetActive(true);
-			musicplayer.audio.Stop();
+			musicplayer.audio.Play();
 			PlayerPrefs.SetInt("volume_music_INT", Stuff.volume_music_INT);
 		}
 	}

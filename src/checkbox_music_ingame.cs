@@ -50,7 +50,7 @@ public class checkbox_music_ingame : MonoBehaviour
 			Stuff.volume_music = 1;
 			Stuff.volume_music_INT = 1;
 			sprite_on.localScale = new Vector2(40f, 40f);
-			musicplayer.audio.Stop();
+			musicplayer.audio.Play();
 			PlayerPrefs.SetInt("volume_music_INT", Stuff.volume_music_INT);
 		}
 	}
