@@ -26,7 +26,7 @@ public class BalanceBonusAdsTests : Scene
 
 	static DailyBonus_control DailyBonus()
 	{
-		Make("Facebook_Control");
+		Make<Facebook_Control>("Facebook_Control");
 		var root = Make("UI Root").transform;
 		var bonus = Make<DailyBonus_control>("DailyBonus_control", root);
 		bonus.dailybonus_panel = Make("DailyBonus", root);
@@ -333,6 +333,32 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal(new[] { 1, 1 * 23 }, new[] { Stuff.equip[3], Stuff.equip[23] });
 	}
 
+	// J40: the next launch loads the save, so the same day pays no second bonus and the war map
+	// plays no first-launch subtitles.
+	[Fact]
+	public void A_relaunch_loads_the_saved_player_and_the_same_day_pays_no_second_bonus()
+	{
+		MasterSave_ES2.Save();
+		Stuff.equip[0] = UnbiasedTime.Instance.Now().AddDays(-1).DayOfYear;
+		Stuff.equip[2] = Stuff.equip[0] * 59;
+		Stuff.tutorial_complete = true;
+		DailyBonus();
+		Engine.RunFrames(1);
+
+		Relaunch();
+		Make<load_files_gamestart>("load_files");
+		Engine.RunFrames(1);
+		Application.LoadLevel("war_map");
+		var bonus = DailyBonus();
+		var money = Label<display_error18>("money");
+		var subtitle = Make<UILabel>("subtitle").gameObject.AddComponent<subtitle_cleaner_warmap>();
+		Engine.RunFrames(1);
+		Assert.Equal("100", money.text);
+		Assert.Equal(new[] { 1, Today }, new[] { Stuff.equip[12], Stuff.equip[0] });
+		Assert.Equal(new Vector3(2000, 0, -10), bonus.dailybonus_panel.transform.localPosition);
+		Assert.False(subtitle.can_play_subtitles);
+	}
+
 	// The older five-day calendar: Sunday after Saturday goes on with the streak; a second visit the
 	// same day hides it.
 	[Fact]
@@ -371,21 +397,23 @@ public class BalanceBonusAdsTests : Scene
 		return show;
 	}
 
-	// New day or same day: a missed day restarts the streak at day 1; the same day, or a first
-	// launch with no save, pays nothing; a new day without a connection shows only the note.
+	// New day or same day: a missed day restarts the streak at day 1, and so does day 31 of a
+	// streak; the same day, or a first launch with no save, pays nothing; a new day without a
+	// connection shows only the note.
 	[Theory]
-	[InlineData(-3, true, null, 25, 0)]
-	[InlineData(0, true, null, 0, 4)]
-	[InlineData(-1, false, null, 0, 4)]
-	[InlineData(-1, true, "NotReachable", 0, 4)]
-	public void New_day_or_same_day_decides_the_payout(int last_day, bool saved, string net, int money, int streak)
+	[InlineData(-3, true, null, 4, 25, 0)]
+	[InlineData(-1, true, null, 29, 25, 0)]
+	[InlineData(0, true, null, 4, 0, 4)]
+	[InlineData(-1, false, null, 4, 0, 4)]
+	[InlineData(-1, true, "NotReachable", 4, 0, 4)]
+	public void New_day_or_same_day_decides_the_payout(int last_day, bool saved, string net, int from, int money, int streak)
 	{
 		if (saved) MasterSave_ES2.Save();
 		Stuff.netVerified = net;
 		Stuff.equip[0] = UnbiasedTime.Instance.Now().AddDays(last_day).DayOfYear;
 		Stuff.equip[2] = Stuff.equip[0] * 59;
-		Stuff.equip[12] = 4;
-		Stuff.equip[14] = 4 * 21 + 37;
+		Stuff.equip[12] = from;
+		Stuff.equip[14] = from * 21 + 37;
 		var bonus = DailyBonus();
 		Engine.RunFrames(1);
 		Assert.Equal(money, Stuff.mg_player_array[10]);
@@ -394,7 +422,8 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal(money > 0, Stuff.showing_DailyBonus);
 		Assert.Equal(net != null, bonus.requiresInternet.activeSelf);
 		Assert.Equal(net != null || money > 0, bonus.dailybonus_panel.transform.localPosition == new Vector3(0, 0, -20));
-		Assert.Equal(last_day == 0, Debug.messages.Contains("Error: SendMessage StartFacebook has no receiver!"));
+		Assert.Equal(last_day == 0, Debug.messages.Contains("calling StartFacebook()..."));
+		NoErrors();
 	}
 
 	// Sale days: Sunday counts as Saturday does; a low level or a no-ads purchase means no sale.

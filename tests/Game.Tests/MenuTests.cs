@@ -146,8 +146,18 @@ public class MenuTests : Scene
 		Click(voice_ingame);
 		Click(subtitle_ingame);
 		Assert.All(new[] { music_ingame.sprite_on, voice_ingame.sprite_on, subtitle_ingame.sprite_on }, t => Assert.Equal(40f, t.localScale.x));
+		Assert.True(music_ingame.musicplayer.audio.isPlaying);
 		Assert.Equal((1, 1, true), (Stuff.volume_music, Stuff.volume_voice, Stuff.subtitles_on));
 		Assert.Equal((1, 1, 1), (PlayerPrefs.GetInt("volume_music_INT"), PlayerPrefs.GetInt("volume_voice_INT"), PlayerPrefs.GetInt("subtitle_INT")));
+	}
+
+	[Fact]
+	public void Turning_the_music_on_plays_it()
+	{
+		var (music, _, _) = SettingsPanel();
+		Click(music);
+		Click(music);
+		Assert.True(music.musicplayer.audio.isPlaying);
 	}
 
 	[Fact]
@@ -172,7 +182,7 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void J7_escape_opens_the_exit_panel_and_saves_the_player_and_no_closes_it()
+	public void J7_escape_opens_the_exit_panel_and_saves_the_player_no_closes_it_and_exit_quits()
 	{
 		Stuff.mg_player_array[0] = 4321;
 		Stuff.weapons_equipped[1] = "gun7";
@@ -196,8 +206,6 @@ public class MenuTests : Scene
 		Input.PressKey(KeyCode.Escape);
 		Engine.RunFrames(2);
 		Assert.Equal(1, Stuff.mg_player_array[15]);
-		Click(exit);
-		Assert.True(Stuff.exitbutton_pushed);
 
 		Click(no);
 		Engine.RunFrames(1);
@@ -206,6 +214,10 @@ public class MenuTests : Scene
 		Engine.RunFrames(1);
 		Assert.True(panel.activeSelf);
 		Assert.Equal(2, (int)Saved("mg_player_array")[15]);
+		Assert.False(Application.quitRequested);
+		Click(exit);
+		Engine.RunFrames(1);
+		Assert.True(Application.quitRequested);
 	}
 
 	[Fact]
