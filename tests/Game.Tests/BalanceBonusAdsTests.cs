@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
@@ -159,9 +158,8 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal("100", money.text);
 		Assert.Equal(new[] { 1, 58, Today, Today * 59 }, new[] { Stuff.equip[12], Stuff.equip[14], Stuff.equip[0], Stuff.equip[2] });
 		Assert.True(bonus.chaChing.audio.isPlaying);
-		var saved = JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")));
-		Assert.Equal((100 + 1283) * 9, (int)saved["mg_bin_array"][4]);
-		Assert.Equal(1, (int)saved["equip"][12]);
+		Assert.Equal((100 + 1283) * 9, (int)Saved("mg_bin_array")[4]);
+		Assert.Equal(1, (int)Saved("equip")[12]);
 
 		Click(close);
 		Assert.Equal(new Vector3(1000, 1500, -20), bonus.dailybonus_panel.transform.localPosition);

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -192,9 +191,8 @@ public class LoadoutTests : Scene
 		Assert.Equal(121.8f, Image("Select Weapon 1").transform.localScale.y, 3);
 
 		Click(save.transform);
-		var saved = JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")));
-		Assert.Equal("gun3", (string)saved["weapons_equipped"][0]);
-		Assert.Equal("arm2", (string)saved["armor_equipped"]);
+		Assert.Equal("gun3", (string)Saved("weapons_equipped")[0]);
+		Assert.Equal("arm2", (string)Saved("armor_equipped"));
 		Assert.DoesNotContain(Debug.messages, m => m.StartsWith("Error"));
 	}
 
@@ -294,8 +292,7 @@ public class LoadoutTests : Scene
 		Assert.True(Slot("Select Weapon 2").activeSelf);
 		Assert.False(Slot("Select Weapon 2 LOCK").activeSelf);
 		Assert.Single(Clones("star"));
-		var saved = JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")));
-		Assert.Equal("dsa4532g", (string)saved["locked_slots"][8]);
+		Assert.Equal("dsa4532g", (string)Saved("locked_slots")[8]);
 		NoErrors();
 	}
 

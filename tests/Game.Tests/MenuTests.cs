@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -27,9 +26,6 @@ public class MenuTests : Scene
 
 	static UILabel[] Labels(Component script) => script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
 		.SelectMany(f => f.GetValue(script) switch { UILabel l => new[] { l }, UILabel[] ls => ls, _ => new UILabel[0] }).ToArray();
-
-	static JsonNode Saved(string tag) =>
-		JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")))[tag];
 
 	[Fact]
 	public void J3_screens_show_the_current_language_and_the_war_map_follows_a_change()

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -58,6 +59,10 @@ public abstract class Scene
 		Stuff.mg_bin_array[7] = (gold + 1457) * 6;
 		Stuff.mg_bin_array[10] = gold * 13 + 2763;
 	}
+
+	/// <summary>A value that MasterSave_ES2 saved in player.txt, under its tag.</summary>
+	protected static JsonNode Saved(string tag) =>
+		JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")))[tag];
 
 	protected static void NoErrors() => Assert.DoesNotContain(Debug.messages, m => m.StartsWith("Error"));
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -253,8 +252,6 @@ public class StoreTests : Scene
 		NoErrors();
 	}
 
-	static JsonNode Saved() => JsonNode.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "player.txt")));
-
 	static int Gold() => Stuff.mg_bin_array[7] / 6 - 1457;
 
 	[Fact]
@@ -271,7 +268,7 @@ public class StoreTests : Scene
 		Assert.Equal(2 * 87, int.Parse(Stuff.items_check[2].Substring(3)));
 		Assert.False(coins.screen.activeSelf);
 		Assert.True(Stuff.equip_purchase);
-		Assert.Equal("s0", (string)Saved()["items_list"][2]);
+		Assert.Equal("s0", (string)Saved("items_list")[2]);
 		NoErrors();
 	}
 
