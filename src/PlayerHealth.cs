@@ -44,9 +44,21 @@ public class PlayerHealth : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The worn items' hit points, worn by hits or filled by a repair, stay in the stock for the
+	/// store's repair.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (arm_ID > 0)
+			Stuff.armor_store_stock[arm_ID] = armor_hitpoints;
+		if (hel_ID > 0)
+			Stuff.armor_store_stock[hel_ID] = helmet_hitpoints;
+	}
+
+	/// <summary>
 	/// Sent up from a hit with { damage, flag }. The armour takes the damage first, then the
-	/// helmet, and what they cannot hold comes off health; the worn items stay worn in the stock
-	/// for the store's repair. At zero health the player dies and is frozen.
+	/// helmet, and what they cannot hold comes off health. At zero health the player dies and is
+	/// frozen.
 	/// </summary>
 	public virtual void ApplyDamagetoPlayer(object[] Arr)
 	{
@@ -60,10 +72,6 @@ public class PlayerHealth : MonoBehaviour
 		helmet_hitpoints -= taken;
 		damage -= taken;
 		health -= damage;
-		if (arm_ID > 0)
-			Stuff.armor_store_stock[arm_ID] = armor_hitpoints;
-		if (hel_ID > 0)
-			Stuff.armor_store_stock[hel_ID] = helmet_hitpoints;
 		if (health <= 0)
 		{
 			health = 0;

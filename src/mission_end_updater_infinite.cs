@@ -59,6 +59,8 @@ public class mission_end_updater_infinite : MonoBehaviour
 		Stuff.mg_player_array[7] += Stuff.level_aircraft_kills;
 		Stuff.mg_player_array[9] += Stuff.level_boss_kills;
 		Stuff.mg_player_array[12] += 1;
+		Stuff.mg_player_array[14] += Stuff.level_medkits_used;
+		Stuff.mg_player_array[15] += Stuff.level_airstrikes_used;
 		if (Stuff.mission_complete)
 			Stuff.mg_player_array[16] += 1;
 

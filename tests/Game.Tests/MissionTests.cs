@@ -28,13 +28,17 @@ public class MissionTests : Scene
 		Stuff.time = 60;
 		var m = new Mission();
 		m.health = Make<PlayerHealth>("Player");
+		m.health.gameObject.tag = "Player";
 		var a = Make<DemoFppCharaJS>("controlfreakA", m.health.transform).transform;
 		m.weapons = Make<PlayerWeapons>("Weapon Camera", Make("controlfreakB", a).transform);
+		m.weapons.gameObject.AddComponent<Camera>();
 		var motion = Make("GunMotion", m.weapons.transform).transform;
 		Make<GunScript>("gun1", motion).gameObject.SetActive(false);
 		Make<GunScript>("gun2", motion).gameObject.SetActive(false);
 		m.death = Make<DeathEffects>("mainCam", Make<Animation>("cam_animnode", m.weapons.transform).transform);
 		m.death.gameObject.AddComponent<Animation>();
+		m.death.gameObject.AddComponent<Camera>();
+		Make<TouchController>("Control_Freak");
 
 		m.anchor = Make("Anchor", Make("Camera", Make("NGUI_root").transform).transform).transform;
 		m.panel = Make("Panel", m.anchor).transform;
@@ -158,6 +162,8 @@ public class MissionTests : Scene
 		Stuff.level_vehicle_kills = 2;
 		Stuff.level_money_earned = 200;
 		Stuff.level_xp = 40;
+		Stuff.level_medkits_used = 2;
+		Stuff.level_airstrikes_used = 1;
 		Engine.RunFrames(1);
 		Assert.True(Stuff.mission_complete);
 		Assert.True(Time.timeScale < 1);
@@ -180,6 +186,7 @@ public class MissionTests : Scene
 		AssertMoney(500);
 		Assert.Equal(190, Stuff.mg_player_array[0]);
 		Assert.Equal(1, Stuff.mg_player_array[16]);
+		Assert.Equal((2, 1), (Stuff.mg_player_array[14], Stuff.mg_player_array[15]));
 		AssertNoExceptions();
 	}
 
@@ -252,6 +259,7 @@ public class MissionTests : Scene
 
 		Engine.RunSeconds(10.5f);
 		Assert.Equal(40f, m.weapons.fov);
+		Assert.Equal((40f, 40f), (m.weapons.GetComponent<Camera>().fieldOfView, m.death.GetComponent<Camera>().fieldOfView));
 		Assert.Equal(0.75f, pause.slider_fov.sliderValue);
 		Assert.Equal(50, pause.timer_get.time_remaining);
 		Click(pause);
@@ -271,6 +279,7 @@ public class MissionTests : Scene
 		Assert.Equal(0.5f, PlayerPrefs.GetFloat("look_pref"));
 		Assert.Equal(0.25f, PlayerPrefs.GetFloat("fov"));
 		Assert.Equal(50f, m.weapons.fov);
+		Assert.Equal((50f, 50f), (m.weapons.GetComponent<Camera>().fieldOfView, m.death.GetComponent<Camera>().fieldOfView));
 		Assert.Equal(0.5f, pause.controlfreak.aimSensitivity);
 		Engine.RunSeconds(3.5f);
 		Assert.False(Stuff.paused);
@@ -299,13 +308,19 @@ public class MissionTests : Scene
 		no.panel_revive = m.panel_revive;
 		Engine.RunFrames(2);
 
+		var gun = m.weapons.weapons[0].GetComponent<GunScript>();
+		var touch = GameObject.Find("Control_Freak");
 		m.health.ApplyDamagetoPlayer(new object[] { 150f, true });
 		Engine.RunFrames(1);
 		Assert.True(m.death.dead);
+		Assert.False(gun.enabled);
+		Assert.False(touch.activeSelf);
 		Assert.Equal(0, m.panel_revive.transform.localPosition.y);
 		Click(yes);
 		Assert.Equal(1400, m.panel_revive.transform.localPosition.y);
 		Assert.False(m.death.dead);
+		Assert.True(gun.enabled);
+		Assert.True(touch.activeSelf);
 		Assert.False(Stuff.revive_menu);
 		Engine.RunSeconds(3);
 		Assert.Equal(100f, m.health.health);
@@ -372,6 +387,8 @@ public class MissionTests : Scene
 		Stuff.tech_slot_equipped[15] = "equ3";
 		Click(button);
 		Assert.Equal(100f, m.health.armor_hitpoints);
+		Engine.RunFrames(1);
+		Assert.Equal(100f, Stuff.armor_store_stock[1]);
 		Assert.Equal(1, Stuff.equip[5]);
 		Assert.Equal(25, Stuff.equip[25]);
 
@@ -423,9 +440,12 @@ public class MissionTests : Scene
 		Assert.False(buy.money_icon.activeSelf);
 		Assert.False(buy.reload_button.down);
 
+		Assert.Equal("0/20", empty.ammo_label.text);
 		Click(empty);
 		Assert.False(empty.audio.isPlaying);
-		empty.ammo_label.text = "0/0";
+		gun.clips = 0;
+		Engine.RunFrames(1);
+		Assert.Equal("0/0", empty.ammo_label.text);
 		Click(empty);
 		Assert.True(empty.audio.isPlaying);
 	}
@@ -548,6 +568,22 @@ public class MissionTests : Scene
 	}
 
 	[Fact]
+	public void A_shot_with_the_hit_flag_shows_the_hit_marker_for_a_moment()
+	{
+		var m = BuildMission("CLEAR");
+		var marker = Make<UISprite>("hit_marker", m.panel);
+		marker.enabled = false;
+		var grenade = Make<GrenadeDamageReceiver>("grenade");
+		Engine.RunFrames(1);
+
+		grenade.SendMessage("ApplyDamage", new object[] { 10f, true });
+		Assert.True(marker.enabled);
+		Engine.RunSeconds(0.3f);
+		Assert.False(marker.enabled);
+		AssertNoExceptions();
+	}
+
+	[Fact]
 	public void Scene_helpers_set_what_they_name()
 	{
 		var m = BuildMission("CLEAR");
@@ -560,7 +596,6 @@ public class MissionTests : Scene
 		icon.crouch = Make("crouch", icon.transform);
 		icon.stand = Make("stand", icon.transform);
 		m.health.transform.Find("controlfreakA").localPosition = new Vector3(0, 0.5f, 0);
-		m.death.gameObject.AddComponent<Camera>();
 		var flare = Make<sniperflare_scale>("flare");
 		flare.transform.position = new Vector3(0, 0, 100);
 		var spin = Make<rotate_object>("spinner");
@@ -644,6 +679,7 @@ public class MissionTests : Scene
 		Assert.True(m.init.times_up);
 		Engine.RunSeconds(1);
 		Assert.True(Clones("bomb").Length + Clones("bomb_sound").Length >= 3);
+		Assert.Equal(65f, m.death.GetComponent<Camera>().fieldOfView);
 		Assert.True(Stuff.mission_complete);
 		Assert.False(Stuff.mission_failed);
 		Assert.False(m.anchor.Find("Panel_timer").gameObject.activeSelf);
@@ -670,6 +706,7 @@ public class MissionTests : Scene
 		Assert.Equal(0f, m.health.armor_hitpoints);
 		Assert.Equal(0f, m.health.helmet_hitpoints);
 		Assert.Equal(90f, m.health.health);
+		Engine.RunFrames(1);
 		Assert.Equal(0f, Stuff.armor_store_stock[1]);
 		Assert.Equal(0f, Stuff.armor_store_stock[14]);
 

@@ -82,6 +82,7 @@ public class TutorialTests : Scene
 		var anchor = Make("Anchor", Make("Camera", Make("NGUI_root").transform).transform).transform;
 		var panel = Make("Panel", anchor).transform;
 		var subtitle = Make<UILabel>("Subtitle", panel);
+		Make<UISprite>("hit_marker", panel).enabled = false;
 		c.localize = Make<localization_tutorial>("localization", panel);
 		c.localize.TUTORIAL_SKIP = Make<UILabel>("Label_skip", panel);
 		c.localize.subtitles = subtitle;
