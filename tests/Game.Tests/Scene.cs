@@ -109,6 +109,46 @@ public abstract class Scene
 		return root;
 	}
 
+	/// <summary>A soldier prefab: its brain, body and head receivers, voice, sprite and gun.</summary>
+	protected static GameObject Soldier(string name, type? temper = null, bool sniper = false)
+	{
+		var root = Enemy(name);
+		root.AddComponent<CharacterController>();
+		root.AddComponent<AIPath>().speed = 3;
+		if (sniper)
+		{
+			var brain = root.AddComponent<Brain_Sniper>();
+			(brain.hitpoints_max, brain.xp_earn, brain.money_earn) = (100, 20, 10);
+		}
+		else
+		{
+			var brain = root.AddComponent<Brain>();
+			(brain.hitpoints_max, brain.xp_earn, brain.money_earn) = (100, 20, 10);
+			if (temper != null)
+				(brain.random_type, brain.current_type) = (false, temper.Value);
+		}
+		root.AddComponent<EnemyDamageReceiver>();
+		root.AddComponent<AudioSource>();
+		var voice = root.AddComponent<enemy_voice>();
+		(voice.hurt, voice.attack, voice.die) = (new AudioClip { name = "hurt" }, new AudioClip { name = "attack" }, new AudioClip { name = "die" });
+		root.AddComponent<in_shadow>();
+		Make("gun_aim", root.transform).AddComponent<Renderer>();
+		var sprite = Sprite(root);
+		if (sniper)
+		{
+			sprite.AddComponent<anim_player_Sniper>();
+			sprite.AddComponent<EnemyHeadDamageReceiver_Sniper>();
+		}
+		else
+		{
+			sprite.AddComponent<anim_player>();
+			sprite.AddComponent<EnemyHeadDamageReceiver>();
+			sprite.AddComponent<enemy_gun>();
+		}
+		sprite.AddComponent<Collider>();
+		return Engine.MakePrefab(root);
+	}
+
 	protected static GameObject PathSniper(string name)
 	{
 		var root = Enemy(name);

@@ -30,9 +30,10 @@ public class TutorialTests : Scene
 
 	/// <summary>
 	/// A tutorial scene, named and parented as Tutorial_Control, its hooks and spawners find its
-	/// objects, with the Inspector fields set. The sniper and the tank are the enemy prefabs of a
-	/// mission; their scripts report to the mission spawners on "_SuperSpawner", which spawn nothing
-	/// here: no level_INIT readies their spawner_global.
+	/// objects, with the Inspector fields set. The soldiers, the sniper and the tank are the enemy
+	/// prefabs of a mission; their scripts report to the mission spawners on "_SuperSpawner", which
+	/// spawn nothing here: no level_INIT readies their spawner_global. The soldiers' places are the
+	/// open positions; there is no cover.
 	/// </summary>
 	static Tutorial BuildTutorial()
 	{
@@ -137,15 +138,13 @@ public class TutorialTests : Scene
 		t.airstrike.bomb_prefab = Engine.MakePrefab(Make("bomb"));
 		t.airstrike.bomb_prefab_sound = Engine.MakePrefab(Make("bomb_sound"));
 
-		var soldier = Make("soldier");
-		soldier.tag = "Enemy";
-		soldier.AddComponent<in_shadow>();
-		Make<Renderer>("gun_aim", soldier.transform);
-		t.infantry.enemy = new[] { Engine.MakePrefab(soldier) };
+		list.cover_positions = new Transform[0];
+		t.infantry.enemy = new[] { Soldier("soldier") };
 		t.infantry.spawn_point = Make("infantry_spawn").transform;
 
 		var super = Make("_SuperSpawner");
 		super.AddComponent<spawner_global>();
+		super.AddComponent<InfantrySpawner_script>();
 		super.AddComponent<SniperSpawner_script>();
 		super.AddComponent<VehicleSpawner_script>();
 		t.sniper.enemy = PathSniper("sniper");
@@ -162,13 +161,8 @@ public class TutorialTests : Scene
 	static void AssertSays(string key) => Assert.Equal(Language.Get(key), Subtitle);
 
 
-	/// <summary>A soldier's death as its brain counts it: the kill, and the body gone.</summary>
-	static void KillSoldier()
-	{
-		Stuff.level_kills++;
-		Stuff.level_infantry_kills++;
-		Object.Destroy(Clones("soldier").First());
-	}
+	/// <summary>A living soldier shot through the body; its brain counts the kill in the next frame.</summary>
+	static void KillSoldier() => Shoot(Clones("soldier").First(s => s.GetComponent<EnemyDamageReceiver>().hitPoints > 0).transform, 150);
 
 	/// <summary>The sniper shot in the head, as a weapon's hit reaches it.</summary>
 	static void ShootSniper() => Shoot(Clones("sniper").Single().transform.Find("sprite"), 150);
