@@ -43,7 +43,8 @@ public class EnemyHeadDamageReceiver : MonoBehaviour
 		// The dead flag makes sure the headshot is signaled only once, even with further hits.
 		if (hitPoints <= 0 && !dead){
 			dead = true;
-			brain_script.headshot = true;
+			if (brain_script) brain_script.headshot = true;
+			else (transform.parent.GetComponent(typeof(defend_enemy_control)) as defend_enemy_control).headshot = true;
 		}
 	}
 

@@ -3,9 +3,9 @@ using UnityEngine;
 /// <summary>
 /// A soldier of the defend mission, walking a path of the defend spawner. Standing at the end of
 /// its path it adds points enemy points a second until the mission ends. When its body runs out of
-/// hit points, or headshot is set, it stops and credits the kill (a headshot pays half again, as for
-/// soldiers) and the defend kill count; if it was the last spawn of the last wave, the last enemy is
-/// gone. It is removed 2 s later.
+/// hit points, or its head's EnemyHeadDamageReceiver sets headshot, it stops and credits the kill
+/// (a headshot pays half again, as for soldiers) and the defend kill count; if it was the last
+/// spawn of the last wave, the last enemy is gone. It is removed 2 s later.
 /// A path sniper carries one too, for its sprite (anim_player_Defend_PATH_sniper): there the head
 /// reports to sniper_control, which credits the kill, and this one only hands its headshot on.
 /// </summary>

@@ -65,7 +65,7 @@ public class EnemyTests : Scene
 	{
 		Mission("WAVE", 5);
 		Stuff.infantry_onscreen = 1;
-		Player();
+		var probe = Player().AddComponent<PlayerHitProbe>();
 		var list = Positions(3, 0);
 		var spawner = InfantryAt(new Vector3(0, 0, 30));
 		Stuff.infantry_1 = Stuff.infantry_2 = Stuff.infantry_3 = Soldier("infantry_1");
@@ -89,8 +89,10 @@ public class EnemyTests : Scene
 		Assert.Equal((30, 15), (Stuff.level_xp, Stuff.level_money_earned));
 		Assert.Equal((0, 0), (spawner.enemy_amount, Stuff.infantry_spawned_count));
 		Assert.False(list.open_selected[slot]);
+		int hits = probe.hits;
 		Engine.RunSeconds(2.1f);
 		Assert.False(soldier);
+		Assert.Equal(hits, probe.hits);
 		NoErrors();
 	}
 
@@ -447,6 +449,7 @@ public class EnemyTests : Scene
 		Assert.Equal(0, Stuff.level_kills);
 		Engine.RunSeconds(8f);
 		Assert.False(legs);
+		Assert.Empty(Clones("mech_A"));
 		Assert.Equal((1, 1), (Stuff.level_kills, Stuff.level_vehicle_kills));
 		Assert.Equal((300, 200), (Stuff.level_xp, Stuff.level_money_earned));
 		Assert.False(spawner.path_occupied[path]);
@@ -504,6 +507,25 @@ public class EnemyTests : Scene
 		Assert.True(Stuff.defend_last_enemy);
 		Assert.True(Stuff.mission_complete);
 		Assert.False(Stuff.mission_failed);
+		NoErrors();
+	}
+
+	[Fact]
+	public void A_defend_soldier_dies_to_a_head_shot_with_the_head_shot_bonus()
+	{
+		Defend(1000);
+		Stuff.defend_enemy_1 = Stuff.defend_enemy_2 = Stuff.defend_enemy_3 = DefendSoldier("defend_infantry_1");
+		Engine.RunSeconds(1.5f);
+		var soldier = Clones("defend_infantry_1").First();
+		var sprite = soldier.transform.Find("sprite").GetComponent<exSpriteAnimation>();
+
+		Shoot(sprite, 150);
+		Engine.RunFrames(1);
+		Assert.True(sprite.IsPlaying("headshot"));
+		Assert.Equal((1, 1, 1), (Stuff.defend_kills, Stuff.level_kills, Stuff.level_headshots));
+		Assert.Equal((30, 15), (Stuff.level_xp, Stuff.level_money_earned));
+		Engine.RunSeconds(2.1f);
+		Assert.False(soldier);
 		NoErrors();
 	}
 
@@ -651,7 +673,7 @@ public class EnemyTests : Scene
 		return Engine.MakePrefab(boss);
 	}
 
-	/// <summary>The defend soldier's head receiver keeps the sprite's run going; its head has no collider, shots hit the body.</summary>
+	/// <summary>The defend soldier's head receiver keeps the sprite's run going and takes head shots; its head has no collider, shots hit the body.</summary>
 	static GameObject DefendSoldier(string name)
 	{
 		var root = Enemy(name);
