@@ -197,6 +197,24 @@ public class StoreTests : Scene
 		return d;
 	}
 
+	/// <summary>A coin buy button at a store path, opening the confirmation given.</summary>
+	static buy_store_item CoinButton(string path, Dialog d)
+	{
+		var button = At<buy_store_item>(path);
+		(button.buy_screen, button.buy_screen_text, button.buy_screen_price) = (d.screen, d.text, d.price);
+		(button.button_buy_yes, button.button_buy_no, button.button_addmoney, button.button_okay) = (d.yes, d.no, d.addmoney, d.okay);
+		return button;
+	}
+
+	/// <summary>A gold buy button at a store path (its group or panel two levels up), opening the confirmation given.</summary>
+	static buy_store_item_gold GoldButton(string path, Dialog d)
+	{
+		var button = At<buy_store_item_gold>(path);
+		(button.buy_screen, button.buy_screen_text, button.buy_screen_price) = (d.screen, d.text, d.price);
+		(button.button_buy_yes, button.button_buy_no, button.button_addmoney, button.button_okay) = (d.yes, d.no, d.addmoney, d.okay);
+		return button;
+	}
+
 	/// <summary>The gun store with gun2 centred and its coin and gold buy buttons in Group_guns, each with its dialog.</summary>
 	(buy_store_item, buy_store_item_gold, Dialog, Dialog, Animation) GunStore()
 	{
@@ -208,12 +226,9 @@ public class StoreTests : Scene
 		var golds = MakeDialog("Panel_buy_confirmation_gold", store_guns);
 		var armor_db = Make<DUU_store_database_armor>("armor_db");
 		armor_db.gameObject.SetActive(false);
-		var buy = At<buy_store_item>(W + "Panel_store_all/Group_guns/Buttons/Button_buy");
-		(buy.buy_screen, buy.buy_screen_text, buy.buy_screen_price, buy.database_store_armor) = (coins.screen, coins.text, coins.price, armor_db);
-		(buy.button_buy_yes, buy.button_buy_no, buy.button_addmoney, buy.button_okay) = (coins.yes, coins.no, coins.addmoney, coins.okay);
-		var gold = At<buy_store_item_gold>(W + "Panel_store_all/Group_guns/Buttons/Button_gold_buy");
-		(gold.buy_screen, gold.buy_screen_text, gold.buy_screen_price) = (golds.screen, golds.text, golds.price);
-		(gold.button_buy_yes, gold.button_buy_no, gold.button_addmoney, gold.button_okay) = (golds.yes, golds.no, golds.addmoney, golds.okay);
+		var buy = CoinButton(W + "Panel_store_all/Group_guns/Buttons/Button_buy", coins);
+		buy.database_store_armor = armor_db;
+		var gold = GoldButton(W + "Panel_store_all/Group_guns/Buttons/Button_gold_buy", golds);
 		Engine.RunFrames(1);
 		return (buy, gold, coins, golds, store_guns);
 	}
@@ -272,22 +287,13 @@ public class StoreTests : Scene
 		NoErrors();
 	}
 
-	/// <summary>A gold buy button of a store (its group or panel two levels up) with its confirmation.</summary>
-	static Dialog GoldButton(string path, out buy_store_item_gold button)
-	{
-		var d = MakeDialog("Panel_buy_confirmation_gold", Make<Animation>("anim"));
-		button = At<buy_store_item_gold>(path);
-		(button.buy_screen, button.buy_screen_text, button.buy_screen_price) = (d.screen, d.text, d.price);
-		(button.button_buy_yes, button.button_buy_no, button.button_addmoney, button.button_okay) = (d.yes, d.no, d.addmoney, d.okay);
-		return d;
-	}
-
 	[Fact]
 	public void Yes_unlocks_armour_with_gold_at_full_stock_but_not_once_the_gold_falls_short()
 	{
 		Make<_itemDB_init>("_itemDB");
 		ArmorStore();
-		var d = GoldButton(W + "Panel_store_armor/Group_armor/Buttons/Button_gold_buy", out var gold);
+		var d = MakeDialog("Panel_buy_confirmation_gold", Make<Animation>("anim"));
+		var gold = GoldButton(W + "Panel_store_armor/Group_armor/Buttons/Button_gold_buy", d);
 		Balance(0, 30);
 		Engine.RunFrames(1);
 		Click(gold);
@@ -315,7 +321,8 @@ public class StoreTests : Scene
 	{
 		Make<_itemDB_init>("_itemDB");
 		EquipmentStore();
-		var d = GoldButton(W + "Panel_store_equipment/Buttons/Button_gold_buy", out var gold);
+		var d = MakeDialog("Panel_buy_confirmation_gold", Make<Animation>("anim"));
+		var gold = GoldButton(W + "Panel_store_equipment/Buttons/Button_gold_buy", d);
 		Stuff.equip[3] = 2;
 		Stuff.equip[23] = 2 * 23;
 		Balance(0, 10);
@@ -335,9 +342,8 @@ public class StoreTests : Scene
 		Make<_itemDB_init>("_itemDB");
 		ArmorStore();
 		var d = MakeDialog("Panel_buy_confirmation", Make<Animation>("anim"));
-		var repair = At<buy_store_item>(W + "Panel_store_armor/Group_armor/Buttons/Group_Repair/Button_repair");
-		(repair.store_object, repair.buy_screen, repair.buy_screen_text, repair.buy_screen_price) = (At(W + "Panel_store_armor/Group_armor"), d.screen, d.text, d.price);
-		(repair.button_buy_yes, repair.button_buy_no, repair.button_addmoney, repair.button_okay) = (d.yes, d.no, d.addmoney, d.okay);
+		var repair = CoinButton(W + "Panel_store_armor/Group_armor/Buttons/Group_Repair/Button_repair", d);
+		repair.store_object = At(W + "Panel_store_armor/Group_armor");
 		repair.database_store_guns = Make<DUU_store_database_guns>("guns_db");
 		repair.database_store_guns.gameObject.SetActive(false);
 		Stuff.items_list[37] = "qv3";
