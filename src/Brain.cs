@@ -21,6 +21,7 @@ public class Brain : MonoBehaviour
 	int random_open_position;
 	
 	float normal_speed;
+	float hitpoints_base;
 	
 	bool waited_enough = true;
 	
@@ -63,6 +64,7 @@ public class Brain : MonoBehaviour
 		Health = transform.GetComponent(typeof(EnemyDamageReceiver)) as EnemyDamageReceiver;
 		enemy_spawner = GameObject.Find("_SuperSpawner").GetComponent(typeof(InfantrySpawner_script)) as InfantrySpawner_script;
 		normal_speed = AI_path.speed;
+		hitpoints_base = hitpoints_max;
 	}
 
 	public void Init()
@@ -74,6 +76,7 @@ public class Brain : MonoBehaviour
 		collider.enabled = true;
 		is_dead = false;
 		headshot = false;
+		quarter_health_checked = false;
 		
 		// Clamps the shared health factor to 0.5..3. For example, a base of 100 with a factor of
 		// 1.5 gives 150 hitpoints.
@@ -82,7 +85,7 @@ public class Brain : MonoBehaviour
 		if (TagMan.infantry_health_factor > 3)
 			TagMan.infantry_health_factor = 3;
 		
-		hitpoints_max *= TagMan.infantry_health_factor;
+		hitpoints_max = hitpoints_base * TagMan.infantry_health_factor;
 		
 		Health.hitPoints = hitpoints_max;
 			
@@ -122,6 +125,9 @@ public class Brain : MonoBehaviour
 				case aiStates.Blitzing:
 				{
 					AI_path.speed = normal_speed * 1.7f;
+					// With no open slot free the soldier waits for one, as the draw below would never end.
+					if(System.Array.IndexOf(position_list.open_selected, false, 0, position_list.open_positions.Length) < 0)
+						break;
 					do
 					{
 						random_open_position = Random.Range(0,position_list.open_positions.Length);
@@ -136,6 +142,8 @@ public class Brain : MonoBehaviour
 				case aiStates.Attacking:
 				{	
 					AI_path.speed = normal_speed;
+					if(System.Array.IndexOf(position_list.open_selected, false, 0, position_list.open_positions.Length) < 0)
+						break;
 					do
 					{
 						random_open_position = Random.Range(0,position_list.open_positions.Length);
@@ -255,6 +263,7 @@ public class Brain : MonoBehaviour
 	public IEnumerator GetNewPosition()
 	{
 		yield return new WaitForSeconds(wait_time);
+		if(is_dead) yield break;
 		// The old slot is freed before the new mode is chosen, since release depends on the mode
 		// still in effect.
 		release_old_position();
@@ -306,14 +315,13 @@ public class Brain : MonoBehaviour
 	public void GetNewLocation ()
 	{
 		// These picks skip the taken flags and claim nothing, so they can land on a slot another
-		// soldier holds.
+		// soldier holds; the slot this soldier holds stays recorded, so its release frees that one.
 		switch (current_mode)
 		{
 			case aiStates.Blitzing:
 			{
 				AI_path.speed = normal_speed * 1.7f;
-				random_open_position = Random.Range(0,position_list.open_positions.Length);
-				AI_path.target = position_list.open_positions[random_open_position];
+				AI_path.target = position_list.open_positions[Random.Range(0,position_list.open_positions.Length)];
 				position_target_set = true;	
 			}
 			break;
@@ -321,8 +329,7 @@ public class Brain : MonoBehaviour
 			case aiStates.Attacking:
 			{	
 				AI_path.speed = normal_speed;
-				random_open_position = Random.Range(0,position_list.open_positions.Length);
-				AI_path.target = position_list.open_positions[random_open_position];
+				AI_path.target = position_list.open_positions[Random.Range(0,position_list.open_positions.Length)];
 				position_target_set = true;	
 			}
 			break;
@@ -330,8 +337,7 @@ public class Brain : MonoBehaviour
 			case aiStates.Cover:
 			{	
 				AI_path.speed = normal_speed * 1.7f;
-				random_cover_position = Random.Range(0,position_list.cover_positions.Length);
-				AI_path.target = position_list.cover_positions[random_cover_position];
+				AI_path.target = position_list.cover_positions[Random.Range(0,position_list.cover_positions.Length)];
 				position_target_set = true;	
 			}
 			break;

@@ -18,6 +18,7 @@ public class Brain_Sniper : MonoBehaviour
 	private System.Int32 random_cover_position;
 	private System.Int32 random_open_position;
 	private float normal_speed;
+	private float hitpoints_base;
 
 	private bool waited_enough = true;
 	private float half_health;
@@ -54,6 +55,7 @@ public class Brain_Sniper : MonoBehaviour
 		Health = (EnemyDamageReceiver)transform.GetComponent(typeof(EnemyDamageReceiver));
 		enemy_spawner = (InfantrySpawner_script)GameObject.Find("_SuperSpawner").GetComponent(typeof(InfantrySpawner_script));
 		normal_speed = AI_path.speed;
+		hitpoints_base = hitpoints_max;
 	}
 
 	/// <summary>
@@ -67,15 +69,16 @@ public class Brain_Sniper : MonoBehaviour
 		collider.enabled = true;
 		is_dead = false;
 		headshot = false;
+		quarter_health_checked = false;
 		
-		// The health factor is clamped to 0.5..3 before use, so hitpoints_max scales by at most
-		// three times per call.
+		// The health factor is clamped to 0.5..3 before use, so hitpoints_max is at most three
+		// times the starting value.
 		if(TagMan.infantry_health_factor < 0.5f) TagMan.infantry_health_factor = 0.5f;
 		if(TagMan.infantry_health_factor > 3) TagMan.infantry_health_factor = 3;
 		
-		// This multiplies the stored maximum rather than a base value, so each repeated Init
-		// compounds it; with a factor of 2, 100 becomes 200, then 400.
-		hitpoints_max *= TagMan.infantry_health_factor;
+		// This scales the starting value kept at Awake, so a repeated Init gives the same maximum;
+		// with a factor of 2, 100 becomes 200.
+		hitpoints_max = hitpoints_base * TagMan.infantry_health_factor;
 		Health.hitPoints = hitpoints_max;
 		
 		half_health = Health.hitPoints * 0.5f;
@@ -115,8 +118,9 @@ public class Brain_Sniper : MonoBehaviour
 			case aiStates_Sniper.Blitzing:
 				AI_path.speed = normal_speed*1.7f;
 				
-				// This loop exits only when a free slot exists; if every open slot is taken or the
-				// array is empty it never ends and the frame hangs.
+				// This loop exits only when a free slot exists, so with none free (or no open slot
+				// at all) the soldier waits for one.
+				if(System.Array.IndexOf(position_list.open_selected, false, 0, position_list.open_positions.Length) < 0) break;
 				while(true){
 					random_open_position = Random.Range(0,position_list.open_positions.Length);
 					if(!position_list.open_selected[random_open_position]){
@@ -130,6 +134,7 @@ public class Brain_Sniper : MonoBehaviour
 			case aiStates_Sniper.Attacking:	
 				AI_path.speed = normal_speed*1.7f;
 				
+				if(System.Array.IndexOf(position_list.open_selected, false, 0, position_list.open_positions.Length) < 0) break;
 				while(true){
 					random_open_position = Random.Range(0,position_list.open_positions.Length);
 					if(!position_list.open_selected[random_open_position]){
@@ -244,6 +249,7 @@ public class Brain_Sniper : MonoBehaviour
 	/// </summary>
 	public IEnumerator GetNewPosition(){	
 		yield return new WaitForSeconds(wait_time);
+		if(is_dead) yield break;
 		release_old_position();
 		switch(current_type){
 		case type.Aggressive:
@@ -280,7 +286,8 @@ public class Brain_Sniper : MonoBehaviour
 
 	/// <summary>
 	/// Called every physics frame while touching something, so a live soldier keeps retargeting;
-	/// these picks do not check or claim the selected flags.
+	/// these picks do not check or claim the selected flags, and the held slot stays recorded for
+	/// its release.
 	/// </summary>
 	public void OnCollisionStay(Collision collisionInfo){	
 		if(current_mode != aiStates_Sniper.Dead) GetNewLocation();
@@ -291,24 +298,21 @@ public class Brain_Sniper : MonoBehaviour
 		case aiStates_Sniper.Blitzing:
 			AI_path.speed = normal_speed*1.7f;
 			
-			random_open_position = Random.Range(0,position_list.open_positions.Length);
-			AI_path.target = position_list.open_positions[random_open_position];			
+			AI_path.target = position_list.open_positions[Random.Range(0,position_list.open_positions.Length)];			
 			position_target_set = true;
 			
 			break;
 		case aiStates_Sniper.Attacking:
 			AI_path.speed = normal_speed;
 			
-			random_open_position = Random.Range(0,position_list.open_positions.Length);
-			AI_path.target = position_list.open_positions[random_open_position];
+			AI_path.target = position_list.open_positions[Random.Range(0,position_list.open_positions.Length)];
 			position_target_set = true;
 			
 			break;
 		case aiStates_Sniper.Cover:
 			AI_path.speed = normal_speed*1.7f;
 			
-			random_cover_position = Random.Range(0,position_list.cover_positions.Length);
-			AI_path.target = position_list.cover_positions[random_cover_position];
+			AI_path.target = position_list.cover_positions[Random.Range(0,position_list.cover_positions.Length)];
 			position_target_set = true;
 			
 			break;

@@ -17,6 +17,7 @@ public class EnemyHeadDamageReceiver : MonoBehaviour
 
 	public void OnSpawned(){
 		hitPoints = hitpoints_max;
+		dead = false;
 	}
 
 	public void Start(){

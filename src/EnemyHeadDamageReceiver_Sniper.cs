@@ -17,6 +17,8 @@ public class EnemyHeadDamageReceiver_Sniper : MonoBehaviour
 
 	public void OnSpawned(){
 		hitPoints = hitpoints_max;
+		dead = false;
+		collider.enabled = true;
 	}
 
 	public void Start(){

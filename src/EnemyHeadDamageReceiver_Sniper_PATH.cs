@@ -19,6 +19,8 @@ public class EnemyHeadDamageReceiver_Sniper_PATH : MonoBehaviour
 	public void OnSpawned()
 	{
 		hitPoints = hitpoints_max;
+		dead = false;
+		collider.enabled = true;
 	}
     public void Start()
     {

@@ -295,6 +295,65 @@ public class EnemyTests : Scene
 	}
 
 	[Fact]
+	public void Soldiers_beyond_the_free_places_wait_for_one_and_a_soldier_that_bumps_into_something_frees_its_own()
+	{
+		Random.seed = 4;
+		Mission("WAVE", 100);
+		Player();
+		var list = Positions(2, 0);
+		Spawner<InfantrySpawner_script>();
+		Global.ready = false;
+		var soldier = Soldier("soldier", type.Aggressive);
+		var sniper = Soldier("sniper", sniper: true);
+		(sniper.GetComponent<Brain_Sniper>().random_type, sniper.GetComponent<Brain_Sniper>().current_type) = (false, type.Aggressive);
+		var all = new[] { soldier, sniper, soldier, sniper }.Select((p, i) => (GameObject)Object.Instantiate(p, new Vector3(i, 0, 30), Quaternion.identity)).ToArray();
+		Engine.RunFrames(2);
+		var targets = all.Select(s => s.GetComponent<AIPath>()).ToArray();
+		Assert.Equal(new[] { true, true, false, false }, targets.Select(t => t.target != null));
+		Assert.All(list.open_selected, Assert.True);
+
+		foreach (var bumped in all.Take(2))
+			for (int i = 0; i < 3; i++)
+				bumped.SendMessage("OnCollisionStay", null);
+		Shoot(all[0].transform, 150);
+		Engine.RunFrames(2);
+		Shoot(all[1].transform, 150);
+		Engine.RunFrames(2);
+		Assert.All(list.open_selected, Assert.True);
+		Assert.Equal(list.open_positions.OrderBy(t => t.name), targets.Skip(2).Select(t => t.target).OrderBy(t => t.name));
+		NoErrors();
+	}
+
+	[Fact]
+	public void A_soldier_reused_by_the_pool_comes_back_with_its_own_health_and_head_and_one_dying_while_it_waits_stays_dead()
+	{
+		Mission("WAVE", 100);
+		TagMan.infantry_health_factor = 2;
+		Player();
+		Positions(3, 0);
+		Spawner<InfantrySpawner_script>();
+		Global.ready = false;
+		var all = new[] { Soldier("soldier"), Soldier("sniper", sniper: true) }.Select(p => (GameObject)Object.Instantiate(p, new Vector3(0, 0, 30), Quaternion.identity)).ToArray();
+		Engine.RunFrames(2);
+		foreach (var s in all)
+		{
+			Shoot(s.transform.Find("sprite"), 150);
+			Engine.RunFrames(1);
+			s.BroadcastMessage("OnSpawned");
+			Assert.Equal(200f, s.GetComponent<EnemyDamageReceiver>().hitPoints);
+			Assert.True(s.transform.Find("sprite").GetComponent<Collider>().enabled);
+			Shoot(s.transform, 180);
+			Engine.RunFrames(1);
+			Shoot(s.transform.Find("sprite"), 150);
+			Engine.RunFrames(3);
+		}
+		Assert.Equal((4, 4), (Stuff.level_headshots, Stuff.level_kills));
+		Assert.Equal(aiStates.Dead, all[0].GetComponent<Brain>().current_mode);
+		Assert.Equal(aiStates_Sniper.Dead, all[1].GetComponent<Brain_Sniper>().current_mode);
+		NoErrors();
+	}
+
+	[Fact]
 	public void Boss_comes_after_a_third_of_the_quota_its_shield_fades_with_its_health_and_its_kill_wins()
 	{
 		Mission("BOSS", 3);

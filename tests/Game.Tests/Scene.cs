@@ -20,9 +20,9 @@ public abstract class Scene
 		Relaunch();
 	}
 
-	/// <summary>Stuff's fields as the program starts, taken before any test runs (a type initializer does not run twice).</summary>
-	static readonly (FieldInfo field, object value)[] fresh =
-		typeof(Stuff).GetFields(BindingFlags.Static | BindingFlags.Public).Select(f => (f, f.GetValue(null))).ToArray();
+	/// <summary>Stuff's and TagMan's fields as the program starts, taken before any test runs (a type initializer does not run twice).</summary>
+	static readonly (FieldInfo field, object value)[] fresh = typeof(Stuff).GetFields(BindingFlags.Static | BindingFlags.Public)
+		.Concat(typeof(TagMan).GetFields(BindingFlags.Static | BindingFlags.Public)).Select(f => (f, f.GetValue(null))).ToArray();
 
 	/// <summary>A fresh start of the program that keeps the saved data, as a player's next launch does.</summary>
 	protected static void Relaunch()
