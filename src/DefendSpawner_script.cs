@@ -56,8 +56,7 @@ public class DefendSpawner_script : UnityEngine.MonoBehaviour
 	}
 
 	public void Update(){
-		// The hard limit of 15 stops spawning even if the configured wave size is larger.
-		if(wave_count < 15) SpawnDefender();	
+		SpawnDefender();	
 	}
 	
 	public void SpawnDefender()

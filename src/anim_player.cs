@@ -102,11 +102,11 @@ public class anim_player : MonoBehaviour {
 			
 			PlayDead();	
 		}
-		else 
+		else if( !ex_SpriteAnimation.IsPlaying("hurt") )
 		{						
 			
 			// set top_speed_reached 
-			if( Mathf.Abs( controller.velocity.z ) > speed_from_AI || Mathf.Abs( controller.velocity.x ) <= speed_from_AI )
+			if( Mathf.Abs( controller.velocity.z ) > speed_from_AI || Mathf.Abs( controller.velocity.x ) > speed_from_AI )
 			{
 				if( !top_speed_reached )
 				{

@@ -62,7 +62,7 @@ public class anim_player_Sniper : MonoBehaviour
 			dead = true;
 			PlayDead();
 		}
-		else {
+		else if (!ex_SpriteAnimation.IsPlaying("hurt")) {
 			// Top speed is latched here, and the stop clips below only play after it has been
 			// reached, so a slow start never plays a stopping clip.
 			if (Mathf.Abs(controller.velocity.z) > speed_from_AI || Mathf.Abs(controller.velocity.x) > speed_from_AI) {

@@ -86,7 +86,7 @@ public class anim_player_Defend_PATH_sniper : MonoBehaviour {
 			
 			ex_SpriteAnimation.Play("headshot");			
 		}		
-		else 
+		else if( !ex_SpriteAnimation.IsPlaying("hurt") )
 		{			
 			Run();	
 		}	

@@ -35,7 +35,7 @@ public class bar_barrier_update : MonoBehaviour
         }
         // The factor is cached from health_max on the first frame only, because 0 means it has not
         // been set.
-        if (this.factor == 0) this.@factor = 200 / this.barrierhealth.health_max;
+        if (this.factor == 0) this.@factor = 200f / this.barrierhealth.health_max;
         this.@helmet_int = this.barrierhealth.health;
         // A dead barrier keeps its last width, and the disabled sprite hides it.
         if (this.barrierhealth.health > 0)

@@ -15,6 +15,7 @@ public class button_equipment_ES2 : MonoBehaviour {
 	public level_INIT levelInit;
 	public UILabel subtitle;
 	public barrier_health barrierhealth;
+	public bool airstrike_waiting;
 	
 	void Awake()
 	{
@@ -136,7 +137,7 @@ public class button_equipment_ES2 : MonoBehaviour {
 		} 
 		else if (mystring == "equ2")
 		{
-			if (Stuff.equip[4] > 0 && Stuff.equip[24] == Stuff.equip[4]*24 && !Stuff.paused)
+			if (Stuff.equip[4] > 0 && Stuff.equip[24] == Stuff.equip[4]*24 && !Stuff.paused && !airstrike_waiting)
 			{
 				// play airstrike audio
 				audio.clip = audio_airstrike;
@@ -146,9 +147,11 @@ public class button_equipment_ES2 : MonoBehaviour {
 				subtitle.text = Language.Get ("SUBTITLE_BOMBERS_BOMBSAWAY");
 				Stuff.new_subtitle = true;
 				
-				// The airstrike waits one second after the audio, so the count drops only then; a
-				// second press inside that second passes the same check again.
+				// The airstrike waits one second after the audio, so the count drops only then;
+				// airstrike_waiting turns a second press inside that second away.
+				airstrike_waiting = true;
 				yield return new WaitForSeconds(1);
+				airstrike_waiting = false;
 				
 				levelInit.missle_run_count = 0;
 				levelInit.airstrike = true;

@@ -62,12 +62,11 @@ public class homing_missile_enemybullet : MonoBehaviour {
 					sendArray[1] = false;
 				
 					// DontRequireReceiver lets the hit pass silently when nothing up the hierarchy
-					// handles it. OnTriggerStay fires every physics step while the objects
-					// overlap, and this branch does not destroy the missile, so it can send damage
-					// repeatedly.
+					// handles it. The missile goes with its hit, as on the barrier.
 					collisionInfo.transform.SendMessageUpwards("ApplyDamagetoPlayer",sendArray,SendMessageOptions.DontRequireReceiver);
 					cam_anim.animation.Play("camshake_tankshell");
 					Instantiate(explosion, transform.position , Quaternion.identity);
+					Destroy(this.gameObject);
 				}
 				
 				if (collisionInfo.transform.tag == "Barrier") {

@@ -11,7 +11,7 @@ public class sniperflare_scale : MonoBehaviour {
 
 	// Use this for initialization
 	public virtual void Start () {
-	    playercamera = GameObject.Find("Player/controlfreakA/controlfreakB/Weapon Camera/cam_animnode/mainCam").camera;
+	    playercamera = GameObject.Find("Player/controlfreakA/controlfreakB/Weapon Camera/cam_animnode/mainCam").GetComponent<Camera>();
 	    flare = gameObject;
 	}
 

@@ -192,6 +192,8 @@ public class EnemyTests : Scene
 			Assert.True(list.cover_selected[0]);
 		Assert.Equal(brains.Count(b => b.current_mode == aiStates.Cover), list.cover_selected.Count(s => s));
 		Assert.Equal(12 - list.cover_selected.Count(s => s), list.open_selected.Count(s => s));
+		Assert.Contains(brains, b => b.current_mode == aiStates.Attacking);
+		Assert.All(brains.Where(b => b.current_mode == aiStates.Attacking), b => Assert.False(b.transform.Find("sprite").GetComponent<anim_player>().top_speed_reached));
 		NoErrors();
 	}
 
@@ -245,6 +247,8 @@ public class EnemyTests : Scene
 		Engine.RunFrames(1);
 		Assert.True(sprite.IsPlaying("hurt"));
 		Assert.Equal("hurt", soldier.audio.clip.name);
+		Engine.RunSeconds(0.3f);
+		Assert.True(sprite.IsPlaying("hurt"));
 		Engine.RunSeconds(0.6f);
 		Assert.False(sprite.IsPlaying("hurt"));
 		Assert.Equal(70f, player.current_health);
@@ -282,6 +286,9 @@ public class EnemyTests : Scene
 		int slot = System.Array.IndexOf(list.open_positions, brain.AI_path.target);
 		Assert.True(list.open_selected[slot]);
 		Assert.True(sprite.IsPlaying("run_forward"));
+		Shoot(soldier.transform, 30);
+		Engine.RunSeconds(0.3f);
+		Assert.True(sprite.IsPlaying("hurt"));
 
 		Shoot(sprite, 150);
 		Assert.False(sprite.GetComponent<Collider>().enabled);
@@ -348,6 +355,11 @@ public class EnemyTests : Scene
 		Assert.True(sprite.IsPlaying("run_R"));
 		Engine.RunSeconds(3f);
 		Assert.Equal("front", sniper.GetComponent<defend_enemy_direction>().direction);
+		Assert.True(sprite.IsPlaying("run_forward"));
+		Shoot(sniper.transform, 30);
+		Engine.RunSeconds(0.3f);
+		Assert.True(sprite.IsPlaying("hurt"));
+		Engine.RunSeconds(0.3f);
 		Assert.True(sprite.IsPlaying("run_forward"));
 
 		Shoot(sprite, 150);
@@ -507,6 +519,17 @@ public class EnemyTests : Scene
 		Assert.True(Stuff.defend_last_enemy);
 		Assert.True(Stuff.mission_complete);
 		Assert.False(Stuff.mission_failed);
+		NoErrors();
+	}
+
+	[Fact]
+	public void A_defend_wave_of_fifteen_ends_and_the_next_wave_comes_after_its_pause()
+	{
+		var spawner = Defend(100000, enemies: 15);
+		Stuff.defend_enemy_1 = Stuff.defend_enemy_2 = Stuff.defend_enemy_3 = DefendSoldier("defend_infantry_1");
+		Engine.RunSeconds(14f);
+		Assert.Equal(1, spawner.wave_number);
+		Assert.InRange(spawner.wave_count, 1, 3);
 		NoErrors();
 	}
 

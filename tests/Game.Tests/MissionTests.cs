@@ -546,6 +546,7 @@ public class MissionTests : Scene
 		enemy.transform.position = new Vector3(40, 0, 0);
 		var rocket = Make<homing_missile>("player_missile");
 		rocket.speed = 30;
+		var second = ((GameObject)Object.Instantiate(shell.gameObject, Vector3.zero, Quaternion.identity)).GetComponent<homing_missile_enemybullet>();
 		Engine.RunFrames(2);
 		Assert.Same(m.barrier.transform, shell.target);
 		Assert.Equal(4000f, shell.rigidbody.velocity.y);
@@ -556,11 +557,13 @@ public class MissionTests : Scene
 		Assert.Equal(70f, m.health.health);
 		Assert.Contains("camshake_tankshell", m.weapons.transform.Find("cam_animnode").GetComponent<Animation>().played);
 		Assert.Single(Clones("explosion"));
+		Engine.RunFrames(1);
+		Assert.False(shell);
 
-		shell.SendMessage("OnTriggerStay", wall);
+		second.SendMessage("OnTriggerStay", wall);
 		Engine.RunFrames(1);
 		Assert.Equal(185, m.barrier.health);
-		Assert.False(shell);
+		Assert.False(second);
 
 		Engine.RunSeconds(1);
 		Assert.True(rocket.transform.position.x > 5);

@@ -393,7 +393,7 @@ public class TutorialTests : Scene
 		Engine.RunFrames(1);
 		var first = Assert.Single(Clones("soldier"));
 		Assert.Equal(new Vector3(0, 0, 80), first.transform.position);
-		Assert.Equal(new Color(0, 0, 0, 1f / 255f), first.transform.Find("gun_aim").renderer.material.colors["_Emission"]);
+		Assert.Equal(new Color(128f / 255f, 128f / 255f, 128f / 255f, 1f / 255f), first.transform.Find("gun_aim").renderer.material.colors["_Emission"]);
 		Assert.True(Stuff.enemy_approaching);
 		Assert.Equal("soldier", Stuff.approach_type);
 		Engine.RunSeconds(3.9f);
