@@ -22,17 +22,20 @@ public class DailyBonus_show : UnityEngine.MonoBehaviour
 	
 	public void Start()
 	{
-		// achievements[67] stores the weekday of the last bonus; Sunday (0) after Saturday (6)
-		// counts as the next day, so the streak wraps across the week.
-		if (day_of_week == 0 && Stuff.achievements[67] == 6)
+		// achievements[67] stores the weekday of the last bonus and achievements[68] its day of
+		// year. Only the day right after it goes on with the streak, across the turn of the year
+		// too; Sunday (0) after Saturday (6) counts as the next day, so the streak wraps across the
+		// week.
+		bool next_day = day_of_year == Stuff.achievements[68]+1 || (day_of_year == 1 && Stuff.achievements[68] >= 365);
+		if (next_day && day_of_week == 0 && Stuff.achievements[67] == 6)
 		{
 			ShowDailyBonus();
 		}
 		else
 		{
-			// A visit on the weekday right after the stored one continues the streak, for example
-			// stored 2 and today 3.
-			if (day_of_week == Stuff.achievements[67]+1)
+			// A visit on the day right after the stored one continues the streak, for example
+			// weekday 2 and then 3; the same weekday a week or more later does not.
+			if (next_day && day_of_week == Stuff.achievements[67]+1)
 			{
 				ShowDailyBonus();
 			}

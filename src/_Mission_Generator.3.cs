@@ -171,8 +171,8 @@ public partial class _Mission_Generator : MonoBehaviour
 		//location6
 		if (Stuff.player_level >= 14 || Stuff.equip[58] == 55) {
 			location_6_blocker.SetActive(false);
-			// Only at level 14 is location 6 itself switched on here.
-			if (Stuff.player_level == 14) {
+			// Up to level 14 location 6 is switched on here; from 15 the mission loop covers it.
+			if (Stuff.player_level <= 14) {
 				locations[6].SetActive(true);
 			}
 		}
@@ -185,7 +185,7 @@ public partial class _Mission_Generator : MonoBehaviour
 		{
 			if (mission_shown[i] == 1 || mission_shown[i] == 2) {
 				locations[i].SetActive(true);
-				mapicon[i].animation.Play();
+				mapicon[i].GetComponent<Animation>().Play();
 				location_missionselector[i].LocationMissionText(i);
 			}
 			else {

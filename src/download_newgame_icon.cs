@@ -23,23 +23,28 @@ public class download_newgame_icon : MonoBehaviour
     {
         yield return new WaitForSeconds((float) 0.2);
         // Fetches at most once per qualifying new day, and only if more than 6 days have passed
-        // since the last fetch. Chinese system language skips the fetch.
-        if (Stuff.is_new_day && day_of_year > Stuff.achievements[59]+6 && Application.systemLanguage != SystemLanguage.Chinese)
+        // since the last fetch, counted across the turn of the year. Chinese system language skips
+        // the fetch.
+        if (Stuff.is_new_day && (day_of_year - Stuff.achievements[59] + 366) % 366 > 6 && Application.systemLanguage != SystemLanguage.Chinese)
         {
             WWW www_text = new WWW(url_text);
             yield return www_text;
+            // A failed download keeps the saved game and records no day, so a later new day retries.
+            if (!string.IsNullOrEmpty(www_text.error))
+                yield break;
             game_name = www_text.text;
             // The image is downloaded only when the name has changed.
             if (game_name != Stuff.exit_gameName)
             {
                 WWW www_image = new WWW(url_image);
                 yield return www_image;
+                if (!string.IsNullOrEmpty(www_image.error))
+                    yield break;
                 Stuff.exit_gameImage = (www_image.texture);
                 Stuff.exit_gameName = game_name;
             }
             // The day is recorded even when the name was unchanged, which delays the next check by
-            // another 6 days. Day-of-year resets in January, so day_of_year can fall below the
-            // stored day until it catches up.
+            // another 6 days.
             Stuff.achievements[59] = day_of_year;
         }
     }

@@ -651,9 +651,9 @@ public class localization_map : MonoBehaviour
 		{
 			if (!(tech_image[i].localScale.x >= 5f))
 			{
-				// The index is appended as-is, so it counts from zero. The first slot reads as the
-				// EQUIP_TECH text, a space and 0, and the eighth ends in 7.
-				equip_tech[i].text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("EQUIP_TECH"), " "), i);
+				// The slots count from one, as the loadout's "Tech 1" to "Tech 5" do. The first slot
+				// reads as the EQUIP_TECH text, a space and 1, and the eighth ends in 8.
+				equip_tech[i].text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("EQUIP_TECH"), " "), i + 1);
 			}
 		}
 		equip_unlimitedammo.text = Language.Get("TECH_UNLIMITEDAMMO");

@@ -112,9 +112,9 @@ public class show_IAPpack_receipt : UnityEngine.MonoBehaviour
 			// Moves the pack list far off-screen rather than deactivating it.
 			IAP_packs.transform.localPosition = new UnityEngine.Vector3(-2000f, -1200f, 0f);
 			// Skips replaying the sound if it is already playing from a recent receipt.
-			if (!((UnityEngine.Component)this).audio.isPlaying)
+			if (!GetComponent<UnityEngine.AudioSource>().isPlaying)
 			{
-				((UnityEngine.Component)this).audio.Play();
+				GetComponent<UnityEngine.AudioSource>().Play();
 			}
 		}
 	}

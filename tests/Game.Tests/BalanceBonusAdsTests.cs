@@ -73,6 +73,16 @@ public class BalanceBonusAdsTests : Scene
 		return ad;
 	}
 
+	static void NewGameIcon(int day_of_year)
+	{
+		var icon = Make<download_newgame_icon>("download_newgame_icon");
+		// Awake reads the device clock; the script starts disabled so the day can be set before Start.
+		icon.enabled = false;
+		Engine.RunFrames(1);
+		icon.day_of_year = day_of_year;
+		icon.enabled = true;
+	}
+
 	static void RunUntil(Func<bool> done)
 	{
 		for (var clock = System.Diagnostics.Stopwatch.StartNew(); !done() && clock.Elapsed < TimeSpan.FromSeconds(10);) Engine.RunFrames(1);
@@ -378,7 +388,22 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal(new Vector3(1000, 1500, -20), show.transform.localPosition);
 	}
 
-	static DailyBonus_show FiveDayCalendar()
+	// The five-day calendar goes on only the day after the last bonus, across the new year too; the
+	// next weekday a week or more later starts again at day 1.
+	[Theory]
+	[InlineData(6, 99, 0, 100, 3)]
+	[InlineData(6, 365, 0, 1, 3)]
+	[InlineData(6, 92, 0, 100, 1)]
+	[InlineData(2, 92, 3, 100, 1)]
+	public void The_five_day_calendar_goes_on_only_the_day_after_the_last_bonus(int last_week, int last_year, int week, int year, int streak)
+	{
+		(Stuff.achievements[67], Stuff.achievements[68], Stuff.achievements[69]) = (last_week, last_year, 2);
+		FiveDayCalendar(week, year);
+		Assert.Equal(streak, Stuff.achievements[69]);
+		Assert.Equal(year, Stuff.achievements[68]);
+	}
+
+	static DailyBonus_show FiveDayCalendar(int day_of_week = 0, int day_of_year = 100)
 	{
 		var show = Make<DailyBonus_show>("DailyBonus");
 		var t = new Transform[10];
@@ -388,8 +413,8 @@ public class BalanceBonusAdsTests : Scene
 		// Awake reads the device clock; the script starts disabled so the day can be set before Start.
 		show.enabled = false;
 		Engine.RunFrames(1);
-		show.day_of_week = 0;
-		show.day_of_year = 100;
+		show.day_of_week = day_of_week;
+		show.day_of_year = day_of_year;
 		show.enabled = true;
 		Engine.RunFrames(1);
 		return show;
@@ -499,5 +524,46 @@ public class BalanceBonusAdsTests : Scene
 		Make<download_newgame_icon>("download_newgame_icon");
 		Engine.RunSeconds(1);
 		Assert.Single(server.requested);
+	}
+
+	// Downloads: a failed download keeps the saved game and records no day, so the next new day
+	// tries again; a fetch in late December is due again a week on, in January.
+	[Fact]
+	public void A_failed_download_keeps_the_saved_game_and_the_fetch_is_due_again_across_the_new_year()
+	{
+		var image = new byte[] { 0xFF, 0xD8, 1 };
+		var files = new Dictionary<string, byte[]> { ["/es1287/image256.jpg"] = image };
+		using var server = new LocalServer(files);
+		Stuff.exit_gameName = "Old Game";
+		Stuff.is_new_day = true;
+		Stuff.achievements[59] = 362;
+		for (int fails = 1; fails <= 2; fails++)
+		{
+			// First the name fails, then only the image.
+			if (fails == 2)
+			{
+				files["/es1287/text.txt"] = Encoding.UTF8.GetBytes("Next Game");
+				files.Remove("/es1287/image256.jpg");
+			}
+			Application.LoadLevel("war_map");
+			NewGameIcon(5);
+			RunUntil(() => server.requested.Count == fails * 2 - 1);
+			// Time for any further download to come back and be read.
+			for (int frame = 0; frame < 3; frame++)
+			{
+				System.Threading.Thread.Sleep(200);
+				Engine.RunFrames(1);
+			}
+			Assert.Equal("Old Game", Stuff.exit_gameName);
+			Assert.Null(Stuff.exit_gameImage);
+			Assert.Equal(362, Stuff.achievements[59]);
+		}
+
+		files["/es1287/image256.jpg"] = image;
+		Application.LoadLevel("war_map");
+		NewGameIcon(5);
+		RunUntil(() => Stuff.achievements[59] == 5);
+		Assert.Equal("Next Game", Stuff.exit_gameName);
+		Assert.Equal(image, Stuff.exit_gameImage.bytes);
 	}
 }

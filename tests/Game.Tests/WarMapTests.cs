@@ -255,6 +255,7 @@ public class WarMapTests : Scene
 	[InlineData(1, 2)]
 	[InlineData(4, 3)]
 	[InlineData(6, 3)]
+	[InlineData(10, 4)]
 	[InlineData(14, 5)]
 	[InlineData(15, 5)]
 	public void The_level_decides_how_many_locations_show_and_a_newly_opened_location_always_shows(int level, int shown)
@@ -267,9 +268,11 @@ public class WarMapTests : Scene
 		Assert.False(mg.locations[7].activeSelf);
 
 		Application.LoadLevel("war_map");
-		Stuff.equip[59] = 55;
+		Stuff.equip[58] = Stuff.equip[59] = 55;
 		mg = BuildWarMap(level);
+		mg.locations[6].SetActive(false); // hidden until the generator shows it
 		Engine.RunSeconds(0.3f);
+		Assert.True(level >= 15 || mg.locations[6].activeSelf);
 		Assert.True(mg.locations[7].activeSelf);
 		Assert.False(mg.location_7_blocker.activeSelf);
 	}
