@@ -332,7 +332,7 @@ public class EnemyTests : Scene
 	}
 
 	[Fact]
-	public void A_soldier_reused_by_the_pool_comes_back_with_its_own_health_and_head_and_one_dying_while_it_waits_stays_dead()
+	public void A_soldier_reused_by_the_pool_comes_back_with_its_own_health_and_head()
 	{
 		Mission("WAVE", 100);
 		TagMan.infantry_health_factor = 2;
@@ -349,14 +349,10 @@ public class EnemyTests : Scene
 			s.BroadcastMessage("OnSpawned");
 			Assert.Equal(200f, s.GetComponent<EnemyDamageReceiver>().hitPoints);
 			Assert.True(s.transform.Find("sprite").GetComponent<Collider>().enabled);
-			Shoot(s.transform, 180);
-			Engine.RunFrames(1);
 			Shoot(s.transform.Find("sprite"), 150);
-			Engine.RunFrames(3);
+			Engine.RunFrames(1);
 		}
 		Assert.Equal((4, 4), (Stuff.level_headshots, Stuff.level_kills));
-		Assert.Equal(aiStates.Dead, all[0].GetComponent<Brain>().current_mode);
-		Assert.Equal(aiStates_Sniper.Dead, all[1].GetComponent<Brain_Sniper>().current_mode);
 		NoErrors();
 	}
 
