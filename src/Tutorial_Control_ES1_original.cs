@@ -280,7 +280,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 	{
 		// Music plays for 5 s, then fades to silence over 5 s.
 		yield return new WaitForSeconds(5);
-		iTween.AudioTo(music_player, (float)0, 1f, 5f);
+		iTween.AudioTo(music_player, 0, 1f, 5f);
 	}
 
 	public bool reached_bottom_of_update;

@@ -8,7 +8,7 @@ public class Tutorial_InfantrySpawner : MonoBehaviour
 	public Transform spawn_point;
 	public GameObject last_enemy;
 	private GameObject enemy_spawned;
-	public Color32 spawn_color = new Color32 (128, 128, 128, (byte)1);
+	public Color32 spawn_color = new Color32 (128, 128, 128, 1);
 	public bool spawn_color_shadow;
 	public int enemy_amount;
 	private int enemy_select;

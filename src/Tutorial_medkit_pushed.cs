@@ -7,7 +7,7 @@ public class Tutorial_medkit_pushed : MonoBehaviour {
 	public UISprite sprite;
 
 	public virtual void Start () {
-		tutorial = ((UnityEngine.GameObject)UnityEngine.GameObject.Find("Tutorial")).GetComponent(typeof(Tutorial_Control)) as Tutorial_Control;
+		tutorial = UnityEngine.GameObject.Find("Tutorial").GetComponent(typeof(Tutorial_Control)) as Tutorial_Control;
 	}
 
 	/// <summary>

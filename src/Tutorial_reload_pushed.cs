@@ -5,7 +5,7 @@ public class Tutorial_reload_pushed : MonoBehaviour {
 	public Tutorial_Control tutorial;
 
 	public virtual void Start () {
-		tutorial = ((UnityEngine.GameObject)UnityEngine.GameObject.Find("Tutorial")).GetComponent(typeof(Tutorial_Control)) as Tutorial_Control;
+		tutorial = UnityEngine.GameObject.Find("Tutorial").GetComponent(typeof(Tutorial_Control)) as Tutorial_Control;
 	}
 
 	/// <summary>
