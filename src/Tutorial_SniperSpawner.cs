@@ -47,7 +47,6 @@ public class Tutorial_SniperSpawner : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool not_occupied = true;
 		// Spawns at most one sniper per frame, and only when every limit and flag allows it and
 		// the countdown has reached zero.
 		if (enemy_amount < Stuff.snipers_onscreen && 0 >= time_wait_count && Stuff.total_enemy_spawns < Stuff.total_enemies && control.sniper_go && !Stuff.mission_complete && sniper_spawn < sniper_spawn_max) {
@@ -56,7 +55,7 @@ public class Tutorial_SniperSpawner : MonoBehaviour {
 			// Draws random indices until it finds one whose path_occupied is false.
 			while (true) {
 				path_select = UnityEngine.Random.Range(0, path_name.Length);
-				if (path_occupied[path_select] != not_occupied) break;
+				if (!path_occupied[path_select]) break;
 			}
 			enemy_spawned = (UnityEngine.Object.Instantiate(enemy, spawn_point[path_select].position, Quaternion.identity) as GameObject);
 			(enemy_spawned.GetComponent(typeof(sniper_control)) as sniper_control).path_ID = path_select;
