@@ -45,9 +45,9 @@ public class Tutorial_Airstrike : MonoBehaviour
 			time_wait_count=time_wait;
 		}
 		else if(position_count>=position_list.open_positions.Length){
-			GameObject[] go=GameObject.FindGameObjectsWithTag("Enemy");
-			foreach(GameObject up in go){
-				up.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
+			GameObject[] enemies=GameObject.FindGameObjectsWithTag("Enemy");
+			foreach(GameObject enemy in enemies){
+				enemy.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
 			}
 			position_count=0;
 			airstrike=false;

@@ -479,9 +479,9 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         Stuff.new_subtitle = true;
         this.audio.Play();
         // Moves the weapon button to y = -60 in local UI units.
-        UnityEngine.Vector3 vec = this.weapon_button.transform.localPosition;
-        vec.y = -60;
-        this.weapon_button.transform.localPosition = vec;
+        UnityEngine.Vector3 weapon_position = this.weapon_button.transform.localPosition;
+        weapon_position.y = -60;
+        this.weapon_button.transform.localPosition = weapon_position;
         // The loadout is cut down to one gun, with "000" in the second slot. This has to happen
         // before WeaponLoadout rebuilds the weapons from Stuff.weapons_equipped.
         Stuff.weapons_equipped[0] = "gun1";
