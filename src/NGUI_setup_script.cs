@@ -1,7 +1,5 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Places the touch buttons (fire, aim, reload, crouch, weapon switch) for the current screen,

@@ -1,7 +1,5 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Same layout rule as NGUI_setup_script, but nothing runs on its own here. The button fields must

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine;
 
@@ -51,7 +50,7 @@ public class bar_armor_update : MonoBehaviour
             bar_scale.x = bar_width;
             this.transform.localScale = bar_scale;
         }
-        this.armor_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.armor_int, "/"), this.player_health.armor_max);
+        this.armor_label.text = this.armor_int + "/" + this.player_health.armor_max;
     }
     public virtual void Main()
     {

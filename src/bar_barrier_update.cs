@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine;
 
@@ -45,7 +44,7 @@ public class bar_barrier_update : MonoBehaviour
             bar_scale.x = bar_width;
             this.transform.localScale = bar_scale;
         }
-        this.helmet_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.helmet_int, "/"), this.barrierhealth.health_max);
+        this.helmet_label.text = this.helmet_int + "/" + this.barrierhealth.health_max;
     }
     public virtual void Main()
     {

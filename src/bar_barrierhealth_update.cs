@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine;
 
@@ -29,7 +28,7 @@ public class bar_barrierhealth_update : MonoBehaviour
         Vector3 bar_scale = this.transform.localScale;
         bar_scale.x = bar_width;
         this.transform.localScale = bar_scale;
-        this.barrier_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.barrierHealth.health, "/"), this.barrierHealth.health_max);
+        this.barrier_label.text = this.barrierHealth.health + "/" + this.barrierHealth.health_max;
     }
     public virtual void Main()
     {

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -59,7 +58,7 @@ public class bar_health_update : MonoBehaviour
         scale.x = player_health.health * factor;
         transform.localScale = scale;
         // Shows the whole part of the health against the maximum, for example "37/100".
-        label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(health_int, "/"), player_health.maxHealth);
+        label.text = health_int + "/" + player_health.maxHealth;
     }
 
     public virtual void Main()

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -66,7 +65,7 @@ public class bar_helmet_update : MonoBehaviour
         }
 
         // The label updates even while the bar is hidden, for example "0/50".
-        helmet_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(helmet_int, "/"), player_health.helmet_max);
+        helmet_label.text = helmet_int + "/" + player_health.helmet_max;
     }
 
     public virtual void Main()

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -59,8 +58,8 @@ public class buy_ammo_ingame : MonoBehaviour
 				ammo_clip = itemDB.clipsize[gun_ID];
 				gun_script1 =
 					UnityEngine.GameObject
-						.Find(RuntimeServices.op_Addition("Player/controlfreakA/controlfreakB/Weapon Camera/GunMotion/",
-							playerweapons.weapons[playerweapons.selectedWeapon].name))
+						.Find("Player/controlfreakA/controlfreakB/Weapon Camera/GunMotion/"
+							+ playerweapons.weapons[playerweapons.selectedWeapon].name)
 						.GetComponent(typeof(GunScript)) as GunScript;
 				StartCoroutine(ProcessAmmo());
 			}
@@ -134,7 +133,7 @@ public class buy_ammo_ingame : MonoBehaviour
 				}
 
 				money_icon.SetActiveRecursively(true);
-				ammo_label.text = RuntimeServices.op_Addition("-", ammo_cost);
+				ammo_label.text = "-" + ammo_cost;
 				audio.Play();
 				// If the weapon is empty, presses the reload input for 0.5 seconds so that the
 				// weapon reloads.

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public class position_list_script : MonoBehaviour

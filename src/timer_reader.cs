@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -31,7 +30,7 @@ public class timer_reader : MonoBehaviour
 		if (timer_ref.time_remaining >= 0)
 		{
 			// Example: 12 remaining shows ":  12s". Negative values clear the label.
-			label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(":  ", timer_ref.time_remaining), "s");
+			label.text = ":  " + timer_ref.time_remaining + "s";
 		}
 		else
 		{
