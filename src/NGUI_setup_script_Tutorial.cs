@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 /// <summary>
 /// Same layout rule as NGUI_setup_script, but nothing runs on its own here. The button fields must
@@ -43,40 +42,40 @@ public class NGUI_setup_script_Tutorial : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         // For example, on a 1600-pixel-high screen the scale is 2, so a Stuff size of 90 becomes
         // 180 pixels.
-        this.@fire_width = (Stuff.fire_x_size * (Screen.height / this.normal_screen_height));
-        this.@fire_height = (Stuff.fire_y_size * (Screen.height / this.normal_screen_height));
+        this.fire_width = Stuff.fire_x_size * (Screen.height / this.normal_screen_height);
+        this.fire_height = Stuff.fire_y_size * (Screen.height / this.normal_screen_height);
         this.fire_button.dimensions.x = this.fire_width;
         this.fire_button.dimensions.y = this.fire_height;
         this.fire_button.position.x = Screen.width / 2 - this.fire_width / 2 + (Screen.height / 2 * Stuff.fire_x_pos);
         this.fire_button.position.y = Screen.height / 2 - this.fire_height / 2 - (Screen.height / 2 * Stuff.fire_y_pos);
-        this.@aim_width = (Stuff.aim_x_size * (Screen.height / this.normal_screen_height));
-        this.@aim_height = (Stuff.aim_y_size * (Screen.height / this.normal_screen_height));
+        this.aim_width = Stuff.aim_x_size * (Screen.height / this.normal_screen_height);
+        this.aim_height = Stuff.aim_y_size * (Screen.height / this.normal_screen_height);
         this.aim_button.dimensions.x = this.aim_width;
         this.aim_button.dimensions.y = this.aim_height;
         this.aim_button.position.x = Screen.width / 2 - this.aim_width / 2 + (Screen.height / 2 * Stuff.aim_x_pos);
         this.aim_button.position.y = Screen.height / 2 - this.aim_height / 2 - (Screen.height / 2 * Stuff.aim_y_pos);
-        this.@reload_width = (Stuff.reload_x_size * (Screen.height / this.normal_screen_height));
-        this.@reload_height = (Stuff.reload_y_size * (Screen.height / this.normal_screen_height));
+        this.reload_width = Stuff.reload_x_size * (Screen.height / this.normal_screen_height);
+        this.reload_height = Stuff.reload_y_size * (Screen.height / this.normal_screen_height);
         this.reload_button.dimensions.x = this.reload_width;
         this.reload_button.dimensions.y = this.reload_height;
         this.reload_button.position.x = Screen.width / 2 - this.reload_width / 2 + (Screen.height / 2 * Stuff.reload_x_pos);
         this.reload_button.position.y = Screen.height / 2 - this.reload_height / 2 - (Screen.height / 2 * Stuff.reload_y_pos);
-        this.@prev_width = (Stuff.prev_x_size * (Screen.height / this.normal_screen_height));
-        this.@prev_height = (Stuff.prev_y_size * (Screen.height / this.normal_screen_height));
+        this.prev_width = Stuff.prev_x_size * (Screen.height / this.normal_screen_height);
+        this.prev_height = Stuff.prev_y_size * (Screen.height / this.normal_screen_height);
         this.prev_next_button.dimensions.x = this.prev_width;
         this.prev_next_button.dimensions.y = this.prev_height;
         this.prev_next_button.pos1.x = Screen.width / 2 - this.prev_width / 2 + (Screen.height / 2 * Stuff.prev_x_pos);
         this.prev_next_button.pos1.y = Screen.height / 2 - this.prev_height / 2 - (Screen.height / 2 * Stuff.prev_y_pos);
-        this.@next_width = (Stuff.next_x_size * (Screen.height / this.normal_screen_height));
-        this.@next_height = (Stuff.next_y_size * (Screen.height / this.normal_screen_height));
+        this.next_width = Stuff.next_x_size * (Screen.height / this.normal_screen_height);
+        this.next_height = Stuff.next_y_size * (Screen.height / this.normal_screen_height);
         // The shared dimensions field is written again here, so the next size replaces the prev
         // size.
         this.prev_next_button.dimensions.x = this.next_width;
         this.prev_next_button.dimensions.y = this.next_height;
         this.prev_next_button.pos2.x = Screen.width / 2 - this.next_width / 2 + (Screen.height / 2 * Stuff.next_x_pos);
         this.prev_next_button.pos2.y = Screen.height / 2 - this.next_height / 2 - (Screen.height / 2 * Stuff.next_y_pos);
-        this.@crouch_width = (Stuff.crouch_x_size * (Screen.height / this.normal_screen_height));
-        this.@crouch_height = (Stuff.crouch_y_size * (Screen.height / this.normal_screen_height));
+        this.crouch_width = Stuff.crouch_x_size * (Screen.height / this.normal_screen_height);
+        this.crouch_height = Stuff.crouch_y_size * (Screen.height / this.normal_screen_height);
         this.crouch_button.dimensions.x = this.crouch_width;
         this.crouch_button.dimensions.y = this.crouch_height;
         this.crouch_button.position.x = Screen.width / 2 - this.crouch_width / 2 + (Screen.height / 2 * Stuff.crouch_x_pos);

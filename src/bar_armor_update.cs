@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 /// <summary>
 /// Scales the armor bar and label to the player's current armor and hides the bar when armor runs
@@ -21,8 +20,8 @@ public class bar_armor_update : MonoBehaviour
     public virtual void Start()
     {
         // Requires an object named Player with PlayerHealth in the scene.
-        this.@player_health = ((PlayerHealth)GameObject.Find("Player").GetComponent(typeof(PlayerHealth)) as PlayerHealth);
-        this.@sprite_script = ((UISlicedSprite)this.GetComponent(typeof(UISlicedSprite)) as UISlicedSprite);
+        this.player_health = (PlayerHealth)GameObject.Find("Player").GetComponent(typeof(PlayerHealth));
+        this.sprite_script = (UISlicedSprite)this.GetComponent(typeof(UISlicedSprite));
     }
     public virtual void Update()
     {
@@ -40,8 +39,8 @@ public class bar_armor_update : MonoBehaviour
         // The factor is computed once, the first time armor is equipped, so a later change to
         // armor_max is not reflected. For example, a maximum of 50 gives 4, so full armor draws a
         // 200-wide bar.
-        if (this.factor == 0 && Stuff.armor_equipped != (string)null) this.@factor = 200 / this.player_health.armor_max;
-        this.@armor_int = (int)this.player_health.armor_hitpoints;
+        if (this.factor == 0 && Stuff.armor_equipped != null) this.factor = 200 / this.player_health.armor_max;
+        this.armor_int = (int)this.player_health.armor_hitpoints;
         // At zero armor the width is left as it was, and the bar is hidden instead.
         if (!(this.player_health.armor_hitpoints <= 0))
         {

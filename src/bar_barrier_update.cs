@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 /// <summary>
 /// Same as the armor bar, but for the barrier health from Barrier_System, drawn 200 units wide when
@@ -17,8 +16,8 @@ public class bar_barrier_update : MonoBehaviour
     public bar_barrier_update() => this.visible = true;
     public virtual void Start()
     {
-        this.@barrierhealth = ((barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health)) as barrier_health);
-        this.@sprite_script = ((UISlicedSprite)this.GetComponent(typeof(UISlicedSprite)) as UISlicedSprite);
+        this.barrierhealth = (barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health));
+        this.sprite_script = (UISlicedSprite)this.GetComponent(typeof(UISlicedSprite));
     }
     public virtual void Update()
     {
@@ -34,8 +33,8 @@ public class bar_barrier_update : MonoBehaviour
         }
         // The factor is cached from health_max on the first frame only, because 0 means it has not
         // been set.
-        if (this.factor == 0) this.@factor = 200f / this.barrierhealth.health_max;
-        this.@helmet_int = this.barrierhealth.health;
+        if (this.factor == 0) this.factor = 200f / this.barrierhealth.health_max;
+        this.helmet_int = this.barrierhealth.health;
         // A dead barrier keeps its last width, and the disabled sprite hides it.
         if (this.barrierhealth.health > 0)
         {

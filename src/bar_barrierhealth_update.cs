@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 /// <summary>
 /// Barrier bar with a fixed scale of 2 units per health point, so 100 health gives 200 units.
@@ -15,8 +14,8 @@ public class bar_barrierhealth_update : MonoBehaviour
     }
     public virtual void Start()
     {
-        this.@barrierHealth = ((barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health)) as barrier_health);
-        this.@sprite_script = ((UISlicedSprite)this.GetComponent(typeof(UISlicedSprite)) as UISlicedSprite);
+        this.barrierHealth = (barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health));
+        this.sprite_script = (UISlicedSprite)this.GetComponent(typeof(UISlicedSprite));
     }
     public virtual void Update()
     {

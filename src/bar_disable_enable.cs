@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 /// <summary>
 /// Shows the sprite only while its x scale is positive, so any script that shrinks the bar to zero
@@ -12,7 +11,7 @@ public class bar_disable_enable : MonoBehaviour
     public bar_disable_enable()
     {
     }
-    public virtual void Start() => this.@sprite_script = ((UISlicedSprite)this.GetComponent(typeof(UISlicedSprite)) as UISlicedSprite);
+    public virtual void Start() => this.sprite_script = (UISlicedSprite)this.GetComponent(typeof(UISlicedSprite));
     public virtual void Update()
     {
         // Each change is applied only when the state differs, so the sprite's enabled flag is not

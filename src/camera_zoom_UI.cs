@@ -12,7 +12,7 @@ public class camera_zoom_UI : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		cam = ((Component)this).gameObject.camera;
+		cam = gameObject.camera;
 	}
 
 	public virtual void Start()

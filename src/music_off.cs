@@ -7,7 +7,7 @@ public class music_off : MonoBehaviour
     public music_off() {}
 
     public virtual void Update() {
-        if ((Stuff.mission_complete && !(yw))) {
+        if (Stuff.mission_complete && !yw) {
             // Latched first so later frames never restart the fade.
             yw = true;
             iTween.AudioTo(this.gameObject, 0, 1, 1);

@@ -5,7 +5,7 @@ public class test_change_color : UnityEngine.MonoBehaviour
 
 	public virtual void Awake()
 	{
-		sprite = (UISprite)((UnityEngine.Component)this).GetComponent(typeof(UISprite));
+		sprite = (UISprite)this.GetComponent(typeof(UISprite));
 	}
 
 	/// <summary>
@@ -13,7 +13,7 @@ public class test_change_color : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((UIWidget)sprite).color = new UnityEngine.Color(0f, 0f, 0f, 1f);
+		sprite.color = new UnityEngine.Color(0f, 0f, 0f, 1f);
 	}
 
 	public virtual void Main()

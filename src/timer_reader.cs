@@ -21,8 +21,8 @@ public class timer_reader : MonoBehaviour
 
 	public virtual void Start()
 	{
-		timer_ref = (GameObject.Find("Timer").GetComponent(typeof(timer)) as timer);
-		label = (GetComponent(typeof(UILabel)) as UILabel);
+		timer_ref = GameObject.Find("Timer").GetComponent(typeof(timer)) as timer;
+		label = GetComponent(typeof(UILabel)) as UILabel;
 	}
 
 	public virtual void Update()
