@@ -22,10 +22,8 @@ public class button_revive_no : MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		int pos;
-		pos = 1400;
 		Vector3 position = panel_revive.transform.localPosition;
-		position.y = pos;
+		position.y = 1400;
 		panel_revive.transform.localPosition = position;
 		player_death.mission_failed = true;
 	}

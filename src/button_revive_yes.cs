@@ -32,10 +32,8 @@ public class button_revive_yes : MonoBehaviour
         // Saves which kind of revive was chosen. The video path revives only later, when
         // FreqInvoke sees Stuff.revive_player.
         Stuff.video_revive = video_revive_button;
-        int pos;
-        pos = 1400;
         Vector3 position = panel_revive.transform.localPosition;
-        position.y = pos;
+        position.y = 1400;
         panel_revive.transform.localPosition = position;
         if (!video_revive_button)
         {

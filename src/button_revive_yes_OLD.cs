@@ -29,10 +29,8 @@ public class button_revive_yes_OLD : MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		int pos;
-		pos = 1400;
 		Vector3 position = panel_revive.transform.localPosition;
-		position.y = pos;
+		position.y = 1400;
 		panel_revive.transform.localPosition = position;
 		GameObject.Find("Player").BroadcastMessage("UnFreeze");
 		playerhealth.Revive();

@@ -79,8 +79,7 @@ public class buy_ammo_ingame : MonoBehaviour
 				Stuff.mg_bin_array[5] = (memory / 9 - 1283 - ammo_cost) * 7 + 15987;
 				// Adds the cost to the tracked total.
 				Track.ammo_cost += ammo_cost;
-				string upgrade_level;
-				upgrade_level = Stuff.items_list[gun_ID];
+				string upgrade_level = Stuff.items_list[gun_ID];
 				if (upgrade_level == "s0")
 				{
 					upgrade_percentage_1 = 1f;

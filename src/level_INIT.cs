@@ -409,11 +409,9 @@ public class level_INIT : MonoBehaviour
 		if(bomb_run_count >=1){
 		
 			if(!all_dead){
-			GameObject[] go;
-		go = null;
-		go = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach(GameObject up in go){
-			up.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach(GameObject enemy in enemies){
+			enemy.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
 		}
 		
 		all_dead=true;
@@ -502,11 +500,9 @@ public class level_INIT : MonoBehaviour
 		if(missle_run_count >=1){
 		
 			if(!onscreen_dead){
-			GameObject[] go;
-		go = null;
-		go = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach(GameObject up in go){
-			up.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach(GameObject enemy in enemies){
+			enemy.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
 		}
 		
 		onscreen_dead=true;
