@@ -32,10 +32,10 @@ public class Defend_enemy_points : MonoBehaviour {
 		if(Stuff.current_enemy_points > Stuff.enemy_win_points) Stuff.current_enemy_points = Stuff.enemy_win_points;
 		if(Stuff.current_enemy_points >= Stuff.enemy_win_points && !Stuff.mission_failed) Stuff.mission_failed = true;
 		
-		float temp = Stuff.current_enemy_points*factor;
-		Vector3 temp_v3 = transform.localScale;
-		temp_v3.x = temp;
-		transform.localScale = temp_v3;
+		float bar_width = Stuff.current_enemy_points*factor;
+		Vector3 bar_scale = transform.localScale;
+		bar_scale.x = bar_width;
+		transform.localScale = bar_scale;
 		
 		
 		label.text = "" + (int)Stuff.current_enemy_points + "/" + Stuff.enemy_win_points;

@@ -8,8 +8,8 @@ public float rotate;
 /// depend on frame rate.
 /// </summary>
 public virtual void Update () {
-float rotate1=rotate*Time.deltaTime;
+float angle=rotate*Time.deltaTime;
 
-transform.Rotate(0, rotate1, 0);
+transform.Rotate(0, angle, 0);
 }
 }
