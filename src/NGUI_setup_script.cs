@@ -85,7 +85,7 @@ public class NGUI_setup_script : MonoBehaviour
         this.reload_button.position.y = Screen.height / 2 - this.reload_height / 2 - (Screen.height / 2 * Stuff.reload_y_pos);
         this.prev_width = Stuff.prev_x_size * (Screen.height / this.normal_screen_height);
         this.prev_height = Stuff.prev_y_size * (Screen.height / this.normal_screen_height);
-        // prev and next share one dimensions field, so after line 76 it holds the next size. Only
+        // prev and next share one dimensions field, so the next size below replaces it. Only
         // pos1 and pos2 differ between the two.
         this.prev_next_button.dimensions.x = this.prev_width;
         this.prev_next_button.dimensions.y = this.prev_height;

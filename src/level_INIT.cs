@@ -440,7 +440,7 @@ public class level_INIT : MonoBehaviour
 			player.BroadcastMessage("bombStartFOV");
 		}
 		
-		// Keeps the old slot 7 value, because line 400 overwrites it and line 402 still needs it.
+		// Keeps the old slot 7 value: the slot 7 line below overwrites it, the slot 10 line needs it.
 		memory=Stuff.mg_bin_array[7];
 		
 		// Only a player-triggered attack changes these stored values and refills health. An
