@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-using UnityEngine;
 using UnityEngine;
 
 /// <summary>
@@ -18,8 +16,8 @@ public class bar_barrier_update : MonoBehaviour
     public bar_barrier_update() => this.visible = true;
     public virtual void Start()
     {
-        this.@barrierhealth = ((barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health)) as barrier_health);
-        this.@sprite_script = ((UISlicedSprite)this.GetComponent(typeof(UISlicedSprite)) as UISlicedSprite);
+        this.barrierhealth = (barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health));
+        this.sprite_script = (UISlicedSprite)this.GetComponent(typeof(UISlicedSprite));
     }
     public virtual void Update()
     {
@@ -35,8 +33,8 @@ public class bar_barrier_update : MonoBehaviour
         }
         // The factor is cached from health_max on the first frame only, because 0 means it has not
         // been set.
-        if (this.factor == 0) this.@factor = 200f / this.barrierhealth.health_max;
-        this.@helmet_int = this.barrierhealth.health;
+        if (this.factor == 0) this.factor = 200f / this.barrierhealth.health_max;
+        this.helmet_int = this.barrierhealth.health;
         // A dead barrier keeps its last width, and the disabled sprite hides it.
         if (this.barrierhealth.health > 0)
         {
@@ -45,7 +43,7 @@ public class bar_barrier_update : MonoBehaviour
             bar_scale.x = bar_width;
             this.transform.localScale = bar_scale;
         }
-        this.helmet_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.helmet_int, "/"), this.barrierhealth.health_max);
+        this.helmet_label.text = this.helmet_int + "/" + this.barrierhealth.health_max;
     }
     public virtual void Main()
     {

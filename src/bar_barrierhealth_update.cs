@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-using UnityEngine;
 using UnityEngine;
 
 /// <summary>
@@ -16,8 +14,8 @@ public class bar_barrierhealth_update : MonoBehaviour
     }
     public virtual void Start()
     {
-        this.@barrierHealth = ((barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health)) as barrier_health);
-        this.@sprite_script = ((UISlicedSprite)this.GetComponent(typeof(UISlicedSprite)) as UISlicedSprite);
+        this.barrierHealth = (barrier_health)GameObject.Find("Barrier_System").GetComponent(typeof(barrier_health));
+        this.sprite_script = (UISlicedSprite)this.GetComponent(typeof(UISlicedSprite));
     }
     public virtual void Update()
     {
@@ -29,7 +27,7 @@ public class bar_barrierhealth_update : MonoBehaviour
         Vector3 bar_scale = this.transform.localScale;
         bar_scale.x = bar_width;
         this.transform.localScale = bar_scale;
-        this.barrier_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.barrierHealth.health, "/"), this.barrierHealth.health_max);
+        this.barrier_label.text = this.barrierHealth.health + "/" + this.barrierHealth.health_max;
     }
     public virtual void Main()
     {

@@ -409,11 +409,9 @@ public class level_INIT : MonoBehaviour
 		if(bomb_run_count >=1){
 		
 			if(!all_dead){
-			GameObject[] go;
-		go = null;
-		go = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach(GameObject up in go){
-			up.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach(GameObject enemy in enemies){
+			enemy.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
 		}
 		
 		all_dead=true;
@@ -442,7 +440,7 @@ public class level_INIT : MonoBehaviour
 			player.BroadcastMessage("bombStartFOV");
 		}
 		
-		// Keeps the old slot 7 value, because line 400 overwrites it and line 402 still needs it.
+		// Keeps the old slot 7 value: the slot 7 line below overwrites it, the slot 10 line needs it.
 		memory=Stuff.mg_bin_array[7];
 		
 		// Only a player-triggered attack changes these stored values and refills health. An
@@ -502,11 +500,9 @@ public class level_INIT : MonoBehaviour
 		if(missle_run_count >=1){
 		
 			if(!onscreen_dead){
-			GameObject[] go;
-		go = null;
-		go = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach(GameObject up in go){
-			up.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach(GameObject enemy in enemies){
+			enemy.SendMessageUpwards("ApplyDamage",sendArray,SendMessageOptions.DontRequireReceiver);
 		}
 		
 		onscreen_dead=true;
