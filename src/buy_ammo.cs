@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 [System.Serializable]
 public class buy_ammo : MonoBehaviour

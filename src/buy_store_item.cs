@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Opens the coin purchase confirmation for the selected gun or armor item. It also records whether
@@ -124,7 +123,7 @@ public class buy_store_item : MonoBehaviour
 				buy_screen.SetActiveRecursively(true);
 				buy_screen_text.text = Stuff.buy_text;
 				// The displayed price is the decoded value from item_bin.
-				buy_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.item_bin - 34765).ToString();
+				buy_screen_price.text = string.Empty + (Stuff.item_bin - 34765);
 				button_buy_yes.SetActiveRecursively(true);
 				button_buy_no.SetActiveRecursively(true);
 				button_addmoney.SetActiveRecursively(false);

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Opens the gold purchase confirmation for guns, armor or equipment.
@@ -133,14 +132,14 @@ public class buy_store_item_gold : MonoBehaviour
 				// label keys.
 				if (((UnityEngine.Object)store_object).name == "Panel_store_equipment")
 				{
-					buy_screen_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("STORE_BUY"), "  "), Stuff.item_name).ToString();
+					buy_screen_text.text = Language.Get("STORE_BUY") + "  " + Stuff.item_name;
 				}
 				else
 				{
-					buy_screen_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("STORE_UNLOCK"), "  "), Stuff.item_name).ToString();
+					buy_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + Stuff.item_name;
 				}
 				// The displayed price is the decoded value from item_lux.
-				buy_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.item_lux / 7 - 1188).ToString();
+				buy_screen_price.text = string.Empty + (Stuff.item_lux / 7 - 1188);
 				button_buy_yes.SetActiveRecursively(true);
 				button_buy_no.SetActiveRecursively(true);
 				button_addmoney.SetActiveRecursively(false);

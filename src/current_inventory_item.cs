@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class current_inventory_item : MonoBehaviour
@@ -16,7 +15,7 @@ public class current_inventory_item : MonoBehaviour
 		// item keys.
 		Stuff.inventory_item = ((UnityEngine.Object)this).name;
 		Stuff.inventory_item_selected = true;
-		UnityEngine.Debug.Log(RuntimeServices.op_Addition("inventory_item clicked: ", ((UnityEngine.Object)this).name).ToString());
+		UnityEngine.Debug.Log("inventory_item clicked: " + ((UnityEngine.Object)this).name);
 	}
 
 	public virtual void Main()

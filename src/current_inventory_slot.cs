@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Loadout slot button. The GameObject's name selects the behaviour, so renaming a slot in the
@@ -25,7 +24,7 @@ public class current_inventory_slot : MonoBehaviour
         Stuff.inventory_button_clicked = true;
         // Reads the sprite currently shown in this slot's Image, before the code below resets it,
         // so PutBackInventory knows which item was in the slot.
-        sprite_name = ((UISprite) GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/", Stuff.inventory_slot)+"/Image").GetComponent(typeof(UISprite))).spriteName;
+        sprite_name = ((UISprite) GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName;
         string slot_name = name;
         if (slot_name == "Select Weapon 1")
         {

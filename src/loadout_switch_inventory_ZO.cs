@@ -266,36 +266,36 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // unused.
         for (int i = 1; i < 31; i++)
         {
-            gunbackground_sprite[i] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i, "/Buttons_Group/background")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            gunbuttonsprite[i] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i, "/Buttons_Group/Button/button")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            gunbutton_label[i] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i, "/Buttons_Group/Button/button_label")).GetComponent(typeof(UILabel)) as UILabel;
-            gunbutton_trans[i] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i, "/Buttons_Group/Button")).transform;
-            gun_padlock[i] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i, "/Buttons_Group/padlock"));
+            gunbackground_sprite[i] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i + "/Buttons_Group/background").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            gunbuttonsprite[i] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i + "/Buttons_Group/Button/button").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            gunbutton_label[i] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i + "/Buttons_Group/Button/button_label").GetComponent(typeof(UILabel)) as UILabel;
+            gunbutton_trans[i] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i + "/Buttons_Group/Button").transform;
+            gun_padlock[i] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_guns/UIGrid_guns/gun" + i + "/Buttons_Group/padlock");
         }
         for (int j = 1; j < 12; j++)
         {
-            armorbackground_sprite[j] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j, "/Buttons_Group/background")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            armorbuttonsprite[j] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j, "/Buttons_Group/Button/button")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            armorbutton_label[j] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j, "/Buttons_Group/Button/button_label")).GetComponent(typeof(UILabel)) as UILabel;
-            armorbutton_trans[j] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j, "/Buttons_Group/Button")).transform;
-            armor_padlock[j] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j, "/Buttons_Group/padlock"));
+            armorbackground_sprite[j] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j + "/Buttons_Group/background").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            armorbuttonsprite[j] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j + "/Buttons_Group/Button/button").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            armorbutton_label[j] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j + "/Buttons_Group/Button/button_label").GetComponent(typeof(UILabel)) as UILabel;
+            armorbutton_trans[j] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j + "/Buttons_Group/Button").transform;
+            armor_padlock[j] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_armor/UIGrid_armor/arm" + j + "/Buttons_Group/padlock");
         }
         for (int k = 1; k < 12; k++)
         {
-            helmetbackground_sprite[k] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k, "/Buttons_Group/background")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            helmetbuttonsprite[k] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k, "/Buttons_Group/Button/button")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            helmetbutton_label[k] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k, "/Buttons_Group/Button/button_label")).GetComponent(typeof(UILabel)) as UILabel;
-            helmetbutton_trans[k] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k, "/Buttons_Group/Button")).transform;
-            helmet_padlock[k] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k, "/Buttons_Group/padlock"));
+            helmetbackground_sprite[k] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k + "/Buttons_Group/background").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            helmetbuttonsprite[k] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k + "/Buttons_Group/Button/button").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            helmetbutton_label[k] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k + "/Buttons_Group/Button/button_label").GetComponent(typeof(UILabel)) as UILabel;
+            helmetbutton_trans[k] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k + "/Buttons_Group/Button").transform;
+            helmet_padlock[k] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_helmets/UIGrid_helmets/hel" + k + "/Buttons_Group/padlock");
         }
         // Power-up entries pow1 to pow6 share a layout. pow7 is NonStop and is looked up
         // separately in two panels.
         for (int l = 1; l < 7; l++)
         {
-            powerbackground_sprite[l] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l, "/Buttons_Group_equpment/background")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            power_equip[l] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l, "/Buttons_Group_equpment/Button_equip"));
-            power_buylabel[l] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l, "/Buttons_Group_equpment/Button_buy/button_label")).GetComponent(typeof(UILabel)) as UILabel;
-            power_equiplabel[l] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l, "/Buttons_Group_equpment/Button_equip/button_label")).GetComponent(typeof(UILabel)) as UILabel;
+            powerbackground_sprite[l] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l + "/Buttons_Group_equpment/background").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            power_equip[l] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l + "/Buttons_Group_equpment/Button_equip");
+            power_buylabel[l] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l + "/Buttons_Group_equpment/Button_buy/button_label").GetComponent(typeof(UILabel)) as UILabel;
+            power_equiplabel[l] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_tech/UIGrid_tech/pow" + l + "/Buttons_Group_equpment/Button_equip/button_label").GetComponent(typeof(UILabel)) as UILabel;
             power_buylabel[l].font = selected_font;
             power_equiplabel[l].font = selected_font;
             power_buylabel[l].text = Language.Get("STORE_BUY");
@@ -312,11 +312,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // UpdateInventory reads it.
         for (int m = 1; m < 5; m++)
         {
-            equbackground_sprite[m] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m, "/Buttons_Group_equpment/background")).GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
-            equ_equip[m] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m, "/Buttons_Group_equpment/Button_equip"));
-            equ_amount[m] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m, "/Group/Label")).GetComponent(typeof(UILabel)) as UILabel;
-            equ_buylabel[m] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m, "/Buttons_Group_equpment/Button_buy/button_label")).GetComponent(typeof(UILabel)) as UILabel;
-            equ_equiplabel[m] = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m, "/Buttons_Group_equpment/Button_equip/button_label")).GetComponent(typeof(UILabel)) as UILabel;
+            equbackground_sprite[m] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m + "/Buttons_Group_equpment/background").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
+            equ_equip[m] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m + "/Buttons_Group_equpment/Button_equip");
+            equ_amount[m] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m + "/Group/Label").GetComponent(typeof(UILabel)) as UILabel;
+            equ_buylabel[m] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m + "/Buttons_Group_equpment/Button_buy/button_label").GetComponent(typeof(UILabel)) as UILabel;
+            equ_equiplabel[m] = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/UIPanel_equ/UIGrid_equ/equ" + m + "/Buttons_Group_equpment/Button_equip/button_label").GetComponent(typeof(UILabel)) as UILabel;
             equ_buylabel[m].font = selected_font;
             equ_equiplabel[m].font = selected_font;
             equ_buylabel[m].text = Language.Get("STORE_BUY");
@@ -642,11 +642,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 {
                     if (Stuff.inventory_slot != null)
                     {
-                        ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).GetComponent(typeof(UISprite))).spriteName = "gun" + gun_ID;
+                        ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun" + gun_ID;
                         // Loadout slots draw guns at 0.7 of itemDB.spriteSize, and CheckForLoadout
                         // uses the same factor, so the two stay consistent.
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[gun_ID] * 0.7f);
-                        ((UIWidget)((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[gun_ID] * 0.7f);
+                        ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
                         // Loadout writes the pick into whichever Stuff array matches
                         // inventory_slot. It must run after the image update because it may
                         // refresh hitpoint bars.
@@ -809,9 +809,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     // anything. The only real guard is inventory_slot.
                     if (Stuff.inventory_slot != null && !RuntimeServices.EqualityOperator(picture_scale, null))
                     {
-                        ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).transform.localScale = (Vector3)picture_scale;
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).transform.localPosition = picture_trans;
+                        ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)picture_scale;
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localPosition = picture_trans;
                         Loadout(Stuff.selected_item);
                     }
                 }
@@ -882,10 +882,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     Stuff.equip[pow_ID + 34] = (pow_ID + 34) * Stuff.equip[pow_ID + 14];
                     if (Stuff.inventory_slot != null && !RuntimeServices.EqualityOperator(picture_scale, null))
                     {
-                        ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).GetComponent(typeof(UISprite))).spriteName = powerup_sprite;
-                        ((UIWidget)((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).transform.localScale = (Vector3)picture_scale;
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).transform.localPosition = new Vector3(0f, 10f, -10f);
+                        ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = powerup_sprite;
+                        ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)picture_scale;
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localPosition = new Vector3(0f, 10f, -10f);
                         Loadout(Stuff.selected_item);
                     }
                 }
@@ -926,11 +926,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     picture_trans = new Vector3(-20f, 0f, -10f);
                     if (Stuff.inventory_slot != null && !RuntimeServices.EqualityOperator(picture_scale, null))
                     {
-                        ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).transform.localScale = (Vector3)picture_scale;
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Image")).transform.localPosition = picture_trans;
-                        ((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Label")).GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition("x ", Stuff.equip[equ_ID + 2]);
-                        ((UIWidget)((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Label")).GetComponent(typeof(UILabel)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                        ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)picture_scale;
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localPosition = picture_trans;
+                        ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Label").GetComponent(typeof(UILabel))).text = "x " + Stuff.equip[equ_ID + 2];
+                        ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
                         Loadout(Stuff.selected_item);
                     }
                 }
@@ -939,7 +939,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             // These shared closing steps run for every pick, including ones that only opened a buy
             // prompt: clear the slot highlight, close every inventory panel, and clear the
             // selection flag so the pick is handled once.
-            GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot, "/Background_highlight")).transform.localScale = new Vector2(0f, 0f);
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Background_highlight").transform.localScale = new Vector2(0f, 0f);
             inventory_window.SetActiveRecursively(false);
             gun_inventory.SetActiveRecursively(false);
             armor_inventory.SetActiveRecursively(false);
@@ -1018,10 +1018,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                         // The reset value is the per-slot default that Update writes when the slot
                         // is opened. For example, slot 2 becomes "619270422".
                         Stuff.tech_slot_equipped[i + 13] = "61927042" + i;
-                        ((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i, "/Label")).GetComponent(typeof(UILabel))).text = "x 0";
-                        ((UIWidget)((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i, "/Label")).GetComponent(typeof(UILabel)))).color = new Color32(0, 0, 0, 200);
-                        ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i, "/Image")).GetComponent(typeof(UISprite))).spriteName = "blank";
-                        GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i, "/Image")).transform.localScale = new Vector3(0f, 0f, -10f);
+                        ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Label").GetComponent(typeof(UILabel))).text = "x 0";
+                        ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(0, 0, 0, 200);
+                        ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Image").GetComponent(typeof(UISprite))).spriteName = "blank";
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Image").transform.localScale = new Vector3(0f, 0f, -10f);
                         Debug.Log("equ_check " + i + " finished");
                     }
                 }
@@ -1201,7 +1201,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             {
                 ((UIWidget)powerbackground_sprite[l]).color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
                 ((UISprite)powerbackground_sprite[l]).spriteName = "Square_2_bright";
-                power_amount[l].text = RuntimeServices.op_Addition("x ", Stuff.equip[l + 14]);
+                power_amount[l].text = "x " + Stuff.equip[l + 14];
                 power_equip[l].SetActiveRecursively(true);
             }
             else
@@ -1218,7 +1218,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             {
                 ((UIWidget)equbackground_sprite[m]).color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
                 ((UISprite)equbackground_sprite[m]).spriteName = "Square_2_bright";
-                equ_amount[m].text = RuntimeServices.op_Addition("x ", Stuff.equip[m + 2]);
+                equ_amount[m].text = "x " + Stuff.equip[m + 2];
                 equ_equip[m].SetActiveRecursively(true);
                 // continue skips the greyed-out reset below for owned equipment.
                 continue;
@@ -1302,15 +1302,15 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             }
             if (weapon_ID != 0)
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "gun" + weapon_ID;
-                ((UIWidget)((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1), "/Image")).GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[weapon_ID] * 0.7f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun" + weapon_ID;
+                ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[weapon_ID] * 0.7f);
             }
             else
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "gun1";
-                ((UIWidget)((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1), "/Image")).GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 50);
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[1] * 0.5f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
+                ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 50);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[1] * 0.5f);
             }
         }
         string a = Stuff.armor_equipped;
@@ -1448,46 +1448,46 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             string a2 = Stuff.tech_slot_equipped[l];
             if (a2 == "pow1")
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "pow1";
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[85] * 0.4f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow1";
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[85] * 0.4f);
                 continue;
             }
             if (a2 == "pow2")
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "pow2";
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[86] * 0.4f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow2";
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[86] * 0.4f);
                 continue;
             }
             if (a2 == "pow3")
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "pow3";
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[87] * 0.4f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow3";
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[87] * 0.4f);
                 continue;
             }
             if (a2 == "pow4")
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "pow4";
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[88] * 0.4f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow4";
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[88] * 0.4f);
                 continue;
             }
             if (a2 == "pow5")
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "pow5";
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[89] * 0.4f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow5";
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[89] * 0.4f);
                 continue;
             }
             if (a2 == "pow6")
             {
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "pow6";
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localScale = (Vector3)(itemDB.spriteSize[90] * 0.4f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow6";
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[90] * 0.4f);
             }
             else
             {
                 // An empty tech slot shows a dim lightning icon at a fixed 27x70.
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localScale = new Vector2(27f, 70f);
-                GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).transform.localPosition = new Vector3(0f, 10f, -10f);
-                ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = "lightning";
-                ((UIWidget)((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1), "/Image")).GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 100);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = new Vector2(27f, 70f);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localPosition = new Vector3(0f, 10f, -10f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "lightning";
+                ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 100);
             }
         }
         for (int m = 0; m < 4; m++)
@@ -1524,18 +1524,18 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 picture_scale = itemDB.spriteSize[equ_sprite + 74] * 0.4f;
             }
             picture_trans = new Vector3(-20f, 0f, -10f);
-            ((UISprite)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1), "/Image")).GetComponent(typeof(UISprite))).spriteName = RuntimeServices.op_Addition("equ", equ_sprite);
-            GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1), "/Image")).transform.localScale = (Vector3)picture_scale;
-            GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1), "/Image")).transform.localPosition = picture_trans;
+            ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "equ" + equ_sprite;
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Image").transform.localScale = (Vector3)picture_scale;
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Image").transform.localPosition = picture_trans;
             if (picture_scale != new Vector2(0f, 0f))
             {
-                ((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1), "/Label")).GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition("x ", Stuff.equip[equ_sprite + 2]);
-                ((UIWidget)((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1), "/Label")).GetComponent(typeof(UILabel)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel))).text = "x " + Stuff.equip[equ_sprite + 2];
+                ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
             }
             else
             {
-                ((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1), "/Label")).GetComponent(typeof(UILabel))).text = "x 0";
-                ((UIWidget)((UILabel)GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1), "/Label")).GetComponent(typeof(UILabel)))).color = new Color32(0, 0, 0, 200);
+                ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel))).text = "x 0";
+                ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(0, 0, 0, 200);
             }
         }
         // Each lockable slot opens only when its locked_slots entry holds its exact marker string.
@@ -1623,7 +1623,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         Stuff.gold = itemDB.goldprice[item_ID];
         // The star effect plays at the slot the player tapped, so this must run while
         // Stuff.inventory_slot still names that slot.
-        star_position = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/", Stuff.inventory_slot)).transform;
+        star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot).transform;
         if (item_ID < 75 && Stuff.player_level >= itemDB.lvl_unlock[item_ID])
         {
             buy_screen.SetActiveRecursively(true);
@@ -1636,10 +1636,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 // buttons appear.
                 if (Stuff.item_bin - 34765 <= Stuff.mg_bin_array[4] / 9 - 1283 && Stuff.item_aws / 3 - 7546 <= (Stuff.mg_bin_array[5] - 15987) / 7)
                 {
-                    buy_screen_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("STORE_BUY"), "  "), itemDB.name[item_ID]);
+                    buy_screen_text.text = Language.Get("STORE_BUY") + "  " + itemDB.name[item_ID];
                     // The displayed price is the same reduced value that the comparisons above
                     // use, not Stuff.price.
-                    buy_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.item_bin - 34765);
+                    buy_screen_price.text = string.Empty + (Stuff.item_bin - 34765);
                     button_buy_yes.SetActiveRecursively(true);
                     button_buy_no.SetActiveRecursively(true);
                     button_addmoney.SetActiveRecursively(false);
@@ -1650,7 +1650,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     buy_screen_text.text = Language.Get("STORE_NOTENOUGH");
                     // In the not-enough branch the label shows Stuff.price instead of the reduced
                     // value.
-                    buy_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.price);
+                    buy_screen_price.text = string.Empty + Stuff.price;
                     button_buy_yes.SetActiveRecursively(false);
                     button_buy_no.SetActiveRecursively(false);
                     button_addmoney.SetActiveRecursively(true);
@@ -1671,13 +1671,13 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     // purchase.
                     if (item_ID < 75)
                     {
-                        unlock_screen_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("STORE_UNLOCK"), "  "), itemDB.name[item_ID]);
+                        unlock_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + itemDB.name[item_ID];
                     }
                     else
                     {
-                        unlock_screen_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("STORE_BUY"), "  "), itemDB.name[item_ID]);
+                        unlock_screen_text.text = Language.Get("STORE_BUY") + "  " + itemDB.name[item_ID];
                     }
-                    unlock_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.item_lux / 7 - 1188);
+                    unlock_screen_price.text = string.Empty + (Stuff.item_lux / 7 - 1188);
                     button_unlock_yes.SetActiveRecursively(true);
                     button_unlock_no.SetActiveRecursively(true);
                     button_unlock_addmoney.SetActiveRecursively(false);
@@ -1686,7 +1686,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 else
                 {
                     unlock_screen_text.text = Language.Get("STORE_NOTENOUGH");
-                    unlock_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.gold);
+                    unlock_screen_price.text = string.Empty + Stuff.gold;
                     button_unlock_yes.SetActiveRecursively(false);
                     button_unlock_no.SetActiveRecursively(false);
                     button_unlock_addmoney.SetActiveRecursively(true);
@@ -1747,7 +1747,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 text = "Weapon Slot";
                 break;
         }
-        star_position = GameObject.Find(RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/", slot_ID)).transform;
+        star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + slot_ID).transform;
         unlock_screen.SetActiveRecursively(true);
         // The equality and affordability gates are the same as in BuyItem's unlock branch. Keep
         // the two in step.
@@ -1755,8 +1755,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         {
             if (Stuff.item_lux / 7 - 1188 <= Stuff.mg_bin_array[7] / 6 - 1457 && Stuff.item_na / 3 - 2363 <= (Stuff.mg_bin_array[10] - 2763) / 13)
             {
-                unlock_screen_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("STORE_UNLOCK"), "  "), text);
-                unlock_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.item_lux / 7 - 1188);
+                unlock_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + text;
+                unlock_screen_price.text = string.Empty + (Stuff.item_lux / 7 - 1188);
                 button_unlock_yes.SetActiveRecursively(true);
                 button_unlock_no.SetActiveRecursively(true);
                 button_unlock_addmoney.SetActiveRecursively(false);
@@ -1765,7 +1765,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             else
             {
                 unlock_screen_text.text = Language.Get("STORE_NOTENOUGH");
-                unlock_screen_price.text = RuntimeServices.op_Addition(string.Empty, Stuff.gold);
+                unlock_screen_price.text = string.Empty + Stuff.gold;
                 button_unlock_yes.SetActiveRecursively(false);
                 button_unlock_no.SetActiveRecursively(false);
                 button_unlock_addmoney.SetActiveRecursively(true);
@@ -1795,7 +1795,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             hitpoints_armor.transform.localScale = (vector = localScale);
             // The label shows the stock truncated toward zero.
             hitpoints_armor_int = (int)Stuff.armor_store_stock[arm_ID];
-            hitpoints_armor_label.text = RuntimeServices.op_Addition("HP:\n", hitpoints_armor_int);
+            hitpoints_armor_label.text = "HP:\n" + hitpoints_armor_int;
             // Below half health the colour runs from red to yellow (green = ratio*2); from half
             // upward it runs from yellow to green (red = (1-ratio)*2). At a ratio of 0.25 the
             // colour is (1, 0.5, 0); at 0.75 it is (0.5, 1, 0).
@@ -1850,7 +1850,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             Vector3 vector;
             hitpoints_helmet.transform.localScale = (vector = localScale);
             hitpoints_helmet_int = (int)Stuff.armor_store_stock[hel_ID];
-            hitpoints_helmet_label.text = RuntimeServices.op_Addition("HP:\n", hitpoints_helmet_int);
+            hitpoints_helmet_label.text = "HP:\n" + hitpoints_helmet_int;
             if (Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] < 0.5f)
             {
                 ((UIWidget)hitpoints_helmet_sprite).color = new Color(1f, Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] * 2f, 0f, 1f);
