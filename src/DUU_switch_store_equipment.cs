@@ -37,7 +37,7 @@ public class DUU_switch_store_equipment : MonoBehaviour
         {
             // Any other value matches no case, so the latch stays unset and this check runs again
             // every frame.
-            switch (@Stuff.store_back_button)
+            switch (Stuff.store_back_button)
             {
                 case "Panel_store_equipment":
                     // The latch is set only when a case matches, so an unknown origin never blocks
@@ -60,7 +60,7 @@ public class DUU_switch_store_equipment : MonoBehaviour
         Vector3 scale;
         // This runs every frame, not once per click, so the tab state is always rebuilt from
         // Stuff.current_button. A value matching neither case leaves the last layout as it was.
-        switch (@Stuff.current_button)
+        switch (Stuff.current_button)
         {
             case "buttontop_equipment":
                 // Both tabs write "equipment", so this screen never sets any other store category.

@@ -53,7 +53,7 @@ public class DUU_switch_store_guns : MonoBehaviour
             // Each matching case shows exactly one of the three back buttons and hides the other
             // two. An origin not listed here leaves all three as they are and keeps checking every
             // frame.
-            switch (@Stuff.store_back_button)
+            switch (Stuff.store_back_button)
             {
                 case "Panel_buttons_guns":
                     Stuff.back_button_set = true;
@@ -79,7 +79,7 @@ public class DUU_switch_store_guns : MonoBehaviour
         // The whole tab bar is rewritten every frame from Stuff.current_button. Each case must set
         // all four lists and all eight backgrounds, or a tab left over from before stays
         // highlighted.
-        switch (@Stuff.current_button)
+        switch (Stuff.current_button)
         {
             case "buttontop_smallguns":
                 // Every gun tab records the same "guns" category; which tab is open is kept only

@@ -11,7 +11,7 @@ public class current_button_generic : MonoBehaviour
 	public virtual void OnClick()
 	{
 		// The GameObject's name becomes the current button, so renaming it changes the behaviour.
-		Stuff.current_button = ((UnityEngine.Object)this).name;
+		Stuff.current_button = name;
 		Stuff.switched_button = true;
 	}
 

@@ -13,9 +13,9 @@ public class current_inventory_item : MonoBehaviour
 	{
 		// The clicked object's name identifies the inventory item, so object names must match the
 		// item keys.
-		Stuff.inventory_item = ((UnityEngine.Object)this).name;
+		Stuff.inventory_item = name;
 		Stuff.inventory_item_selected = true;
-		UnityEngine.Debug.Log("inventory_item clicked: " + ((UnityEngine.Object)this).name);
+		UnityEngine.Debug.Log("inventory_item clicked: " + name);
 	}
 
 	public virtual void Main()

@@ -14,7 +14,7 @@ public class current_inventory_slot : MonoBehaviour
         // Only the slot whose name matches the shared selection keeps its highlight; every other
         // slot collapses its highlight to zero scale each frame.
         if (Stuff.inventory_slot != name)
-        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 0, (float) 0);
+        transform.Find("Background_highlight").transform.localScale = new Vector2(0f, 0f);
     }
     public virtual void OnClick()
     {
@@ -28,7 +28,7 @@ public class current_inventory_slot : MonoBehaviour
         string slot_name = name;
         if (slot_name == "Select Weapon 1")
         {
-            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 400, (float) 130);
+            transform.Find("Background_highlight").transform.localScale = new Vector2(400f, 130f);
             // Clearing a weapon slot sets its equipped entry to "000".
             Stuff.weapons_equipped[0] = "000";
         }
@@ -36,26 +36,26 @@ public class current_inventory_slot : MonoBehaviour
         {
             if (slot_name == "Select Weapon 2")
             {
-                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 400, (float) 130);
+                transform.Find("Background_highlight").transform.localScale = new Vector2(400f, 130f);
                 Stuff.weapons_equipped[1] = "000";
             }
             else
             {
                 if (slot_name == "Select Armor")
                 {
-                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 210, (float) 280);
+                    transform.Find("Background_highlight").transform.localScale = new Vector2(210f, 280f);
                 }
                 else
                 {
                     if (slot_name == "Select Helmet")
                     {
-                        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 140, (float) 140);
+                        transform.Find("Background_highlight").transform.localScale = new Vector2(140f, 140f);
                     }
                     else
                     {
                         if (slot_name == "Select Shoes")
                         {
-                            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 180, (float) 200);
+                            transform.Find("Background_highlight").transform.localScale = new Vector2(180f, 200f);
                         }
                         else
                         {
@@ -63,45 +63,45 @@ public class current_inventory_slot : MonoBehaviour
                             // in translucent black.
                             if (slot_name == "Select Equip 1")
                             {
-                                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
-                                ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
-                                ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                                transform.Find("Background_highlight").transform.localScale = new Vector2(175f, 110f);
+                                ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).text = "x 0";
+                                ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
                             }
                             else
                             {
                                 if (slot_name == "Select Equip 2")
                                 {
-                                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
-                                    ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
-                                    ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                                    transform.Find("Background_highlight").transform.localScale = new Vector2(175f, 110f);
+                                    ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).text = "x 0";
+                                    ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
                                 }
                                 else
                                 {
                                     if (slot_name == "Select Equip 3")
                                     {
-                                        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
-                                        ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
-                                        ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                                        transform.Find("Background_highlight").transform.localScale = new Vector2(175f, 110f);
+                                        ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).text = "x 0";
+                                        ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
                                     }
                                     else
                                     {
                                         if (slot_name == "Select Equip 4")
                                         {
-                                            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 175, (float) 110);
-                                            ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel))).text = "x 0";
-                                            ((UIWidget) ((UILabel) ((Component) transform.Find("Label")).GetComponent(typeof(UILabel)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 200);
+                                            transform.Find("Background_highlight").transform.localScale = new Vector2(175f, 110f);
+                                            ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).text = "x 0";
+                                            ((UILabel) transform.Find("Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
                                         }
                                         else
                                         {
                                             if (slot_name == "Select NonStop")
                                             {
-                                                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 200, (float) 100);
+                                                transform.Find("Background_highlight").transform.localScale = new Vector2(200f, 100f);
                                             }
                                             else
                                             {
                                                 if (slot_name == "Tech 1")
                                                 {
-                                                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                    transform.Find("Background_highlight").transform.localScale = new Vector2(115f, 100f);
                                                     // Tech slots return their power-up to stock. This
                                                     // must run here, while sprite_name still holds the
                                                     // old sprite and before the Image is reset below.
@@ -111,28 +111,28 @@ public class current_inventory_slot : MonoBehaviour
                                                 {
                                                     if (slot_name == "Tech 2")
                                                     {
-                                                        (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                        transform.Find("Background_highlight").transform.localScale = new Vector2(115f, 100f);
                                                         PutBackInventory();
                                                     }
                                                     else
                                                     {
                                                         if (slot_name == "Tech 3")
                                                         {
-                                                            (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                            transform.Find("Background_highlight").transform.localScale = new Vector2(115f, 100f);
                                                             PutBackInventory();
                                                         }
                                                         else
                                                         {
                                                             if (slot_name == "Tech 4")
                                                             {
-                                                                (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                                transform.Find("Background_highlight").transform.localScale = new Vector2(115f, 100f);
                                                                 PutBackInventory();
                                                             }
                                                             else
                                                             {
                                                                 if (slot_name == "Tech 5")
                                                                 {
-                                                                    (((Component) transform.Find("Background_highlight")).transform).localScale = new Vector2((float) 115, (float) 100);
+                                                                    transform.Find("Background_highlight").transform.localScale = new Vector2(115f, 100f);
                                                                     PutBackInventory();
                                                                 }
                                                             }
@@ -151,29 +151,29 @@ public class current_inventory_slot : MonoBehaviour
         }
         // Substring throws if the name is shorter than 4 characters, or shorter than 8 characters
         // in the check below, so every slot name must be at least that long.
-        if ((name).Substring(0, 4) == "Tech")
+        if (name.Substring(0, 4) == "Tech")
         {
-            ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite))).spriteName = "lightning";
-            ((UIWidget) ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 100);
-            ((Component) transform.Find("Image")).transform.localScale = new Vector2((float) 27, (float) 70);
-            ((Component) transform.Find("Image")).transform.localPosition = new Vector3((float) 0, (float) 10, (float) -2);
+            ((UISprite) transform.Find("Image").GetComponent(typeof(UISprite))).spriteName = "lightning";
+            ((UISprite) transform.Find("Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 100);
+            transform.Find("Image").transform.localScale = new Vector2(27f, 70f);
+            transform.Find("Image").transform.localPosition = new Vector3(0f, 10f, -2f);
         }
         else
         {
             // Weapon slots get a faint placeholder gun, sized from itemDB.spriteSize[1] at half
             // scale.
-            if ((name).Substring(0, 8) == "Select W")
+            if (name.Substring(0, 8) == "Select W")
             {
-                ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite))).spriteName = "gun1";
-                ((UIWidget) ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite)))).color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 50);
-                ((Component) transform.Find("Image")).transform.localScale = itemDB.spriteSize[1]*0.5f;
-                ((Component) transform.Find("Image")).transform.localEulerAngles = new Vector3((float) 0, (float) 0, (float) 0);
+                ((UISprite) transform.Find("Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
+                ((UISprite) transform.Find("Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
+                transform.Find("Image").transform.localScale = itemDB.spriteSize[1]*0.5f;
+                transform.Find("Image").transform.localEulerAngles = new Vector3(0f, 0f, 0f);
             }
             else
             {
-                ((UISprite) ((Component) transform.Find("Image")).GetComponent(typeof(UISprite))).spriteName = "blank";
-                ((Component) transform.Find("Image")).transform.localScale = new Vector2((float) 0, (float) 0);
-                ((Component) transform.Find("Image")).transform.localPosition = new Vector3((float) 0, (float) 0, (float) -2);
+                ((UISprite) transform.Find("Image").GetComponent(typeof(UISprite))).spriteName = "blank";
+                transform.Find("Image").transform.localScale = new Vector2(0f, 0f);
+                transform.Find("Image").transform.localPosition = new Vector3(0f, 0f, -2f);
             }
         }
     }

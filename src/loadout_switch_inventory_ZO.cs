@@ -645,8 +645,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                         ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun" + gun_ID;
                         // Loadout slots draw guns at 0.7 of itemDB.spriteSize, and CheckForLoadout
                         // uses the same factor, so the two stay consistent.
-                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[gun_ID] * 0.7f);
-                        ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = itemDB.spriteSize[gun_ID] * 0.7f;
+                        ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
                         // Loadout writes the pick into whichever Stuff array matches
                         // inventory_slot. It must run after the image update because it may
                         // refresh hitpoint bars.
@@ -810,7 +810,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     if (Stuff.inventory_slot != null && !RuntimeServices.EqualityOperator(picture_scale, null))
                     {
                         ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
-                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)picture_scale;
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = picture_scale;
                         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localPosition = picture_trans;
                         Loadout(Stuff.selected_item);
                     }
@@ -883,8 +883,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     if (Stuff.inventory_slot != null && !RuntimeServices.EqualityOperator(picture_scale, null))
                     {
                         ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = powerup_sprite;
-                        ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
-                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)picture_scale;
+                        ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = picture_scale;
                         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localPosition = new Vector3(0f, 10f, -10f);
                         Loadout(Stuff.selected_item);
                     }
@@ -927,10 +927,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     if (Stuff.inventory_slot != null && !RuntimeServices.EqualityOperator(picture_scale, null))
                     {
                         ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.inventory_item;
-                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = (Vector3)picture_scale;
+                        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localScale = picture_scale;
                         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Image").transform.localPosition = picture_trans;
                         ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Label").GetComponent(typeof(UILabel))).text = "x " + Stuff.equip[equ_ID + 2];
-                        ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                        ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + Stuff.inventory_slot + "/Label").GetComponent(typeof(UILabel))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
                         Loadout(Stuff.selected_item);
                     }
                 }
@@ -956,8 +956,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 {
                     Stuff.weapons_equipped[1] = "000";
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
-                    ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 50);
-                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localScale = (Vector3)(itemDB.spriteSize[1] * 0.5f);
+                    ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
+                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localScale = itemDB.spriteSize[1] * 0.5f;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localPosition = new Vector3(0f, 0f, -10f);
                     int y = 0;
                     Vector3 localEulerAngles = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localEulerAngles;
@@ -971,8 +971,8 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 {
                     Stuff.weapons_equipped[0] = "000";
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
-                    ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 50);
-                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localScale = (Vector3)(itemDB.spriteSize[1] * 0.5f);
+                    ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
+                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localScale = itemDB.spriteSize[1] * 0.5f;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localPosition = new Vector3(0f, 0f, -10f);
                     int y = 0;
                     Vector3 localEulerAngles2 = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles;
@@ -1019,7 +1019,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                         // is opened. For example, slot 2 becomes "619270422".
                         Stuff.tech_slot_equipped[i + 13] = "61927042" + i;
                         ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Label").GetComponent(typeof(UILabel))).text = "x 0";
-                        ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(0, 0, 0, 200);
+                        ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
                         ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Image").GetComponent(typeof(UISprite))).spriteName = "blank";
                         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + i + "/Image").transform.localScale = new Vector3(0f, 0f, -10f);
                         Debug.Log("equ_check " + i + " finished");
@@ -1034,7 +1034,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             Stuff.equip_purchase = false;
             // The Unity object truth test skips the effect when no slot transform was recorded or
             // the recorded one has been destroyed.
-            if ((bool)star_position)
+            if (star_position)
             {
                 star_effect_spawn = (GameObject)Instantiate(star_effect, star_position.position, star_position.rotation);
             }
@@ -1112,9 +1112,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             gunbutton_label[i].font = selected_font;
             if (Stuff.items_list[i] == "s0" || Stuff.items_list[i] == "s1" || Stuff.items_list[i] == "s2" || Stuff.items_list[i] == "s3" || Stuff.items_list[i] == "s4" || Stuff.items_list[i] == "5mi")
             {
-                ((UIWidget)gunbackground_sprite[i]).color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
-                ((UISprite)gunbackground_sprite[i]).spriteName = "Square_2_bright";
-                ((UIWidget)gunbuttonsprite[i]).color = new Color32(0, 0, 0, byte.MaxValue);
+                gunbackground_sprite[i].color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
+                gunbackground_sprite[i].spriteName = "Square_2_bright";
+                gunbuttonsprite[i].color = new Color32(0, 0, 0, byte.MaxValue);
                 gunbutton_label[i].text = Language.Get("MAP_SIDEBAR_EQUIP");
                 int x = -90;
                 Vector3 localPosition = gunbutton_trans[i].localPosition;
@@ -1139,9 +1139,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             armorbutton_label[j].font = selected_font;
             if (Stuff.items_list[j + 35] == "qv3" && Stuff.items_check[j + 35] == "4a7")
             {
-                ((UIWidget)armorbackground_sprite[j]).color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
-                ((UISprite)armorbackground_sprite[j]).spriteName = "Square_2_bright";
-                ((UIWidget)armorbuttonsprite[j]).color = new Color32(0, 0, 0, byte.MaxValue);
+                armorbackground_sprite[j].color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
+                armorbackground_sprite[j].spriteName = "Square_2_bright";
+                armorbuttonsprite[j].color = new Color32(0, 0, 0, byte.MaxValue);
                 armorbutton_label[j].text = Language.Get("MAP_SIDEBAR_EQUIP");
                 int x = -90;
                 Vector3 localPosition = armorbutton_trans[j].localPosition;
@@ -1166,9 +1166,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             helmetbutton_label[k].font = selected_font;
             if (Stuff.items_list[k + 48] == "b8l" && Stuff.items_check[k + 48] == "9i8")
             {
-                ((UIWidget)helmetbackground_sprite[k]).color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
-                ((UISprite)helmetbackground_sprite[k]).spriteName = "Square_2_bright";
-                ((UIWidget)helmetbuttonsprite[k]).color = new Color32(0, 0, 0, byte.MaxValue);
+                helmetbackground_sprite[k].color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
+                helmetbackground_sprite[k].spriteName = "Square_2_bright";
+                helmetbuttonsprite[k].color = new Color32(0, 0, 0, byte.MaxValue);
                 helmetbutton_label[k].text = Language.Get("MAP_SIDEBAR_EQUIP");
                 int x = -90;
                 Vector3 localPosition = helmetbutton_trans[k].localPosition;
@@ -1199,15 +1199,15 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             // equippable yet refuse to equip.
             if (Stuff.equip[l + 14] > 0 && Stuff.equip[l + 34] == (l + 34) * Stuff.equip[l + 14])
             {
-                ((UIWidget)powerbackground_sprite[l]).color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
-                ((UISprite)powerbackground_sprite[l]).spriteName = "Square_2_bright";
+                powerbackground_sprite[l].color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
+                powerbackground_sprite[l].spriteName = "Square_2_bright";
                 power_amount[l].text = "x " + Stuff.equip[l + 14];
                 power_equip[l].SetActiveRecursively(true);
             }
             else
             {
-                ((UIWidget)powerbackground_sprite[l]).color = new Color32(130, 130, 130, byte.MaxValue);
-                ((UISprite)powerbackground_sprite[l]).spriteName = "button_highlight_thin";
+                powerbackground_sprite[l].color = new Color32(130, 130, 130, byte.MaxValue);
+                powerbackground_sprite[l].spriteName = "button_highlight_thin";
                 power_amount[l].text = "x 0";
                 power_equip[l].SetActiveRecursively(false);
             }
@@ -1216,15 +1216,15 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         {
             if (Stuff.equip[m + 2] > 0 && Stuff.equip[m + 22] == (m + 22) * Stuff.equip[m + 2])
             {
-                ((UIWidget)equbackground_sprite[m]).color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
-                ((UISprite)equbackground_sprite[m]).spriteName = "Square_2_bright";
+                equbackground_sprite[m].color = new Color32(64, 160, byte.MaxValue, byte.MaxValue);
+                equbackground_sprite[m].spriteName = "Square_2_bright";
                 equ_amount[m].text = "x " + Stuff.equip[m + 2];
                 equ_equip[m].SetActiveRecursively(true);
                 // continue skips the greyed-out reset below for owned equipment.
                 continue;
             }
-            ((UIWidget)equbackground_sprite[m]).color = new Color32(130, 130, 130, byte.MaxValue);
-            ((UISprite)equbackground_sprite[m]).spriteName = "button_highlight_thin";
+            equbackground_sprite[m].color = new Color32(130, 130, 130, byte.MaxValue);
+            equbackground_sprite[m].spriteName = "button_highlight_thin";
             equ_amount[m].text = "x 0";
             equ_equip[m].SetActiveRecursively(false);
         }
@@ -1303,14 +1303,14 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             if (weapon_ID != 0)
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun" + weapon_ID;
-                ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[weapon_ID] * 0.7f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").transform.localScale = itemDB.spriteSize[weapon_ID] * 0.7f;
             }
             else
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "gun1";
-                ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 50);
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[1] * 0.5f);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").transform.localScale = itemDB.spriteSize[1] * 0.5f;
             }
         }
         string a = Stuff.armor_equipped;
@@ -1376,7 +1376,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             picture_scale = new Vector2(0f, 0f);
         }
         ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.armor_equipped;
-        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localScale = (Vector3)picture_scale;
+        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localScale = picture_scale;
         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localPosition = picture_trans;
         UpdateArmorHitpoints();
         string b = Stuff.helmet_equipped;
@@ -1440,7 +1440,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             picture_scale = new Vector2(0f, 0f);
         }
         ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").GetComponent(typeof(UISprite))).spriteName = Stuff.helmet_equipped;
-        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localScale = (Vector3)picture_scale;
+        GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localScale = picture_scale;
         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Helmet/Image").transform.localPosition = picture_trans;
         UpdateHelmetHitpoints();
         for (int l = 0; l < 5; l++)
@@ -1449,37 +1449,37 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             if (a2 == "pow1")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow1";
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[85] * 0.4f);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[85] * 0.4f;
                 continue;
             }
             if (a2 == "pow2")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow2";
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[86] * 0.4f);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[86] * 0.4f;
                 continue;
             }
             if (a2 == "pow3")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow3";
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[87] * 0.4f);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[87] * 0.4f;
                 continue;
             }
             if (a2 == "pow4")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow4";
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[88] * 0.4f);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[88] * 0.4f;
                 continue;
             }
             if (a2 == "pow5")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow5";
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[89] * 0.4f);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[89] * 0.4f;
                 continue;
             }
             if (a2 == "pow6")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow6";
-                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = (Vector3)(itemDB.spriteSize[90] * 0.4f);
+                GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[90] * 0.4f;
             }
             else
             {
@@ -1487,7 +1487,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = new Vector2(27f, 70f);
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localPosition = new Vector3(0f, 10f, -10f);
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "lightning";
-                ((UIWidget)((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite)))).color = new Color32(0, 0, 0, 100);
+                ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 100);
             }
         }
         for (int m = 0; m < 4; m++)
@@ -1525,17 +1525,17 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             }
             picture_trans = new Vector3(-20f, 0f, -10f);
             ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "equ" + equ_sprite;
-            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Image").transform.localScale = (Vector3)picture_scale;
+            GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Image").transform.localScale = picture_scale;
             GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Image").transform.localPosition = picture_trans;
             if (picture_scale != new Vector2(0f, 0f))
             {
                 ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel))).text = "x " + Stuff.equip[equ_sprite + 2];
-                ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel))).color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
             }
             else
             {
                 ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel))).text = "x 0";
-                ((UIWidget)((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel)))).color = new Color32(0, 0, 0, 200);
+                ((UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Equip " + (m + 1) + "/Label").GetComponent(typeof(UILabel))).color = new Color32(0, 0, 0, 200);
             }
         }
         // Each lockable slot opens only when its locked_slots entry holds its exact marker string.
@@ -1801,11 +1801,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             // colour is (1, 0.5, 0); at 0.75 it is (0.5, 1, 0).
             if (Stuff.armor_store_stock[arm_ID] / itemDB.maxhitpoints[arm_ID] < 0.5f)
             {
-                ((UIWidget)hitpoints_armor_sprite).color = new Color(1f, Stuff.armor_store_stock[arm_ID] / itemDB.maxhitpoints[arm_ID] * 2f, 0f, 1f);
+                hitpoints_armor_sprite.color = new Color(1f, Stuff.armor_store_stock[arm_ID] / itemDB.maxhitpoints[arm_ID] * 2f, 0f, 1f);
             }
             else
             {
-                ((UIWidget)hitpoints_armor_sprite).color = new Color((1f - Stuff.armor_store_stock[arm_ID] / itemDB.maxhitpoints[arm_ID]) * 2f, 1f, 0f, 1f);
+                hitpoints_armor_sprite.color = new Color((1f - Stuff.armor_store_stock[arm_ID] / itemDB.maxhitpoints[arm_ID]) * 2f, 1f, 0f, 1f);
             }
             // Repair is offered only while stock is strictly below max, so a full item hides the
             // button.
@@ -1853,11 +1853,11 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             hitpoints_helmet_label.text = "HP:\n" + hitpoints_helmet_int;
             if (Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] < 0.5f)
             {
-                ((UIWidget)hitpoints_helmet_sprite).color = new Color(1f, Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] * 2f, 0f, 1f);
+                hitpoints_helmet_sprite.color = new Color(1f, Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] * 2f, 0f, 1f);
             }
             else
             {
-                ((UIWidget)hitpoints_helmet_sprite).color = new Color((1f - Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID]) * 2f, 1f, 0f, 1f);
+                hitpoints_helmet_sprite.color = new Color((1f - Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID]) * 2f, 1f, 0f, 1f);
             }
             if (Stuff.armor_store_stock[hel_ID] < itemDB.maxhitpoints[hel_ID])
             {

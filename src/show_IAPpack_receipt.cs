@@ -31,7 +31,7 @@ public class show_IAPpack_receipt : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		this_panel = ((UnityEngine.Component)this).gameObject;
+		this_panel = gameObject;
 		TurnOffPacks();
 		InvokeRepeating("FreqInvoke", 0.1f, 0.2f);
 	}

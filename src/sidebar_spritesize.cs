@@ -15,8 +15,8 @@ public class sidebar_spritesize : UnityEngine.MonoBehaviour
 
 	public virtual void Awake()
 	{
-		picture = (UISprite)((UnityEngine.Component)this).GetComponent(typeof(UISprite));
-		picturetrans = ((UnityEngine.Component)this).transform;
+		picture = (UISprite)GetComponent(typeof(UISprite));
+		picturetrans = transform;
 	}
 
 	/// <summary>
@@ -27,12 +27,12 @@ public class sidebar_spritesize : UnityEngine.MonoBehaviour
 	{
 		if (!is_equip_loadout)
 		{
-			item_name = ((UnityEngine.Object)((UnityEngine.Component)this).transform.parent).name;
+			item_name = transform.parent.name;
 		}
 		else
 		{
 			// Loadout icons sit one level deeper, so the name comes from the grandparent.
-			item_name = ((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform.parent).transform.parent).name;
+			item_name = transform.parent.transform.parent.name;
 		}
 		// A name shorter than three characters throws here; an unknown prefix leaves the sprite
 		// unset.
@@ -70,7 +70,7 @@ public class sidebar_spritesize : UnityEngine.MonoBehaviour
 	{
 		// The stored size is divided by a per-category factor, e.g. a gun size of 180 with factor
 		// 1.8 gives 100.
-		picturetrans.localScale = (UnityEngine.Vector3)(itemDB.spriteSize[itemID] / scale);
+		picturetrans.localScale = itemDB.spriteSize[itemID] / scale;
 		picture.spriteName = item_name;
 	}
 
