@@ -54,29 +54,21 @@ public class DUU_store_database_armor : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
-		UILabel val = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel;
-		this.title = val;
+		this.title = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel;
 		this.picture = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/weapon_image").GetComponent(typeof(UISprite)) as UISprite;
 		this.picturetrans = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/weapon_image");
 		this.buybutton = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_buy");
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_buy/Label").GetComponent(typeof(UILabel)) as UILabel);
-		this.buybutton_text = (UILabel)val;
+		this.buybutton_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_buy/Label").GetComponent(typeof(UILabel)) as UILabel;
 		this.owned_button = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_owned");
 		this.locked_button = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_locked");
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_locked/Label_level").GetComponent(typeof(UILabel)) as UILabel);
-		this.lockedlevel_text = (UILabel)val;
+		this.lockedlevel_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_locked/Label_level").GetComponent(typeof(UILabel)) as UILabel;
 		this.gold_buy_button = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_gold_buy");
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_gold_buy/Label").GetComponent(typeof(UILabel)) as UILabel);
-		this.goldbutton_text = (UILabel)val;
+		this.goldbutton_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Button_gold_buy/Label").GetComponent(typeof(UILabel)) as UILabel;
 		this.padlock = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/padlock");
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_reloadFactor").GetComponent(typeof(UILabel)) as UILabel);
-		this.reloadfactor = (UILabel)val;
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_damageFactor").GetComponent(typeof(UILabel)) as UILabel);
-		this.damagefactor = (UILabel)val;
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_accuracyFactor").GetComponent(typeof(UILabel)) as UILabel);
-		this.accuracyfactor = (UILabel)val;
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_hitpoints_amount").GetComponent(typeof(UILabel)) as UILabel);
-		this.hitpoints_text = (UILabel)val;
+		this.reloadfactor = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_reloadFactor").GetComponent(typeof(UILabel)) as UILabel;
+		this.damagefactor = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_damageFactor").GetComponent(typeof(UILabel)) as UILabel;
+		this.accuracyfactor = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_accuracyFactor").GetComponent(typeof(UILabel)) as UILabel;
+		this.hitpoints_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_hitpoints_amount").GetComponent(typeof(UILabel)) as UILabel;
 		this.hitpoints_bar = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Bar_hitpoints/Foreground");
 		this.hitpoints_bar_sprite = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Bar_hitpoints/Foreground").GetComponent(typeof(UISlicedSprite)) as UISlicedSprite;
 		this.reload_title_object = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_reload");
@@ -84,8 +76,7 @@ public class DUU_store_database_armor : MonoBehaviour
 		this.accuracy_title_object = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_accuracy");
 		this.accuracy_factor_object = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/helmets_info/Label_accuracyFactor");
 		this.repairbutton = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Group_Repair");
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Group_Repair/Button_repair/Label_repaircost").GetComponent(typeof(UILabel)) as UILabel);
-		this.repairbutton_text = (UILabel)val;
+		this.repairbutton_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_armor/Group_armor/Buttons/Group_Repair/Button_repair/Label_repaircost").GetComponent(typeof(UILabel)) as UILabel;
 	}
 
 	public void Update()
@@ -116,8 +107,7 @@ public class DUU_store_database_armor : MonoBehaviour
 	/// </summary>
 	public void Item_Info()
 	{
-		string a = category;
-		if (a == "arm")
+		if (category == "arm")
 		{
 			// Armor and helmets share the itemDB arrays at fixed offsets: arm2 is item 37, hel2 is
 			// item 50.
@@ -127,7 +117,7 @@ public class DUU_store_database_armor : MonoBehaviour
 			reload_title_object.SetActive(false);
 			reload_factor_object.SetActive(false);
 		}
-		else if (a == "hel")
+		else if (category == "hel")
 		{
 			item_ID = object_ID + 48;
 			accuracy_title_object.SetActive(false);
@@ -135,7 +125,7 @@ public class DUU_store_database_armor : MonoBehaviour
 			reload_title_object.SetActive(true);
 			reload_factor_object.SetActive(true);
 		}
-		else if (a == "sho")
+		else if (category == "sho")
 		{
 			item_ID = object_ID + 61;
 		}
@@ -146,7 +136,7 @@ public class DUU_store_database_armor : MonoBehaviour
 		items_list_CHECK = Stuff.items_list[item_ID];
 		items_check_CHECK = Stuff.items_check[item_ID];
 		// An item counts as owned only when both its items_list and items_check entries equal the
-		// pair fixed for its category. Lines 207 and 146 must test the same values.
+		// pair fixed for its category. The same test further below must check the same values.
 		if (((category == "arm") && (Stuff.items_list[item_ID] == "qv3") && (Stuff.items_check[item_ID] == "4a7")) || ((category == "hel") && (Stuff.items_list[item_ID] == "b8l") && (Stuff.items_check[item_ID] == "9i8")) || ((category == "sho") && (Stuff.items_list[item_ID] == "xqh") && (Stuff.items_check[item_ID] == "q8m"))) {
 			locked_button.SetActiveRecursively(false);
 			gold_buy_button.SetActiveRecursively(false);
@@ -163,9 +153,9 @@ public class DUU_store_database_armor : MonoBehaviour
 				padlock.SetActiveRecursively(false);
 				owned_button.SetActiveRecursively(false);
 				goldbutton_text.text = string.Empty + itemDB.goldprice[item_ID];
-				var d = gold_buy_button.transform.localPosition;
-				d.y = 100;
-				gold_buy_button.transform.localPosition = d;
+				var position = gold_buy_button.transform.localPosition;
+				position.y = 100;
+				gold_buy_button.transform.localPosition = position;
 			} else if (Stuff.player_level < itemDB.lvl_unlock[item_ID]) {
 				locked_button.SetActiveRecursively(true);
 				gold_buy_button.SetActiveRecursively(true);
@@ -174,9 +164,9 @@ public class DUU_store_database_armor : MonoBehaviour
 				owned_button.SetActiveRecursively(false);
 				lockedlevel_text.text = Language.Get("STORE_REQUIRESLEVEL") + " " + itemDB.lvl_unlock[item_ID];
 				goldbutton_text.text = string.Empty + itemDB.goldprice[item_ID];
-				var i = gold_buy_button.transform.localPosition;
-				i.y = -15;
-				gold_buy_button.transform.localPosition = i;
+				var position = gold_buy_button.transform.localPosition;
+				position.y = -15;
+				gold_buy_button.transform.localPosition = position;
 			} else {
 				locked_button.SetActiveRecursively(false);
 				gold_buy_button.SetActiveRecursively(false);
@@ -230,10 +220,9 @@ public class DUU_store_database_armor : MonoBehaviour
 				// The full bar is 300 units wide. With max 150, the factor is 2, and 75 hitpoints
 				// gives a width of 150.
 				maxhitpoints_factor = 300 / itemDB.maxhitpoints[stat_ID];
-				var r = hitpoints_current * maxhitpoints_factor;
-				var t = hitpoints_bar.transform.localScale;
-				t.x = r;
-				hitpoints_bar.transform.localScale = t;
+				var scale = hitpoints_bar.transform.localScale;
+				scale.x = hitpoints_current * maxhitpoints_factor;
+				hitpoints_bar.transform.localScale = scale;
 				// Colour goes from green to yellow to red. At ratio 0.75 red is (1 - 0.75) * 2 =
 				// 0.5 with full green; at 0.25 green is 0.5 with full red.
 				if (hitpoints_current / itemDB.maxhitpoints[stat_ID] >= 0.5f) hitpoints_bar_sprite.color = new Color((1 - hitpoints_current / itemDB.maxhitpoints[stat_ID]) * 2, 1, 0, 1);
@@ -272,10 +261,9 @@ public class DUU_store_database_armor : MonoBehaviour
 			// green, and no repair.
 			hitpoints_bar.SetActive(true);
 			hitpoints_text.text = string.Empty + itemDB.maxhitpoints[stat_ID] + " / " + itemDB.maxhitpoints[stat_ID];
-			var v = 300;
-			var w = hitpoints_bar.transform.localScale;
-			w.x = v;
-			hitpoints_bar.transform.localScale = w;
+			var scale = hitpoints_bar.transform.localScale;
+			scale.x = 300;
+			hitpoints_bar.transform.localScale = scale;
 			hitpoints_bar_sprite.color = new Color(0, 1, 0, 1);
 			repairbutton.SetActive(false);
 		}

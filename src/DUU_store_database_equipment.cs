@@ -36,20 +36,15 @@ public class DUU_store_database_equipment : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
-		UILabel val = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel;
-		this.title = val;
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_description").GetComponent(typeof(UILabel)) as UILabel);
-		this.description = (UILabel)val;
+		this.title = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel;
+		this.description = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_description").GetComponent(typeof(UILabel)) as UILabel;
 		this.picture = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/weapon_image").GetComponent(typeof(UISprite)) as UISprite;
 		this.picturetrans = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/weapon_image");
 		this.owned_button = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Button_owned");
 		this.gold_buy_button = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Button_gold_buy");
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Button_gold_buy/Label").GetComponent(typeof(UILabel)) as UILabel);
-		this.goldbutton_text = (UILabel)val;
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_youown").GetComponent(typeof(UILabel)) as UILabel);
-		this.youown_label = (UILabel)val;
-		val = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_youown_amount").GetComponent(typeof(UILabel)) as UILabel);
-		this.youown_amount = (UILabel)val;
+		this.goldbutton_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Button_gold_buy/Label").GetComponent(typeof(UILabel)) as UILabel;
+		this.youown_label = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_youown").GetComponent(typeof(UILabel)) as UILabel;
+		this.youown_amount = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store_equipment/Buttons/Label_youown_amount").GetComponent(typeof(UILabel)) as UILabel;
 	}
 
 	public void Update()
@@ -73,10 +68,9 @@ public class DUU_store_database_equipment : MonoBehaviour
 		// fails.
 		object_ID = UnityBuiltins.parseInt(selected_item.Substring(3));
 		category = selected_item.Substring(0, 3);
-		string a = category;
 		// "equ N" maps to item N+74, count slot N+2 and check slot N+22. "pow N" maps to N+84,
 		// N+14 and N+34. Other prefixes keep the previous IDs.
-		if (a == "equ")
+		if (category == "equ")
 		{
 			item_ID = object_ID + 74;
 			equip_ID = object_ID + 2;
@@ -85,7 +79,7 @@ public class DUU_store_database_equipment : MonoBehaviour
 			// below.
 			owned_button.SetActiveRecursively(false);
 		}
-		else if (a == "pow")
+		else if (category == "pow")
 		{
 			item_ID = object_ID + 84;
 			equip_ID = object_ID + 14;

@@ -32,73 +32,57 @@ public class equipmenu_alpha_fix : MonoBehaviour {
 		if ( is_label == true ) {
 			// Top fade zone. The alpha is 1.75 - 2.5y, so y = 0.5 gives 0.5 and y = 0.7 gives 0.
 			if ( world_position_y > ( 0.4f ) && world_position_y < ( 0.8f ) ) {
-				float lc_alpha;
-				lc_alpha = ( -10 * (( ( world_position_y ) / ( 4 ) )) ) + 1.75f;
 				Color lc_temp;
 				lc_temp = label.color;
-				lc_temp.a = lc_alpha;
+				lc_temp.a = ( -10 * (( ( world_position_y ) / ( 4 ) )) ) + 1.75f;
 				label.color = lc_temp;
 			}
 			// Bottom fade zone. The alpha is 6.667y + 5.66, so y = -0.7 gives about 0.99 and y =
 			// -0.8 gives about 0.33.
 			if ( world_position_y > ( -0.85f ) && world_position_y < ( -0.7f ) ) {
-				float lc_alpha1;
-				lc_alpha1 = ( 10 * (( ( world_position_y ) / ( 1.5f ) )) ) + 5.66f;
 				Color lc_temp1;
 				lc_temp1 = label.color;
-				lc_temp1.a = lc_alpha1;
+				lc_temp1.a = ( 10 * (( ( world_position_y ) / ( 1.5f ) )) ) + 5.66f;
 				label.color = lc_temp1;
 			}
 			if ( world_position_y <= ( 0.4f ) && world_position_y >= ( -0.7f ) ) {
-				int lc_alpha2;
-				lc_alpha2 = 1;
 				Color lc_temp2;
 				lc_temp2 = label.color;
-				lc_temp2.a = lc_alpha2;
+				lc_temp2.a = 1;
 				label.color = lc_temp2;
 			}
 			// Beyond the fade zones the entry is fully transparent, so it never shows past the
 			// scroll edges.
 			if ( world_position_y >= ( 0.8f ) || world_position_y <= ( -0.85f ) ) {
-				int lc_alpha3;
-				lc_alpha3 = 0;
 				Color lc_temp3;
 				lc_temp3 = label.color;
-				lc_temp3.a = lc_alpha3;
+				lc_temp3.a = 0;
 				label.color = lc_temp3;
 			}
 		}
 		else {
 			if ( world_position_y > ( 0.4f ) && world_position_y < ( 0.8f ) ) {
-				float lc_alpha4;
-				lc_alpha4 = ( -10 * (( ( world_position_y ) / ( 4 ) )) ) + 1.75f;
 				Color lc_temp4;
 				lc_temp4 = slicedsprite.color;
-				lc_temp4.a = lc_alpha4;
+				lc_temp4.a = ( -10 * (( ( world_position_y ) / ( 4 ) )) ) + 1.75f;
 				slicedsprite.color = lc_temp4;
 			}
 			if ( world_position_y > ( -0.85f ) && world_position_y < ( -0.7f ) ) {
-				float lc_alpha5;
-				lc_alpha5 = ( 10 * (( ( world_position_y ) / ( 1.5f ) )) ) + 5.66f;
 				Color lc_temp5;
 				lc_temp5 = slicedsprite.color;
-				lc_temp5.a = lc_alpha5;
+				lc_temp5.a = ( 10 * (( ( world_position_y ) / ( 1.5f ) )) ) + 5.66f;
 				slicedsprite.color = lc_temp5;
 			}
 			if ( world_position_y <= ( 0.4f ) && world_position_y >= ( -0.7f ) ) {
-				int lc_alpha6;
-				lc_alpha6 = 1;
 				Color lc_temp6;
 				lc_temp6 = slicedsprite.color;
-				lc_temp6.a = lc_alpha6;
+				lc_temp6.a = 1;
 				slicedsprite.color = lc_temp6;
 			}
 			if ( world_position_y >= ( 0.8f ) || world_position_y <= ( -0.85f ) ) {
-				int lc_alpha7;
-				lc_alpha7 = 0;
 				Color lc_temp7;
 				lc_temp7 = slicedsprite.color;
-				lc_temp7.a = lc_alpha7;
+				lc_temp7.a = 0;
 				slicedsprite.color = lc_temp7;
 			}
 		}

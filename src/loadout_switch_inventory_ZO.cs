@@ -458,12 +458,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     Stuff.inventory_button_clicked = false;
                     // The bar is collapsed here as well as in UpdateArmorHitpoints, because the
                     // slot is emptied without calling Loadout.
-                    int y = 0;
                     Vector3 localScale = hitpoints_armor.transform.localScale;
-                    float value;
-                    localScale.y = value = y;
-                    Vector3 vector;
-                    hitpoints_armor.transform.localScale = (vector = localScale);
+                    localScale.y = 0;
+                    hitpoints_armor.transform.localScale = localScale;
                     hitpoints_armor_label.text = string.Empty;
                     repair_armor_button.SetActive(false);
                 }
@@ -479,12 +476,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     Stuff.helmet_equipped = "0";
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
-                    int x = 0;
-                    Vector3 localScale2 = hitpoints_helmet.transform.localScale;
-                    float value;
-                    localScale2.y = value = x;
-                    Vector3 vector;
-                    hitpoints_helmet.transform.localScale = (vector = localScale2);
+                    Vector3 localScale = hitpoints_helmet.transform.localScale;
+                    localScale.y = 0;
+                    hitpoints_helmet.transform.localScale = localScale;
                     hitpoints_helmet_label.text = string.Empty;
                     repair_helmet_button.SetActive(false);
                 }
@@ -959,12 +953,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localScale = itemDB.spriteSize[1] * 0.5f;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localPosition = new Vector3(0f, 0f, -10f);
-                    int y = 0;
                     Vector3 localEulerAngles = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localEulerAngles;
-                    float value;
-                    localEulerAngles.z = value = y;
-                    Vector3 vector;
-                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localEulerAngles = (vector = localEulerAngles);
+                    localEulerAngles.z = 0;
+                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Image").transform.localEulerAngles = localEulerAngles;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 2/Background_highlight").transform.localScale = new Vector2(0f, 0f);
                 }
                 if (Stuff.inventory_slot == "Select Weapon 2")
@@ -974,12 +965,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").GetComponent(typeof(UISprite))).color = new Color32(0, 0, 0, 50);
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localScale = itemDB.spriteSize[1] * 0.5f;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localPosition = new Vector3(0f, 0f, -10f);
-                    int y = 0;
-                    Vector3 localEulerAngles2 = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles;
-                    float value;
-                    localEulerAngles2.z = value = y;
-                    Vector3 vector;
-                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles = (vector = localEulerAngles2);
+                    Vector3 localEulerAngles = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles;
+                    localEulerAngles.z = 0;
+                    GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Image").transform.localEulerAngles = localEulerAngles;
                     GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon 1/Background_highlight").transform.localScale = new Vector2(0f, 0f);
                 }
             }
@@ -1116,12 +1104,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 gunbackground_sprite[i].spriteName = "Square_2_bright";
                 gunbuttonsprite[i].color = new Color32(0, 0, 0, byte.MaxValue);
                 gunbutton_label[i].text = Language.Get("MAP_SIDEBAR_EQUIP");
-                int x = -90;
                 Vector3 localPosition = gunbutton_trans[i].localPosition;
-                float value;
-                localPosition.x = value = x;
-                Vector3 vector;
-                gunbutton_trans[i].localPosition = (vector = localPosition);
+                localPosition.x = -90;
+                gunbutton_trans[i].localPosition = localPosition;
                 gun_padlock[i].SetActiveRecursively(false);
             }
             else if (Stuff.player_level >= itemDB.lvl_unlock[i])
@@ -1143,12 +1128,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 armorbackground_sprite[j].spriteName = "Square_2_bright";
                 armorbuttonsprite[j].color = new Color32(0, 0, 0, byte.MaxValue);
                 armorbutton_label[j].text = Language.Get("MAP_SIDEBAR_EQUIP");
-                int x = -90;
                 Vector3 localPosition = armorbutton_trans[j].localPosition;
-                float value;
-                localPosition.x = value = x;
-                Vector3 vector;
-                armorbutton_trans[j].localPosition = (vector = localPosition);
+                localPosition.x = -90;
+                armorbutton_trans[j].localPosition = localPosition;
                 armor_padlock[j].SetActiveRecursively(false);
             }
             else if (Stuff.player_level >= itemDB.lvl_unlock[j + 35])
@@ -1170,12 +1152,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 helmetbackground_sprite[k].spriteName = "Square_2_bright";
                 helmetbuttonsprite[k].color = new Color32(0, 0, 0, byte.MaxValue);
                 helmetbutton_label[k].text = Language.Get("MAP_SIDEBAR_EQUIP");
-                int x = -90;
                 Vector3 localPosition = helmetbutton_trans[k].localPosition;
-                float value;
-                localPosition.x = value = x;
-                Vector3 vector;
-                helmetbutton_trans[k].localPosition = (vector = localPosition);
+                localPosition.x = -90;
+                helmetbutton_trans[k].localPosition = localPosition;
                 helmet_padlock[k].SetActiveRecursively(false);
             }
             else if (Stuff.player_level >= itemDB.lvl_unlock[k + 48])
@@ -1787,12 +1766,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             arm_ID = UnityBuiltins.parseInt(Stuff.armor_equipped.Substring(3));
             // The bar height is the fraction of max hitpoints times 278. For example, 30 of 60
             // gives 139.
-            float num = Stuff.armor_store_stock[arm_ID] / itemDB.maxhitpoints[arm_ID] * 278f;
             Vector3 localScale = hitpoints_armor.transform.localScale;
-            float value;
-            localScale.y = value = num;
-            Vector3 vector;
-            hitpoints_armor.transform.localScale = (vector = localScale);
+            localScale.y = Stuff.armor_store_stock[arm_ID] / itemDB.maxhitpoints[arm_ID] * 278f;
+            hitpoints_armor.transform.localScale = localScale;
             // The label shows the stock truncated toward zero.
             hitpoints_armor_int = (int)Stuff.armor_store_stock[arm_ID];
             hitpoints_armor_label.text = "HP:\n" + hitpoints_armor_int;
@@ -1821,12 +1797,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         else
         {
             // An empty slot ("0", set when the slot is opened) collapses the bar to zero height.
-            int y = 0;
-            Vector3 localScale2 = hitpoints_armor.transform.localScale;
-            float value;
-            localScale2.y = value = y;
-            Vector3 vector;
-            hitpoints_armor.transform.localScale = (vector = localScale2);
+            Vector3 localScale = hitpoints_armor.transform.localScale;
+            localScale.y = 0;
+            hitpoints_armor.transform.localScale = localScale;
             hitpoints_armor_label.text = string.Empty;
             repair_armor_button.SetActive(false);
         }
@@ -1843,12 +1816,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             // example, "hel3" gives 3+48-35 = 16, which follows the 11 armor entries at 1..11.
             hel_ID = UnityBuiltins.parseInt(Stuff.helmet_equipped.Substring(3)) + 48 - 35;
             // At full health the bar is 140 high; half health gives 70.
-            float num = Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] * 140f;
             Vector3 localScale = hitpoints_helmet.transform.localScale;
-            float value;
-            localScale.y = value = num;
-            Vector3 vector;
-            hitpoints_helmet.transform.localScale = (vector = localScale);
+            localScale.y = Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] * 140f;
+            hitpoints_helmet.transform.localScale = localScale;
             hitpoints_helmet_int = (int)Stuff.armor_store_stock[hel_ID];
             hitpoints_helmet_label.text = "HP:\n" + hitpoints_helmet_int;
             if (Stuff.armor_store_stock[hel_ID] / itemDB.maxhitpoints[hel_ID] < 0.5f)
@@ -1871,12 +1841,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         else
         {
             // Anything that does not start with "h" collapses the bar and hides repair.
-            int y = 0;
-            Vector3 localScale2 = hitpoints_helmet.transform.localScale;
-            float value;
-            localScale2.y = value = y;
-            Vector3 vector;
-            hitpoints_helmet.transform.localScale = (vector = localScale2);
+            Vector3 localScale = hitpoints_helmet.transform.localScale;
+            localScale.y = 0;
+            hitpoints_helmet.transform.localScale = localScale;
             hitpoints_helmet_label.text = string.Empty;
             repair_helmet_button.SetActive(false);
         }
