@@ -1682,8 +1682,9 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
     public virtual void UnlockSlot(string slot_ID)
     {
         Stuff.store_category = "Unlock_Slot";
-        // An unrecognised slot_ID leaves text null and keeps the previous lux, na and gold values.
-        string text = null;
+        // An unrecognised slot_ID leaves slot_label null and keeps the previous lux, na and gold
+        // values.
+        string slot_label = null;
         Stuff.selected_item = slot_ID;
         switch (slot_ID)
         {
@@ -1693,37 +1694,37 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 Stuff.item_lux = 8526;
                 Stuff.item_na = 7179;
                 Stuff.gold = 30;
-                text = "Equip Slot";
+                slot_label = "Equip Slot";
                 break;
             case "Select Equip 4 LOCK":
                 Stuff.item_lux = 8526;
                 Stuff.item_na = 7179;
                 Stuff.gold = 30;
-                text = "Equip Slot";
+                slot_label = "Equip Slot";
                 break;
             case "Tech 3 LOCK":
                 Stuff.item_lux = 8526;
                 Stuff.item_na = 7179;
                 Stuff.gold = 30;
-                text = "Power-Up Slot";
+                slot_label = "Power-Up Slot";
                 break;
             case "Tech 4 LOCK":
                 Stuff.item_lux = 8526;
                 Stuff.item_na = 7179;
                 Stuff.gold = 30;
-                text = "Power-Up Slot";
+                slot_label = "Power-Up Slot";
                 break;
             case "Tech 5 LOCK":
                 Stuff.item_lux = 8526;
                 Stuff.item_na = 7179;
                 Stuff.gold = 30;
-                text = "Power-Up Slot";
+                slot_label = "Power-Up Slot";
                 break;
             case "Select Weapon 2 LOCK":
                 Stuff.item_lux = 8526;
                 Stuff.item_na = 7179;
                 Stuff.gold = 30;
-                text = "Weapon Slot";
+                slot_label = "Weapon Slot";
                 break;
         }
         star_position = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/" + slot_ID).transform;
@@ -1734,7 +1735,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         {
             if (Stuff.item_lux / 7 - 1188 <= Stuff.mg_bin_array[7] / 6 - 1457 && Stuff.item_na / 3 - 2363 <= (Stuff.mg_bin_array[10] - 2763) / 13)
             {
-                unlock_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + text;
+                unlock_screen_text.text = Language.Get("STORE_UNLOCK") + "  " + slot_label;
                 unlock_screen_price.text = string.Empty + (Stuff.item_lux / 7 - 1188);
                 button_unlock_yes.SetActiveRecursively(true);
                 button_unlock_no.SetActiveRecursively(true);

@@ -126,14 +126,14 @@ public class switch_store_items : MonoBehaviour
 		// frame.
 		if (!Stuff.back_button_set)
 		{
-			string a_string = Stuff.store_back_button;
-			if (a_string == "Panel_buttons")
+			string store_back_button = Stuff.store_back_button;
+			if (store_back_button == "Panel_buttons")
 			{
 				Stuff.back_button_set = true;
 				back_button_default.SetActiveRecursively(true);
 				back_button_mission.SetActiveRecursively(false);
 			}
-			else if (a_string == "Panel_mission")
+			else if (store_back_button == "Panel_mission")
 			{
 				Stuff.back_button_set = true;
 				back_button_default.SetActiveRecursively(false);
@@ -142,14 +142,14 @@ public class switch_store_items : MonoBehaviour
 		}
 		// An unrecognised Stuff.current_button matches no branch, so the store stays as the last
 		// frame left it.
-		string a_string2 = Stuff.current_button;
+		string current_button = Stuff.current_button;
 		Vector3 localScale;
 		Vector3 localScale2;
 		// Tab pattern shared by all five branches: the selected tab's bright background is active
 		// with y scale 80, and its dark twin is zeroed and hidden. Every other tab shows its dark
 		// background at y 50 and hides its bright one at y 0. Each branch sets all ten objects, so
 		// a changed size must be edited in all five.
-		if (a_string2 == "button_guns")
+		if (current_button == "button_guns")
 		{
 			// The bank branch never writes store_category, so it keeps the last item tab chosen.
 			Stuff.store_category = "button_guns";
@@ -213,7 +213,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_armor")
+		else if (current_button == "button_armor")
 		{
 			Stuff.store_category = "button_armor";
 			gun_list.SetActiveRecursively(false);
@@ -273,7 +273,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_helmets")
+		else if (current_button == "button_helmets")
 		{
 			Stuff.store_category = "button_helmets";
 			gun_list.SetActiveRecursively(false);
@@ -333,7 +333,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_tech")
+		else if (current_button == "button_tech")
 		{
 			Stuff.store_category = "button_tech";
 			gun_list.SetActiveRecursively(false);
@@ -393,7 +393,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_bank")
+		else if (current_button == "button_bank")
 		{
 			gun_list.SetActiveRecursively(false);
 			gun_info.SetActiveRecursively(false);
