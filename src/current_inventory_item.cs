@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class current_inventory_item : MonoBehaviour
@@ -14,9 +13,9 @@ public class current_inventory_item : MonoBehaviour
 	{
 		// The clicked object's name identifies the inventory item, so object names must match the
 		// item keys.
-		Stuff.inventory_item = ((UnityEngine.Object)this).name;
+		Stuff.inventory_item = name;
 		Stuff.inventory_item_selected = true;
-		UnityEngine.Debug.Log(RuntimeServices.op_Addition("inventory_item clicked: ", ((UnityEngine.Object)this).name).ToString());
+		UnityEngine.Debug.Log("inventory_item clicked: " + name);
 	}
 
 	public virtual void Main()

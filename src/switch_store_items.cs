@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class switch_store_items : MonoBehaviour
@@ -128,14 +126,14 @@ public class switch_store_items : MonoBehaviour
 		// frame.
 		if (!Stuff.back_button_set)
 		{
-			string a_string = Stuff.store_back_button;
-			if (a_string == "Panel_buttons")
+			string store_back_button = Stuff.store_back_button;
+			if (store_back_button == "Panel_buttons")
 			{
 				Stuff.back_button_set = true;
 				back_button_default.SetActiveRecursively(true);
 				back_button_mission.SetActiveRecursively(false);
 			}
-			else if (a_string == "Panel_mission")
+			else if (store_back_button == "Panel_mission")
 			{
 				Stuff.back_button_set = true;
 				back_button_default.SetActiveRecursively(false);
@@ -144,17 +142,14 @@ public class switch_store_items : MonoBehaviour
 		}
 		// An unrecognised Stuff.current_button matches no branch, so the store stays as the last
 		// frame left it.
-		string a_string2 = Stuff.current_button;
-		int num;
-		int num2;
-		int num3;
+		string current_button = Stuff.current_button;
 		Vector3 localScale;
 		Vector3 localScale2;
 		// Tab pattern shared by all five branches: the selected tab's bright background is active
 		// with y scale 80, and its dark twin is zeroed and hidden. Every other tab shows its dark
 		// background at y 50 and hides its bright one at y 0. Each branch sets all ten objects, so
 		// a changed size must be edited in all five.
-		if (a_string2 == "button_guns")
+		if (current_button == "button_guns")
 		{
 			// The bank branch never writes store_category, so it keeps the last item tab chosen.
 			Stuff.store_category = "button_guns";
@@ -167,53 +162,43 @@ public class switch_store_items : MonoBehaviour
 			tech_list.SetActiveRecursively(false);
 			tech_info.SetActiveRecursively(false);
 			gun_button.SetActiveRecursively(true);
-			num = 80;
 			localScale = gun_button.transform.localScale;
-			localScale.y = num;
+			localScale.y = 80;
 			gun_button.transform.localScale = localScale;
-			num2 = 0;
 			localScale2 = gun_button_dark.transform.localScale;
-			localScale2.y = num2;
+			localScale2.y = 0;
 			gun_button_dark.transform.localScale = localScale2;
 			gun_button_dark.SetActiveRecursively(false);
 			armor_button.SetActiveRecursively(false);
-			num3 = 0;
 			Vector3 localScale3 = armor_button.transform.localScale;
-			localScale3.y = num3;
+			localScale3.y = 0;
 			armor_button.transform.localScale = localScale3;
-			int num5 = 50;
 			Vector3 localScale4 = armor_button_dark.transform.localScale;
-			localScale4.y = num5;
+			localScale4.y = 50;
 			armor_button_dark.transform.localScale = localScale4;
 			armor_button_dark.SetActiveRecursively(true);
 			helmets_button.SetActiveRecursively(false);
-			int num6 = 0;
 			Vector3 localScale5 = helmets_button.transform.localScale;
-			localScale5.y = num6;
+			localScale5.y = 0;
 			helmets_button.transform.localScale = localScale5;
-			int num7 = 50;
 			Vector3 localScale6 = helmets_button_dark.transform.localScale;
-			localScale6.y = num7;
+			localScale6.y = 50;
 			helmets_button_dark.transform.localScale = localScale6;
 			helmets_button_dark.SetActiveRecursively(true);
 			tech_button.SetActiveRecursively(false);
-			int num8 = 0;
 			Vector3 localScale7 = tech_button.transform.localScale;
-			localScale7.y = num8;
+			localScale7.y = 0;
 			tech_button.transform.localScale = localScale7;
-			int num9 = 50;
 			Vector3 localScale8 = tech_button_dark.transform.localScale;
-			localScale8.y = num9;
+			localScale8.y = 50;
 			tech_button_dark.transform.localScale = localScale8;
 			tech_button_dark.SetActiveRecursively(true);
 			bank_button.SetActiveRecursively(false);
-			int num10 = 0;
 			Vector3 localScale9 = bank_button.transform.localScale;
-			localScale9.y = num10;
+			localScale9.y = 0;
 			bank_button.transform.localScale = localScale9;
-			int num11 = 50;
 			Vector3 localScale10 = bank_button_dark.transform.localScale;
-			localScale10.y = num11;
+			localScale10.y = 50;
 			bank_button_dark.transform.localScale = localScale10;
 			bank_button_dark.SetActiveRecursively(true);
 			// Item tabs place the description background at x 165 with width 910. The bank tab
@@ -228,7 +213,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_armor")
+		else if (current_button == "button_armor")
 		{
 			Stuff.store_category = "button_armor";
 			gun_list.SetActiveRecursively(false);
@@ -240,53 +225,43 @@ public class switch_store_items : MonoBehaviour
 			tech_list.SetActiveRecursively(false);
 			tech_info.SetActiveRecursively(false);
 			gun_button.SetActiveRecursively(false);
-			int num11 = 0;
 			Vector3 localScale11 = gun_button.transform.localScale;
-			localScale11.y = num11;
+			localScale11.y = 0;
 			gun_button.transform.localScale = localScale11;
-			int num12 = 50;
 			Vector3 localScale12 = gun_button_dark.transform.localScale;
-			localScale12.y = num12;
+			localScale12.y = 50;
 			gun_button_dark.transform.localScale = localScale12;
 			gun_button_dark.SetActiveRecursively(true);
 			armor_button.SetActiveRecursively(true);
-			int num13 = 80;
 			Vector3 localScale13 = armor_button.transform.localScale;
-			localScale13.y = num13;
+			localScale13.y = 80;
 			armor_button.transform.localScale = localScale13;
-			int num14 = 0;
 			Vector3 localScale14 = armor_button_dark.transform.localScale;
-			localScale14.y = num14;
+			localScale14.y = 0;
 			armor_button_dark.transform.localScale = localScale14;
 			armor_button_dark.SetActiveRecursively(false);
 			helmets_button.SetActiveRecursively(false);
-			int num15 = 0;
 			Vector3 localScale15 = helmets_button.transform.localScale;
-			localScale15.y = num15;
+			localScale15.y = 0;
 			helmets_button.transform.localScale = localScale15;
-			int num16 = 50;
 			Vector3 localScale16 = helmets_button_dark.transform.localScale;
-			localScale16.y = num16;
+			localScale16.y = 50;
 			helmets_button_dark.transform.localScale = localScale16;
 			helmets_button_dark.SetActiveRecursively(true);
 			tech_button.SetActiveRecursively(false);
-			int num17 = 0;
 			Vector3 localScale17 = tech_button.transform.localScale;
-			localScale17.y = num17;
+			localScale17.y = 0;
 			tech_button.transform.localScale = localScale17;
-			int num18 = 50;
 			Vector3 localScale18 = tech_button_dark.transform.localScale;
-			localScale18.y = num18;
+			localScale18.y = 50;
 			tech_button_dark.transform.localScale = localScale18;
 			tech_button_dark.SetActiveRecursively(true);
 			bank_button.SetActiveRecursively(false);
-			int num19 = 0;
 			Vector3 localScale19 = bank_button.transform.localScale;
-			localScale19.y = num19;
+			localScale19.y = 0;
 			bank_button.transform.localScale = localScale19;
-			int num20 = 50;
 			Vector3 localScale20 = bank_button_dark.transform.localScale;
-			localScale20.y = num20;
+			localScale20.y = 50;
 			bank_button_dark.transform.localScale = localScale20;
 			bank_button_dark.SetActiveRecursively(true);
 			background.transform.localPosition = new Vector3(165f, -72f, 0f);
@@ -298,7 +273,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_helmets")
+		else if (current_button == "button_helmets")
 		{
 			Stuff.store_category = "button_helmets";
 			gun_list.SetActiveRecursively(false);
@@ -310,53 +285,43 @@ public class switch_store_items : MonoBehaviour
 			tech_list.SetActiveRecursively(false);
 			tech_info.SetActiveRecursively(false);
 			gun_button.SetActiveRecursively(false);
-			int num19 = 0;
 			Vector3 localScale21 = gun_button.transform.localScale;
-			localScale21.y = num19;
+			localScale21.y = 0;
 			gun_button.transform.localScale = localScale21;
-			int num20 = 50;
 			Vector3 localScale22 = gun_button_dark.transform.localScale;
-			localScale22.y = num20;
+			localScale22.y = 50;
 			gun_button_dark.transform.localScale = localScale22;
 			gun_button_dark.SetActiveRecursively(true);
 			armor_button.SetActiveRecursively(false);
-			int num21 = 0;
 			Vector3 localScale23 = armor_button.transform.localScale;
-			localScale23.y = num21;
+			localScale23.y = 0;
 			armor_button.transform.localScale = localScale23;
-			int num22 = 50;
 			Vector3 localScale24 = armor_button_dark.transform.localScale;
-			localScale24.y = num22;
+			localScale24.y = 50;
 			armor_button_dark.transform.localScale = localScale24;
 			armor_button_dark.SetActiveRecursively(true);
 			helmets_button.SetActiveRecursively(true);
-			int num23 = 80;
 			Vector3 localScale25 = helmets_button.transform.localScale;
-			localScale25.y = num23;
+			localScale25.y = 80;
 			helmets_button.transform.localScale = localScale25;
-			int num24 = 0;
 			Vector3 localScale26 = helmets_button_dark.transform.localScale;
-			localScale26.y = num24;
+			localScale26.y = 0;
 			helmets_button_dark.transform.localScale = localScale26;
 			helmets_button_dark.SetActiveRecursively(false);
 			tech_button.SetActiveRecursively(false);
-			int num25 = 0;
 			Vector3 localScale27 = tech_button.transform.localScale;
-			localScale27.y = num25;
+			localScale27.y = 0;
 			tech_button.transform.localScale = localScale27;
-			int num26 = 50;
 			Vector3 localScale28 = tech_button_dark.transform.localScale;
-			localScale28.y = num26;
+			localScale28.y = 50;
 			tech_button_dark.transform.localScale = localScale28;
 			tech_button_dark.SetActiveRecursively(true);
 			bank_button.SetActiveRecursively(false);
-			int num27 = 0;
 			Vector3 localScale29 = bank_button.transform.localScale;
-			localScale29.y = num27;
+			localScale29.y = 0;
 			bank_button.transform.localScale = localScale29;
-			int num28 = 50;
 			Vector3 localScale30 = bank_button_dark.transform.localScale;
-			localScale30.y = num28;
+			localScale30.y = 50;
 			bank_button_dark.transform.localScale = localScale30;
 			bank_button_dark.SetActiveRecursively(true);
 			background.transform.localPosition = new Vector3(165f, -72f, 0f);
@@ -368,7 +333,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_tech")
+		else if (current_button == "button_tech")
 		{
 			Stuff.store_category = "button_tech";
 			gun_list.SetActiveRecursively(false);
@@ -380,53 +345,43 @@ public class switch_store_items : MonoBehaviour
 			tech_list.SetActiveRecursively(true);
 			tech_info.SetActiveRecursively(true);
 			gun_button.SetActiveRecursively(false);
-			int num27 = 0;
 			Vector3 localScale31 = gun_button.transform.localScale;
-			localScale31.y = num27;
+			localScale31.y = 0;
 			gun_button.transform.localScale = localScale31;
-			int num28 = 50;
 			Vector3 localScale32 = gun_button_dark.transform.localScale;
-			localScale32.y = num28;
+			localScale32.y = 50;
 			gun_button_dark.transform.localScale = localScale32;
 			gun_button_dark.SetActiveRecursively(true);
 			armor_button.SetActiveRecursively(false);
-			int num29 = 0;
 			Vector3 localScale33 = armor_button.transform.localScale;
-			localScale33.y = num29;
+			localScale33.y = 0;
 			armor_button.transform.localScale = localScale33;
-			int num30 = 50;
 			Vector3 localScale34 = armor_button_dark.transform.localScale;
-			localScale34.y = num30;
+			localScale34.y = 50;
 			armor_button_dark.transform.localScale = localScale34;
 			armor_button_dark.SetActiveRecursively(true);
 			helmets_button.SetActiveRecursively(false);
-			int num31 = 0;
 			Vector3 localScale35 = helmets_button.transform.localScale;
-			localScale35.y = num31;
+			localScale35.y = 0;
 			helmets_button.transform.localScale = localScale35;
-			int num32 = 50;
 			Vector3 localScale36 = helmets_button_dark.transform.localScale;
-			localScale36.y = num32;
+			localScale36.y = 50;
 			helmets_button_dark.transform.localScale = localScale36;
 			helmets_button_dark.SetActiveRecursively(true);
 			tech_button.SetActiveRecursively(true);
-			int num33 = 80;
 			Vector3 localScale37 = tech_button.transform.localScale;
-			localScale37.y = num33;
+			localScale37.y = 80;
 			tech_button.transform.localScale = localScale37;
-			int num34 = 0;
 			Vector3 localScale38 = tech_button_dark.transform.localScale;
-			localScale38.y = num34;
+			localScale38.y = 0;
 			tech_button_dark.transform.localScale = localScale38;
 			tech_button_dark.SetActiveRecursively(false);
 			bank_button.SetActiveRecursively(false);
-			int num35 = 0;
 			Vector3 localScale39 = bank_button.transform.localScale;
-			localScale39.y = num35;
+			localScale39.y = 0;
 			bank_button.transform.localScale = localScale39;
-			int num36 = 50;
 			Vector3 localScale40 = bank_button_dark.transform.localScale;
-			localScale40.y = num36;
+			localScale40.y = 50;
 			bank_button_dark.transform.localScale = localScale40;
 			bank_button_dark.SetActiveRecursively(true);
 			background.transform.localPosition = new Vector3(165f, -72f, 0f);
@@ -438,7 +393,7 @@ public class switch_store_items : MonoBehaviour
 			weapon_image_B.SetActiveRecursively(true);
 			bank_buttons.SetActiveRecursively(false);
 		}
-		else if (a_string2 == "button_bank")
+		else if (current_button == "button_bank")
 		{
 			gun_list.SetActiveRecursively(false);
 			gun_info.SetActiveRecursively(false);
@@ -449,53 +404,43 @@ public class switch_store_items : MonoBehaviour
 			tech_list.SetActiveRecursively(false);
 			tech_info.SetActiveRecursively(false);
 			gun_button.SetActiveRecursively(false);
-			int num35 = 0;
 			Vector3 localScale41 = gun_button.transform.localScale;
-			localScale41.y = num35;
+			localScale41.y = 0;
 			gun_button.transform.localScale = localScale41;
-			int num36 = 50;
 			Vector3 localScale42 = gun_button_dark.transform.localScale;
-			localScale42.y = num36;
+			localScale42.y = 50;
 			gun_button_dark.transform.localScale = localScale42;
 			gun_button_dark.SetActiveRecursively(true);
 			armor_button.SetActiveRecursively(false);
-			int num37 = 0;
 			Vector3 localScale43 = armor_button.transform.localScale;
-			localScale43.y = num37;
+			localScale43.y = 0;
 			armor_button.transform.localScale = localScale43;
-			int num38 = 50;
 			Vector3 localScale44 = armor_button_dark.transform.localScale;
-			localScale44.y = num38;
+			localScale44.y = 50;
 			armor_button_dark.transform.localScale = localScale44;
 			armor_button_dark.SetActiveRecursively(true);
 			helmets_button.SetActiveRecursively(false);
-			int num39 = 0;
 			Vector3 localScale45 = helmets_button.transform.localScale;
-			localScale45.y = num39;
+			localScale45.y = 0;
 			helmets_button.transform.localScale = localScale45;
-			int num40 = 50;
 			Vector3 localScale46 = helmets_button_dark.transform.localScale;
-			localScale46.y = num40;
+			localScale46.y = 50;
 			helmets_button_dark.transform.localScale = localScale46;
 			helmets_button_dark.SetActiveRecursively(true);
 			tech_button.SetActiveRecursively(false);
-			int num41 = 0;
 			Vector3 localScale47 = tech_button.transform.localScale;
-			localScale47.y = num41;
+			localScale47.y = 0;
 			tech_button.transform.localScale = localScale47;
-			int num42 = 50;
 			Vector3 localScale48 = tech_button_dark.transform.localScale;
-			localScale48.y = num42;
+			localScale48.y = 50;
 			tech_button_dark.transform.localScale = localScale48;
 			tech_button_dark.SetActiveRecursively(true);
 			bank_button.SetActiveRecursively(true);
-			int num43 = 80;
 			Vector3 localScale49 = bank_button.transform.localScale;
-			localScale49.y = num43;
+			localScale49.y = 80;
 			bank_button.transform.localScale = localScale49;
-			int num44 = 0;
 			Vector3 localScale50 = bank_button_dark.transform.localScale;
-			localScale50.y = num44;
+			localScale50.y = 0;
 			bank_button_dark.transform.localScale = localScale50;
 			bank_button_dark.SetActiveRecursively(false);
 			// Bank layout: x 0, width 1230 (320 wider than the item layout), with the item preview
