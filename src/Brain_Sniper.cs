@@ -15,8 +15,8 @@ public class Brain_Sniper : MonoBehaviour
 	public EnemyDamageReceiver Health;
 	public bool position_target_set;
 	public position_list_script position_list;
-	private System.Int32 random_cover_position;
-	private System.Int32 random_open_position;
+	private int random_cover_position;
+	private int random_open_position;
 	private float normal_speed;
 	private float hitpoints_base;
 

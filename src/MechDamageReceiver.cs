@@ -117,7 +117,7 @@ public class MechDamageReceiver : MonoBehaviour
 		// hit point check.
 		if (RuntimeServices.EqualityOperator(Arr[1], true))
 		{
-			if (!(playerObject != null))
+			if (!playerObject)
 			{
 				playerObject = GameObject.FindWithTag("Player");
 			}

@@ -28,7 +28,7 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 	
 	public void Awake()
 	{
-		spawnerglobal = (spawner_global)((UnityEngine.Component)this).GetComponent( typeof(spawner_global) );
+		spawnerglobal = (spawner_global)GetComponent( typeof(spawner_global) );
 		time_wait_count = Stuff.mech_wait_time;
 	}
 	
@@ -79,7 +79,7 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 			time_wait_count = Stuff.mech_wait_time;
 			// Only mech prefabs are drawn here; path choice below is redrawn until it lands on a
 			// free path.
-			enemy_select = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(enemy));
+			enemy_select = UnityEngine.Random.Range(0, enemy.Length);
 			while (true)
 			{
 				// Draws from the first Stuff.mechpath_count paths; if every one of those is
@@ -91,10 +91,10 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 				}
 			}
 			enemy_spawned = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(enemy[enemy_select], spawn_point[path_select].position, UnityEngine.Quaternion.identity);
-			((mech_control)((UnityEngine.Component)enemy_spawned.transform.Find("mech_setup")).GetComponent( typeof(mech_control) )).path_name = path_name[path_select];
-			((mech_control)((UnityEngine.Component)enemy_spawned.transform.Find("mech_setup")).GetComponent( typeof(mech_control) )).path_ID = path_select;
-			((mech_lookat)((UnityEngine.Component)enemy_spawned.transform.Find("mech_lookat_body")).GetComponent( typeof(mech_lookat) )).path_name = path_name[path_select];
-			((mech_lookat)((UnityEngine.Component)enemy_spawned.transform.Find("mech_lookat_body")).GetComponent( typeof(mech_lookat) )).path_ID = path_select;
+			((mech_control)enemy_spawned.transform.Find("mech_setup").GetComponent( typeof(mech_control) )).path_name = path_name[path_select];
+			((mech_control)enemy_spawned.transform.Find("mech_setup").GetComponent( typeof(mech_control) )).path_ID = path_select;
+			((mech_lookat)enemy_spawned.transform.Find("mech_lookat_body").GetComponent( typeof(mech_lookat) )).path_name = path_name[path_select];
+			((mech_lookat)enemy_spawned.transform.Find("mech_lookat_body").GetComponent( typeof(mech_lookat) )).path_ID = path_select;
 			// Marks the path taken so the next spawn avoids it; the spawned mech gets path_ID so
 			// it can be matched back to this slot.
 			path_occupied[path_select] = true;
@@ -122,7 +122,7 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					time_wait_count = UnityEngine.Mathf.Max((float)0, time_wait_count-UnityEngine.Time.deltaTime);
+					time_wait_count = UnityEngine.Mathf.Max(0, time_wait_count-UnityEngine.Time.deltaTime);
 				}
 			}
 		}

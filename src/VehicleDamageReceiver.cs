@@ -45,7 +45,7 @@ public class VehicleDamageReceiver : MonoBehaviour {
 	/// even if this vehicle is already dead.
 	/// </summary>
 	public virtual void ApplyDamage (object[] Arr) {
-		if (RuntimeServices.EqualityOperator(Arr[1], (object)true)) {
+		if (RuntimeServices.EqualityOperator(Arr[1], true)) {
 			if (!(playerObject))
 				playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect)
@@ -105,7 +105,7 @@ public class VehicleDamageReceiver : MonoBehaviour {
 		if (Stuff.mission_type != "DEFEND") {
 			// Outside DEFEND, this releases the vehicle's path slot and its count in the spawner.
 			vehicle_spawner.path_occupied[vehiclecontrol.path_ID] = false;
-			vehicle_spawner.enemy_amount = (vehicle_spawner.enemy_amount - 1);
+			vehicle_spawner.enemy_amount--;
 		}
 		UnityEngine.Object.Destroy(gameObject);
 	}

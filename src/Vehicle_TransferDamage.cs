@@ -17,7 +17,7 @@ public class Vehicle_TransferDamage : MonoBehaviour {
 	}
 
 	public virtual void ApplyDamage (object[] Arr) {
-		if (RuntimeServices.EqualityOperator(Arr[1], (object)true)) {
+		if (RuntimeServices.EqualityOperator(Arr[1], true)) {
 			if (!(playerObject))
 				playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect)
