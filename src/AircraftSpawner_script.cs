@@ -71,7 +71,6 @@ public class AircraftSpawner_script : MonoBehaviour
 
 	public void Update ()
 	{
-		bool skip_select = true;
 		if(enemy_amount < Stuff.aircraft_onscreen)
 		{
 			if(time_wait_count <= 0)
@@ -103,7 +102,7 @@ public class AircraftSpawner_script : MonoBehaviour
 								do
 								{
 									path_select = Random.Range(0, path_name.Length);
-								}while(path_occupied[path_select] == skip_select);
+								}while(path_occupied[path_select]);
 								
 								// The path index picks both the spawn point and the route, so the
 								// three route arrays must stay the same length and order.

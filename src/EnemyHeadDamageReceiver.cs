@@ -38,9 +38,7 @@ public class EnemyHeadDamageReceiver : MonoBehaviour
 			}		
 		}
 	
-		float damage = default(float);
-		damage = Convert.ToSingle(Arr[0]);
-		hitPoints -= damage;
+		hitPoints -= Convert.ToSingle(Arr[0]);
 		// The dead flag makes sure the headshot is signaled only once, even with further hits.
 		if (hitPoints <= 0 && !dead){
 			dead = true;

@@ -38,9 +38,7 @@ public class EnemyHeadDamageReceiver_Sniper : MonoBehaviour
 			}		
 		}
 	
-		float damage = default(float);
-		damage = Convert.ToSingle(Arr[0]);
-		hitPoints -= damage;
+		hitPoints -= Convert.ToSingle(Arr[0]);
 		// Disables this collider as well, so later shots pass through the dead head.
 		if (hitPoints <= 0 && !dead){
 			dead = true;

@@ -41,8 +41,7 @@ public class EnemyHeadDamageReceiver_Sniper_PATH : MonoBehaviour
 	        if (useHitEffect)
 	       		playerObject.BroadcastMessage("HitEffect");
        	}
-    	float value = System.Convert.ToSingle(Arr[0]);
-        hitPoints -= value;
+        hitPoints -= System.Convert.ToSingle(Arr[0]);
         // The dead flag makes the headshot report and collider shutdown happen once, even if
         // damage keeps arriving below zero.
         if (hitPoints <= 0 && !dead)

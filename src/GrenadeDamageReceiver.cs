@@ -38,9 +38,7 @@ public class GrenadeDamageReceiver : MonoBehaviour
         if (hitPoints <= 0)
             return;
 
-        float value = System.Convert.ToSingle(Arr[0]);
-
-        hitPoints -= value;
+        hitPoints -= System.Convert.ToSingle(Arr[0]);
 
         if (hitPoints <= 0)
         {
@@ -66,8 +64,7 @@ public class GrenadeDamageReceiver : MonoBehaviour
 
         if (deadReplacement)
         {
-            Rigidbody dead;
-            dead = (Rigidbody)Instantiate(deadReplacement, transform.position, transform.rotation);
+            Rigidbody dead = (Rigidbody)Instantiate(deadReplacement, transform.position, transform.rotation);
             // The replacement body inherits the grenade's motion so it keeps flying the same way.
             dead.rigidbody.velocity = rigidbody.velocity;
             dead.angularVelocity = rigidbody.angularVelocity;

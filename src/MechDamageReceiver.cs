@@ -112,7 +112,6 @@ public class MechDamageReceiver : MonoBehaviour
 	/// </summary>
 	public virtual void ApplyDamage(object[] Arr)
 	{
-		bool flag = true;
 		// The hit effect is played even when the mech is already dead, since it comes before the
 		// hit point check.
 		if (RuntimeServices.EqualityOperator(Arr[1], true))
@@ -131,9 +130,7 @@ public class MechDamageReceiver : MonoBehaviour
 		{
 			return;
 		}
-		float num = default(float);
-		num = RuntimeServices.UnboxSingle(Arr[0]);
-		hitPoints -= num;
+		hitPoints -= RuntimeServices.UnboxSingle(Arr[0]);
 		// Stages go 0 to 4 as hit points drop below 15000, 10000, 5000 and 2000. Each check needs
 		// the previous stage, so one large hit can pass several thresholds in a single call;
 		// starting at 20000, a hit of 16000 leaves 4000 and runs stages 1, 2 and 3 in order.
@@ -194,7 +191,7 @@ public class MechDamageReceiver : MonoBehaviour
 			{
 				part_to_destroy = UnityEngine.Random.Range(0, 4);
 			}
-			while (previous_destroyed[part_to_destroy] == flag);
+			while (previous_destroyed[part_to_destroy]);
 			previous_destroyed[part_to_destroy] = true;
 			switch (part_to_destroy)
 			{
@@ -245,7 +242,7 @@ public class MechDamageReceiver : MonoBehaviour
 			{
 				part_to_destroy = UnityEngine.Random.Range(0, 4);
 			}
-			while (previous_destroyed[part_to_destroy] == flag);
+			while (previous_destroyed[part_to_destroy]);
 			previous_destroyed[part_to_destroy] = true;
 			switch (part_to_destroy)
 			{
@@ -300,7 +297,7 @@ public class MechDamageReceiver : MonoBehaviour
 			{
 				part_to_destroy = UnityEngine.Random.Range(0, 4);
 			}
-			while (previous_destroyed[part_to_destroy] == flag);
+			while (previous_destroyed[part_to_destroy]);
 			previous_destroyed[part_to_destroy] = true;
 			switch (part_to_destroy)
 			{

@@ -64,7 +64,6 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 	
 	public void Update()
 	{
-		bool a = true;
 		// Spawns at most one mech per frame, and only when the timer has run out and every screen,
 		// mission and per-type cap still has room.
 		if (enemy_amount < Stuff.mechs_onscreen && !(time_wait_count > 0) && Stuff.total_enemy_spawns < Stuff.total_enemies && spawnerglobal.ready && !Stuff.mission_complete && mech_spawn < mech_spawn_max)
@@ -85,7 +84,7 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 				// Draws from the first Stuff.mechpath_count paths; if every one of those is
 				// occupied this loop never exits, and a count above 3 indexes past path_occupied.
 				path_select = UnityEngine.Random.Range(0, Stuff.mechpath_count);
-				if (path_occupied[path_select] != a)
+				if (!path_occupied[path_select])
 				{
 					break;
 				}

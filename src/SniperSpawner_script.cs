@@ -60,7 +60,6 @@ public class SniperSpawner_script : MonoBehaviour {
     }
 	
 	public virtual void  Update (){
-		bool a=true;		
 		if( enemy_amount < Stuff.snipers_onscreen &&
 			time_wait_count <= 0 && //Wait time
 			Stuff.total_enemy_spawns  < Stuff.total_enemies && //Total number of enemies
@@ -92,7 +91,7 @@ public class SniperSpawner_script : MonoBehaviour {
 				while(true) {
 					path_select = UnityEngine.Random.Range(0, path_name.Length);
 					
-					if(path_occupied[path_select] != a)
+					if(!path_occupied[path_select])
 						break;   
 				}
 			}

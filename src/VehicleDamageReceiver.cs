@@ -55,9 +55,7 @@ public class VehicleDamageReceiver : MonoBehaviour {
 		// once.
 		if (!(hitPoints > 0))
 			return;
-		float damageAmount;
-		damageAmount = RuntimeServices.UnboxSingle(Arr[0]);
-		hitPoints -= damageAmount;
+		hitPoints -= RuntimeServices.UnboxSingle(Arr[0]);
 		// The first drop below half health starts smoke and spawns the half explosion a single
 		// time.
 		if (!(hitPoints >= half_health) && !smoke.emit) {

@@ -58,7 +58,6 @@ public class VehicleSpawner_script : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var occupied_flag = true;
 		// Also waits for spawner_global.ready and the per-mission vehicle limit.
 		if (enemy_amount < Stuff.vehicles_onscreen && !(time_wait_count > 0) && Stuff.total_enemy_spawns < Stuff.total_enemies && spawnerglobal.ready && !Stuff.mission_complete && vehicle_spawn < vehicle_spawn_max) {
 			System.GC.Collect ();
@@ -74,7 +73,7 @@ public class VehicleSpawner_script : MonoBehaviour
 			do {
 				path_select = Random.Range (0, path_name.Length);
 				
-			} while (path_occupied [path_select] == occupied_flag);
+			} while (path_occupied [path_select]);
 
 			
 			enemy_spawned = Object.Instantiate (enemy [enemy_select], spawn_point [path_select].position, Quaternion.identity)as GameObject;

@@ -67,7 +67,7 @@ public class aircraft_fire : MonoBehaviour {
                 (1 - 2 * Random.value) * actualSpread,0);
             cloneBullet.rigidbody.AddForce(adjusted_vector * speed);
 
-            Transform cloneFlash = (Transform)Instantiate(muzzleflash, transform.position, transform.rotation);
+            Instantiate(muzzleflash, transform.position, transform.rotation);
 
             faireFeu = chrono;
             // Resets the cooldown, e.g. 0.8 seconds before the next shot.

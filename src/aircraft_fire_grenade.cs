@@ -70,7 +70,7 @@ public class aircraft_fire_grenade : MonoBehaviour
             // Adds a fixed tumble about the world X axis.
             cloneBullet.rigidbody.AddTorque(-500, 0, 0);
 
-            Transform cloneFlash = (Transform)Instantiate(muzzleflash, transform.position, transform.rotation);
+            Instantiate(muzzleflash, transform.position, transform.rotation);
 
             faireFeu = chrono;
             // Adds up to one extra second so grenades don't fire in lockstep, e.g. 5 to 6 seconds.
