@@ -35,10 +35,10 @@ public class AircraftDamageReceiver : MonoBehaviour {
 
     }
 
-    public virtual void ApplyDamage (object[] Arr) {
+    public virtual void ApplyDamage (object[] hit) {
 
-        // Arr[1] true marks a player hit and triggers the player's hit effect.
-        if (object.Equals (Arr [1], true)) {
+        // hit[1] true marks a player hit and triggers the player's hit effect.
+        if (object.Equals (hit [1], true)) {
             if (!playerObject) playerObject = GameObject.FindWithTag ("Player");
 
             if (useHitEffect) playerObject.BroadcastMessage ("HitEffect");
@@ -48,7 +48,7 @@ public class AircraftDamageReceiver : MonoBehaviour {
         if (!(hitPoints > 0)) return;
 
         // Apply damage
-        var damage = Convert.ToSingle (Arr [0]);
+        var damage = Convert.ToSingle (hit [0]);
         hitPoints -= damage;
 
         // If out of hit pitns, activate detonation
@@ -78,19 +78,19 @@ public class AircraftDamageReceiver : MonoBehaviour {
         // swap current mesh with that mesh.
         if (deadReplacement)
         {
-            var obj = (Rigidbody)Instantiate (deadReplacement, transform.position, transform.rotation);
+            var wreck = (Rigidbody)Instantiate (deadReplacement, transform.position, transform.rotation);
             // The wreck inherits the aircraft's motion so that it falls on naturally.
-            obj.rigidbody.velocity = rigidbody.velocity;
-            obj.angularVelocity = rigidbody.angularVelocity;
+            wreck.rigidbody.velocity = rigidbody.velocity;
+            wreck.angularVelocity = rigidbody.angularVelocity;
         }
 
-        var emitter2 = (ParticleEmitter)GetComponentInChildren (typeof (ParticleEmitter));
+        var emitter = (ParticleEmitter)GetComponentInChildren (typeof (ParticleEmitter));
 
         // If object has fire trail, detatch fire trail and disable.
-        if (emitter2) {
-            emitter2.emit = false;
+        if (emitter) {
+            emitter.emit = false;
             // The trail is unparented so it survives the root being destroyed.
-            emitter2.transform.parent = null;
+            emitter.transform.parent = null;
         }
         Stuff.level_kills += 1;
         Stuff.level_aircraft_kills += 1;

@@ -10,8 +10,8 @@ public class EnemyDamageReceiver : MonoBehaviour
 {
 	public float hitPoints = 100f;
 
-	//Take damage from other scripts. Arr[0] is the damage, Arr[1] whether the player's hit effect is shown, which the head receiver does.
-	public void ApplyDamage (object[] Arr){
-		hitPoints -= Convert.ToSingle(Arr[0]);
+	//Take damage from other scripts. hit[0] is the damage, hit[1] whether the player's hit effect is shown, which the head receiver does.
+	public void ApplyDamage (object[] hit){
+		hitPoints -= Convert.ToSingle(hit[0]);
 	}
 }

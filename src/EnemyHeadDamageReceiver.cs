@@ -28,17 +28,17 @@ public class EnemyHeadDamageReceiver : MonoBehaviour
 		hitpoints_max = hitPoints;
 	}
 
-	//Take damage from other scripts. Damage is actually a float. Arr[0] is the damage, Array[1] is whether or not we should use a hit effect script.
-	public void ApplyDamage (object[] Arr){
-		// Arr[1] triggers the player hit effect only if it is a boolean true.
-		if (Arr[1] is bool && (bool)Arr[1]){
+	//Take damage from other scripts. Damage is actually a float. hit[0] is the damage, hit[1] is whether or not we should use a hit effect script.
+	public void ApplyDamage (object[] hit){
+		// hit[1] triggers the player hit effect only if it is a boolean true.
+		if (hit[1] is bool && (bool)hit[1]){
 			if (!playerObject) playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect){
 				playerObject.BroadcastMessage("HitEffect");	
 			}		
 		}
 	
-		hitPoints -= Convert.ToSingle(Arr[0]);
+		hitPoints -= Convert.ToSingle(hit[0]);
 		// The dead flag makes sure the headshot is signaled only once, even with further hits.
 		if (hitPoints <= 0 && !dead){
 			dead = true;

@@ -29,16 +29,16 @@ public class EnemyHeadDamageReceiver_Sniper : MonoBehaviour
 		hitpoints_max = hitPoints;
 	}
 
-	//Take damage from other scripts. Damage is actually a float. Arr[0] is the damage, Array[1] is whether or not we should use a hit effect script.
-	public void ApplyDamage (object[] Arr){
-		if (Arr[1] is bool && (bool)Arr[1]){
+	//Take damage from other scripts. Damage is actually a float. hit[0] is the damage, hit[1] is whether or not we should use a hit effect script.
+	public void ApplyDamage (object[] hit){
+		if (hit[1] is bool && (bool)hit[1]){
 			if (!playerObject) playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect){
 				playerObject.BroadcastMessage("HitEffect");	
 			}		
 		}
 	
-		hitPoints -= Convert.ToSingle(Arr[0]);
+		hitPoints -= Convert.ToSingle(hit[0]);
 		// Disables this collider as well, so later shots pass through the dead head.
 		if (hitPoints <= 0 && !dead){
 			dead = true;

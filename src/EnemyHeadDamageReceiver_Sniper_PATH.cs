@@ -30,18 +30,18 @@ public class EnemyHeadDamageReceiver_Sniper_PATH : MonoBehaviour
         // starting value on reuse.
         hitpoints_max = hitPoints;
     }
-    public void ApplyDamage(object[] Arr)
+    public void ApplyDamage(object[] hit)
     {
-    	// Arr[0] is the damage amount, Arr[1] is true when the hit should trigger the player's hit
+    	// hit[0] is the damage amount, hit[1] is true when the hit should trigger the player's hit
     	// effect.
-    	if (Equals(Arr[1], true))
+    	if (Equals(hit[1], true))
     	{
 	    	if (!playerObject)
 	    		playerObject = GameObject.FindWithTag("Player");
 	        if (useHitEffect)
 	       		playerObject.BroadcastMessage("HitEffect");
        	}
-        hitPoints -= System.Convert.ToSingle(Arr[0]);
+        hitPoints -= System.Convert.ToSingle(hit[0]);
         // The dead flag makes the headshot report and collider shutdown happen once, even if
         // damage keeps arriving below zero.
         if (hitPoints <= 0 && !dead)

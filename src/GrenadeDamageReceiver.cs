@@ -21,10 +21,10 @@ public class GrenadeDamageReceiver : MonoBehaviour
     {
     }
 
-    public void ApplyDamage(object[] Arr)
+    public void ApplyDamage(object[] hit)
     {
-        // Arr[0] carries the damage, Arr[1] says whether to show the player's hit effect.
-        if (Equals(Arr[1], true))
+        // hit[0] carries the damage, hit[1] says whether to show the player's hit effect.
+        if (Equals(hit[1], true))
         {
             if (!playerObject)
                 playerObject = GameObject.FindWithTag("Player");
@@ -38,7 +38,7 @@ public class GrenadeDamageReceiver : MonoBehaviour
         if (hitPoints <= 0)
             return;
 
-        hitPoints -= System.Convert.ToSingle(Arr[0]);
+        hitPoints -= System.Convert.ToSingle(hit[0]);
 
         if (hitPoints <= 0)
         {

@@ -107,14 +107,14 @@ public class MechDamageReceiver : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Arr[0] is the damage amount as a float and Arr[1] says whether to play the player's hit
+	/// hit[0] is the damage amount as a float and hit[1] says whether to play the player's hit
 	/// effect.
 	/// </summary>
-	public virtual void ApplyDamage(object[] Arr)
+	public virtual void ApplyDamage(object[] hit)
 	{
 		// The hit effect is played even when the mech is already dead, since it comes before the
 		// hit point check.
-		if (RuntimeServices.EqualityOperator(Arr[1], true))
+		if (RuntimeServices.EqualityOperator(hit[1], true))
 		{
 			if (!playerObject)
 			{
@@ -130,7 +130,7 @@ public class MechDamageReceiver : MonoBehaviour
 		{
 			return;
 		}
-		hitPoints -= RuntimeServices.UnboxSingle(Arr[0]);
+		hitPoints -= RuntimeServices.UnboxSingle(hit[0]);
 		// Stages go 0 to 4 as hit points drop below 15000, 10000, 5000 and 2000. Each check needs
 		// the previous stage, so one large hit can pass several thresholds in a single call;
 		// starting at 20000, a hit of 16000 leaves 4000 and runs stages 1, 2 and 3 in order.
@@ -338,10 +338,10 @@ public class MechDamageReceiver : MonoBehaviour
 				}
 				break;
 			}
-			ParticleEmitter componentInChildren = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
-			if (componentInChildren != null)
+			ParticleEmitter emitter = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
+			if (emitter != null)
 			{
-				componentInChildren.emit = true;
+				emitter.emit = true;
 			}
 			is_dead = true;
 			StartCoroutine_Auto(DelayedDetonate());
@@ -399,9 +399,9 @@ public class MechDamageReceiver : MonoBehaviour
 		if (deadReplacement != null)
 		{
 			// The wreck inherits the mech's velocity and spin so it keeps moving the same way.
-			Rigidbody rigidbody = (Rigidbody)UnityEngine.Object.Instantiate(deadReplacement, transform.position, transform.rotation);
-			rigidbody.rigidbody.velocity = transform.rigidbody.velocity;
-			rigidbody.angularVelocity = transform.rigidbody.angularVelocity;
+			Rigidbody wreck = (Rigidbody)UnityEngine.Object.Instantiate(deadReplacement, transform.position, transform.rotation);
+			wreck.rigidbody.velocity = transform.rigidbody.velocity;
+			wreck.angularVelocity = transform.rigidbody.angularVelocity;
 		}
 		ParticleEmitter particleEmitter = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
 		if (particleEmitter != null)

@@ -41,11 +41,11 @@ public class VehicleDamageReceiver : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Arr[0] is the damage as a float. When Arr[1] is true, the player gets a HitEffect broadcast,
+	/// hit[0] is the damage as a float. When hit[1] is true, the player gets a HitEffect broadcast,
 	/// even if this vehicle is already dead.
 	/// </summary>
-	public virtual void ApplyDamage (object[] Arr) {
-		if (RuntimeServices.EqualityOperator(Arr[1], true)) {
+	public virtual void ApplyDamage (object[] hit) {
+		if (RuntimeServices.EqualityOperator(hit[1], true)) {
 			if (!(playerObject))
 				playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect)
@@ -55,7 +55,7 @@ public class VehicleDamageReceiver : MonoBehaviour {
 		// once.
 		if (!(hitPoints > 0))
 			return;
-		hitPoints -= RuntimeServices.UnboxSingle(Arr[0]);
+		hitPoints -= RuntimeServices.UnboxSingle(hit[0]);
 		// The first drop below half health starts smoke and spawns the half explosion a single
 		// time.
 		if (!(hitPoints >= half_health) && !smoke.emit) {

@@ -16,8 +16,8 @@ public class Vehicle_TransferDamage : MonoBehaviour {
 		tank_hitpoints = (transform.root.GetComponent(typeof(VehicleDamageReceiver)) as VehicleDamageReceiver);
 	}
 
-	public virtual void ApplyDamage (object[] Arr) {
-		if (RuntimeServices.EqualityOperator(Arr[1], true)) {
+	public virtual void ApplyDamage (object[] hit) {
+		if (RuntimeServices.EqualityOperator(hit[1], true)) {
 			if (!(playerObject))
 				playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect)
@@ -27,9 +27,9 @@ public class Vehicle_TransferDamage : MonoBehaviour {
 		if (!(tank_hitpoints.hitPoints > 0))
 			return;
 		float damageAmount;
-		damageAmount = RuntimeServices.UnboxSingle(Arr[0]);
+		damageAmount = RuntimeServices.UnboxSingle(hit[0]);
 		// The root handles the damage itself. Without a receiver there, nothing happens and no
 		// error is raised.
-		transform.root.SendMessage("ApplyDamage", Arr, SendMessageOptions.DontRequireReceiver);
+		transform.root.SendMessage("ApplyDamage", hit, SendMessageOptions.DontRequireReceiver);
 	}
 }
