@@ -216,11 +216,11 @@ public class Brain_Sniper : MonoBehaviour
 			waited_enough = false;
 
 			if(current_mode == aiStates_Sniper.Cover){
-				// The draw is cast to the mode enum, so case 0 means the first mode value; 0 waits
-				// in place, Attacking moves on, and Cover switches to the paired suppress point.
+				// The draw is cast to the mode enum: Blitzing waits in place, Attacking moves on,
+				// and Cover switches to the paired suppress point.
 				cover_mode = (aiStates_Sniper)Random.Range(0,3);
 				switch(cover_mode){
-				case 0:
+				case aiStates_Sniper.Blitzing:
 					StartCoroutine(WaitHere());
 					break;
 				case aiStates_Sniper.Attacking:
