@@ -140,7 +140,7 @@ public class AircraftSpawner_script : MonoBehaviour
 				}
 			}
 			else if(time_wait_count > 0)
-				time_wait_count = Mathf.Max(0,time_wait_count -= Time.deltaTime);
+				time_wait_count = Mathf.Max(0,time_wait_count - Time.deltaTime);
 		}
 		else if(enemy_amount == Stuff.aircraft_onscreen)
 		{

@@ -344,7 +344,7 @@ public class MechDamageReceiver : MonoBehaviour
 				emitter.emit = true;
 			}
 			is_dead = true;
-			StartCoroutine_Auto(DelayedDetonate());
+			StartCoroutine(DelayedDetonate());
 		}
 	}
 
@@ -391,7 +391,7 @@ public class MechDamageReceiver : MonoBehaviour
 			// blasts.
 			if (i == 1)
 			{
-				StartCoroutine_Auto(slomo());
+				StartCoroutine(slomo());
 			}
 		}
 		UnityEngine.Object.Instantiate(deathEffect, hips_explode.position, transform.rotation);

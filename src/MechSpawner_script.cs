@@ -117,7 +117,7 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 					time_wait_count = Stuff.mech_wait_time;
 					// Starts a new coroutine every frame the cap is held; each one re-enables the
 					// approach radio cue after two thirds of the wait time.
-					StartCoroutine_Auto(RadioAlert());
+					StartCoroutine(RadioAlert());
 				}
 				else
 				{

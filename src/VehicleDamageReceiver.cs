@@ -46,7 +46,7 @@ public class VehicleDamageReceiver : MonoBehaviour {
 	/// </summary>
 	public virtual void ApplyDamage (object[] hit) {
 		if (RuntimeServices.EqualityOperator(hit[1], true)) {
-			if (!(playerObject))
+			if (!playerObject)
 				playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect)
 				playerObject.BroadcastMessage("HitEffect");

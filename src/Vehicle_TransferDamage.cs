@@ -18,7 +18,7 @@ public class Vehicle_TransferDamage : MonoBehaviour {
 
 	public virtual void ApplyDamage (object[] hit) {
 		if (RuntimeServices.EqualityOperator(hit[1], true)) {
-			if (!(playerObject))
+			if (!playerObject)
 				playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect)
 				playerObject.BroadcastMessage("HitEffect");
