@@ -66,9 +66,9 @@ public class VehicleDamageReceiver : MonoBehaviour {
 			}
 		}
 		if (0 >= hitPoints) {
-			ParticleEmitter ps = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
-			if (ps)
-				ps.emit = true;
+			ParticleEmitter emitter = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
+			if (emitter)
+				emitter.emit = true;
 			Invoke("DelayedDetonate", effectDelay);
 		}
 	}
@@ -87,11 +87,11 @@ public class VehicleDamageReceiver : MonoBehaviour {
 			myDeadVersion.rigidbody.velocity = rigidbody.velocity;
 			myDeadVersion.angularVelocity = rigidbody.angularVelocity;
 		}
-		ParticleEmitter ps = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
-		if (ps) {
-			ps.emit = false;
+		ParticleEmitter emitter = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
+		if (emitter) {
+			emitter.emit = false;
 			// Unparented so the emitter is not destroyed with the vehicle.
-			ps.transform.parent = null;
+			emitter.transform.parent = null;
 		}
 		Stuff.level_kills++;
 		Stuff.level_vehicle_kills++;
