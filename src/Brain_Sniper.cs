@@ -15,8 +15,8 @@ public class Brain_Sniper : MonoBehaviour
 	public EnemyDamageReceiver Health;
 	public bool position_target_set;
 	public position_list_script position_list;
-	private System.Int32 random_cover_position;
-	private System.Int32 random_open_position;
+	private int random_cover_position;
+	private int random_open_position;
 	private float normal_speed;
 	private float hitpoints_base;
 
@@ -216,11 +216,11 @@ public class Brain_Sniper : MonoBehaviour
 			waited_enough = false;
 
 			if(current_mode == aiStates_Sniper.Cover){
-				// The draw is cast to the mode enum, so case 0 means the first mode value; 0 waits
-				// in place, Attacking moves on, and Cover switches to the paired suppress point.
+				// The draw is cast to the mode enum: Blitzing waits in place, Attacking moves on,
+				// and Cover switches to the paired suppress point.
 				cover_mode = (aiStates_Sniper)Random.Range(0,3);
 				switch(cover_mode){
-				case 0:
+				case aiStates_Sniper.Blitzing:
 					StartCoroutine(WaitHere());
 					break;
 				case aiStates_Sniper.Attacking:

@@ -21,10 +21,10 @@ public class GrenadeDamageReceiver : MonoBehaviour
     {
     }
 
-    public void ApplyDamage(object[] Arr)
+    public void ApplyDamage(object[] hit)
     {
-        // Arr[0] carries the damage, Arr[1] says whether to show the player's hit effect.
-        if (Equals(Arr[1], true))
+        // hit[0] carries the damage, hit[1] says whether to show the player's hit effect.
+        if (Equals(hit[1], true))
         {
             if (!playerObject)
                 playerObject = GameObject.FindWithTag("Player");
@@ -38,9 +38,7 @@ public class GrenadeDamageReceiver : MonoBehaviour
         if (hitPoints <= 0)
             return;
 
-        float value = System.Convert.ToSingle(Arr[0]);
-
-        hitPoints -= value;
+        hitPoints -= System.Convert.ToSingle(hit[0]);
 
         if (hitPoints <= 0)
         {
@@ -66,8 +64,7 @@ public class GrenadeDamageReceiver : MonoBehaviour
 
         if (deadReplacement)
         {
-            Rigidbody dead;
-            dead = (Rigidbody)Instantiate(deadReplacement, transform.position, transform.rotation);
+            Rigidbody dead = (Rigidbody)Instantiate(deadReplacement, transform.position, transform.rotation);
             // The replacement body inherits the grenade's motion so it keeps flying the same way.
             dead.rigidbody.velocity = rigidbody.velocity;
             dead.angularVelocity = rigidbody.angularVelocity;

@@ -28,7 +28,7 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 	
 	public void Awake()
 	{
-		spawnerglobal = (spawner_global)((UnityEngine.Component)this).GetComponent( typeof(spawner_global) );
+		spawnerglobal = (spawner_global)GetComponent( typeof(spawner_global) );
 		time_wait_count = Stuff.mech_wait_time;
 	}
 	
@@ -64,7 +64,6 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 	
 	public void Update()
 	{
-		bool a = true;
 		// Spawns at most one mech per frame, and only when the timer has run out and every screen,
 		// mission and per-type cap still has room.
 		if (enemy_amount < Stuff.mechs_onscreen && !(time_wait_count > 0) && Stuff.total_enemy_spawns < Stuff.total_enemies && spawnerglobal.ready && !Stuff.mission_complete && mech_spawn < mech_spawn_max)
@@ -79,22 +78,22 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 			time_wait_count = Stuff.mech_wait_time;
 			// Only mech prefabs are drawn here; path choice below is redrawn until it lands on a
 			// free path.
-			enemy_select = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(enemy));
+			enemy_select = UnityEngine.Random.Range(0, enemy.Length);
 			while (true)
 			{
 				// Draws from the first Stuff.mechpath_count paths; if every one of those is
 				// occupied this loop never exits, and a count above 3 indexes past path_occupied.
 				path_select = UnityEngine.Random.Range(0, Stuff.mechpath_count);
-				if (path_occupied[path_select] != a)
+				if (!path_occupied[path_select])
 				{
 					break;
 				}
 			}
 			enemy_spawned = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(enemy[enemy_select], spawn_point[path_select].position, UnityEngine.Quaternion.identity);
-			((mech_control)((UnityEngine.Component)enemy_spawned.transform.Find("mech_setup")).GetComponent( typeof(mech_control) )).path_name = path_name[path_select];
-			((mech_control)((UnityEngine.Component)enemy_spawned.transform.Find("mech_setup")).GetComponent( typeof(mech_control) )).path_ID = path_select;
-			((mech_lookat)((UnityEngine.Component)enemy_spawned.transform.Find("mech_lookat_body")).GetComponent( typeof(mech_lookat) )).path_name = path_name[path_select];
-			((mech_lookat)((UnityEngine.Component)enemy_spawned.transform.Find("mech_lookat_body")).GetComponent( typeof(mech_lookat) )).path_ID = path_select;
+			((mech_control)enemy_spawned.transform.Find("mech_setup").GetComponent( typeof(mech_control) )).path_name = path_name[path_select];
+			((mech_control)enemy_spawned.transform.Find("mech_setup").GetComponent( typeof(mech_control) )).path_ID = path_select;
+			((mech_lookat)enemy_spawned.transform.Find("mech_lookat_body").GetComponent( typeof(mech_lookat) )).path_name = path_name[path_select];
+			((mech_lookat)enemy_spawned.transform.Find("mech_lookat_body").GetComponent( typeof(mech_lookat) )).path_ID = path_select;
 			// Marks the path taken so the next spawn avoids it; the spawned mech gets path_ID so
 			// it can be matched back to this slot.
 			path_occupied[path_select] = true;
@@ -118,11 +117,11 @@ public class MechSpawner_script : UnityEngine.MonoBehaviour
 					time_wait_count = Stuff.mech_wait_time;
 					// Starts a new coroutine every frame the cap is held; each one re-enables the
 					// approach radio cue after two thirds of the wait time.
-					StartCoroutine_Auto(RadioAlert());
+					StartCoroutine(RadioAlert());
 				}
 				else
 				{
-					time_wait_count = UnityEngine.Mathf.Max((float)0, time_wait_count-UnityEngine.Time.deltaTime);
+					time_wait_count = UnityEngine.Mathf.Max(0, time_wait_count-UnityEngine.Time.deltaTime);
 				}
 			}
 		}

@@ -41,12 +41,12 @@ public class VehicleDamageReceiver : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Arr[0] is the damage as a float. When Arr[1] is true, the player gets a HitEffect broadcast,
+	/// hit[0] is the damage as a float. When hit[1] is true, the player gets a HitEffect broadcast,
 	/// even if this vehicle is already dead.
 	/// </summary>
-	public virtual void ApplyDamage (object[] Arr) {
-		if (RuntimeServices.EqualityOperator(Arr[1], (object)true)) {
-			if (!(playerObject))
+	public virtual void ApplyDamage (object[] hit) {
+		if (RuntimeServices.EqualityOperator(hit[1], true)) {
+			if (!playerObject)
 				playerObject = GameObject.FindWithTag("Player");
 			if (useHitEffect)
 				playerObject.BroadcastMessage("HitEffect");
@@ -55,9 +55,7 @@ public class VehicleDamageReceiver : MonoBehaviour {
 		// once.
 		if (!(hitPoints > 0))
 			return;
-		float damageAmount;
-		damageAmount = RuntimeServices.UnboxSingle(Arr[0]);
-		hitPoints -= damageAmount;
+		hitPoints -= RuntimeServices.UnboxSingle(hit[0]);
 		// The first drop below half health starts smoke and spawns the half explosion a single
 		// time.
 		if (!(hitPoints >= half_health) && !smoke.emit) {
@@ -68,9 +66,9 @@ public class VehicleDamageReceiver : MonoBehaviour {
 			}
 		}
 		if (0 >= hitPoints) {
-			ParticleEmitter ps = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
-			if (ps)
-				ps.emit = true;
+			ParticleEmitter emitter = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
+			if (emitter)
+				emitter.emit = true;
 			Invoke("DelayedDetonate", effectDelay);
 		}
 	}
@@ -89,11 +87,11 @@ public class VehicleDamageReceiver : MonoBehaviour {
 			myDeadVersion.rigidbody.velocity = rigidbody.velocity;
 			myDeadVersion.angularVelocity = rigidbody.angularVelocity;
 		}
-		ParticleEmitter ps = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
-		if (ps) {
-			ps.emit = false;
+		ParticleEmitter emitter = (GetComponentInChildren(typeof(ParticleEmitter)) as ParticleEmitter);
+		if (emitter) {
+			emitter.emit = false;
 			// Unparented so the emitter is not destroyed with the vehicle.
-			ps.transform.parent = null;
+			emitter.transform.parent = null;
 		}
 		Stuff.level_kills++;
 		Stuff.level_vehicle_kills++;
@@ -105,7 +103,7 @@ public class VehicleDamageReceiver : MonoBehaviour {
 		if (Stuff.mission_type != "DEFEND") {
 			// Outside DEFEND, this releases the vehicle's path slot and its count in the spawner.
 			vehicle_spawner.path_occupied[vehiclecontrol.path_ID] = false;
-			vehicle_spawner.enemy_amount = (vehicle_spawner.enemy_amount - 1);
+			vehicle_spawner.enemy_amount--;
 		}
 		UnityEngine.Object.Destroy(gameObject);
 	}
