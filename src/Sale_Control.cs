@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Chooses, once per scene load, between the weekend sale layout and the normal price layout in the

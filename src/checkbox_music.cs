@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// This is the menu music toggle. The saved preference wins over the value in Stuff.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// This is the in-game music toggle. It reads Stuff, not PlayerPrefs, so the menu must load the

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// This is the in-game subtitle toggle. It saves to PlayerPrefs.

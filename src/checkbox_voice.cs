@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// This is the menu voice toggle. The saved preference replaces the value in Stuff on start.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// This is the in-game voice toggle. It relies on volume_voice_INT already being loaded into Stuff.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Debug label showing spawn counters and the spawner's current state.
@@ -26,6 +25,6 @@ public class debug_gameplay : MonoBehaviour
         // Update does nothing until ready, so the spawner fields are only read after Start has
         // found the spawner.
         if (ready)
-        debug_text.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Stuff.total_enemy_spawns:  ", Stuff.total_enemy_spawns), "\nStuff.total_enemies:  "), Stuff.total_enemies), "\nStuff.infantry_onscreen:  "), Stuff.infantry_onscreen), "\nStuff.infantry_spawned_count:  "), Stuff.infantry_spawned_count), " from Brain"), "\nStuff.level_kills:  "), Stuff.level_kills), "\n\nFROM SPAWNER:\nenemy_amount spawned:  "), infantry_spawner.enemy_amount), "\nenemy_spawned:  "), infantry_spawner.enemy[infantry_spawner.enemy_select].name);
+        debug_text.text = "Stuff.total_enemy_spawns:  " + Stuff.total_enemy_spawns + "\nStuff.total_enemies:  " + Stuff.total_enemies + "\nStuff.infantry_onscreen:  " + Stuff.infantry_onscreen + "\nStuff.infantry_spawned_count:  " + Stuff.infantry_spawned_count + " from Brain" + "\nStuff.level_kills:  " + Stuff.level_kills + "\n\nFROM SPAWNER:\nenemy_amount spawned:  " + infantry_spawner.enemy_amount + "\nenemy_spawned:  " + infantry_spawner.enemy[infantry_spawner.enemy_select].name;
     }
 }

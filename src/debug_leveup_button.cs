@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Debug button that forces a level-up and shows the new level.
@@ -15,6 +14,6 @@ public class debug_leveup_button : MonoBehaviour
         // to the change.
         Stuff.is_LevelUp = true;
         Stuff.player_level++;
-        level.text = RuntimeServices.op_Addition(string.Empty, Stuff.player_level);
+        level.text = string.Empty + Stuff.player_level;
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Debug label showing money, its two check values, and the money each check value decodes to.
@@ -12,5 +11,5 @@ public class debug_moneycheck : MonoBehaviour
     /// The decoded figures match money when the entries are consistent; for example, money 100
     /// decodes from mg_bin_array[4] = 9*(100+1283) = 12447.
     /// </summary>
-    public virtual void Update() => ((UILabel) GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[10]), ", "), Stuff.mg_bin_array[4]), ", "), Stuff.mg_bin_array[5]), " / "), Stuff.mg_player_array[10]), ", "), Stuff.mg_bin_array[4]/9-1283), ", "), (Stuff.mg_bin_array[5]-15987)/7);
+    public virtual void Update() => ((UILabel) GetComponent(typeof(UILabel))).text = string.Empty + Stuff.mg_player_array[10] + ", " + Stuff.mg_bin_array[4] + ", " + Stuff.mg_bin_array[5] + " / " + Stuff.mg_player_array[10] + ", " + (Stuff.mg_bin_array[4]/9-1283) + ", " + ((Stuff.mg_bin_array[5]-15987)/7);
 }

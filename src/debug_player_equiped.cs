@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Debug label showing the equipped weapons, armor and helmet.
@@ -8,5 +7,5 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class debug_player_equiped : MonoBehaviour
 {
-    public virtual void Update() => ((UILabel) GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("W1: ", Stuff.weapons_equipped[0]), "  W2: "), Stuff.weapons_equipped[1]), "A: "), Stuff.armor_equipped), "H: "), Stuff.helmet_equipped);
+    public virtual void Update() => ((UILabel) GetComponent(typeof(UILabel))).text = "W1: " + Stuff.weapons_equipped[0] + "  W2: " + Stuff.weapons_equipped[1] + "A: " + Stuff.armor_equipped + "H: " + Stuff.helmet_equipped;
 }

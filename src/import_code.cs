@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Downloads the code text named by filename into Stuff.loaded_code.
@@ -17,7 +16,7 @@ public class import_code : UnityEngine.MonoBehaviour
     public virtual void Awake() => Stuff.loaded_code = (string.Empty);
     public virtual IEnumerator Start()
     {
-        url = RuntimeServices.op_Addition(RuntimeServices.op_Addition("http://games.example/es_codes_87/", filename), ".txt");
+        url = "http://games.example/es_codes_87/" + filename + ".txt";
         UnityEngine.WWW www = new UnityEngine.WWW(url);
         yield return www;
         Stuff.loaded_code = (www.text);

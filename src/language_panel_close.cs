@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Closes the language picker and saves the chosen language.
@@ -13,7 +12,7 @@ public class language_panel_close : MonoBehaviour
     {
         // Moves the panel off-screen to x -1600, the reverse of current_language_button.
         language_panel.transform.localPosition = new Vector3((float) -1600, (float) -35, (float) -20);
-        Stuff.current_language = RuntimeServices.op_Addition(string.Empty, Language.CurrentLanguage());
+        Stuff.current_language = string.Empty + Language.CurrentLanguage();
         // Persisted so the choice survives restarts under the key "current_language".
         PlayerPrefs.SetString("current_language", Stuff.current_language);
     }

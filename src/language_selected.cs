@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -46,7 +45,7 @@ public class language_selected : MonoBehaviour
     {
         // Concatenating with an empty string turns the result into a string, so the code
         // comparisons below compare text.
-        string language_code = RuntimeServices.op_Addition(string.Empty, Language.CurrentLanguage());
+        string language_code = string.Empty + Language.CurrentLanguage();
         // Codes not listed leave the label's font and text as they were.
         if (language_code == "AR")
         {

@@ -1,4 +1,4 @@
-using UnityEngine;using System;using System.Collections;using System.Collections.Generic;using System.Linq;using System.Text;using Boo.Lang.Runtime;using UnityScript.Lang;[Serializable]
+using UnityEngine;using System;using System.Collections;using System.Collections.Generic;using System.Linq;using System.Text;[Serializable]
 public class localization_map : MonoBehaviour
 {
 	public UILabel sidemenu_store;
@@ -595,7 +595,7 @@ public class localization_map : MonoBehaviour
 		// A colon is appended after the translated text. This happens only for the ammo, helmet
 		// recoil, damage reduction and accuracy boost labels. The other store stat labels show the
 		// text without it.
-		store_ammo.text = RuntimeServices.op_Addition(Language.Get("STORE_AMMO"), ":");
+		store_ammo.text = Language.Get("STORE_AMMO") + ":";
 		store_damage.text = Language.Get("STORE_DAMAGE");
 		store_accuracy.text = Language.Get("STORE_ACCURACY");
 		store_range.text = Language.Get("STORE_RANGE");
@@ -604,12 +604,12 @@ public class localization_map : MonoBehaviour
 		store_reloadspeed.text = Language.Get("STORE_RELOADSPEED");
 		store_recoilstb.text = Language.Get("STORE_RECOILSTABILITY");
 		// This label reads the same key as store_recoilstb but adds a trailing colon.
-		store_recoilstb_helmet.text = RuntimeServices.op_Addition(Language.Get("STORE_RECOILSTABILITY"), ":");
+		store_recoilstb_helmet.text = Language.Get("STORE_RECOILSTABILITY") + ":";
 		store_hitpoints_armor.text = Language.Get("STORE_HITPOINTS");
 		store_hitpoints_helmet.text = Language.Get("STORE_HITPOINTS");
-		store_damagereduct_armor.text = RuntimeServices.op_Addition(Language.Get("STORE_DAMAGEREDUCTION"), ":");
-		store_damagereduct_helmet.text = RuntimeServices.op_Addition(Language.Get("STORE_DAMAGEREDUCTION"), ":");
-		store_accboost.text = RuntimeServices.op_Addition(Language.Get("STORE_ACCBOOST"), ":");
+		store_damagereduct_armor.text = Language.Get("STORE_DAMAGEREDUCTION") + ":";
+		store_damagereduct_helmet.text = Language.Get("STORE_DAMAGEREDUCTION") + ":";
+		store_accboost.text = Language.Get("STORE_ACCBOOST") + ":";
 		store_buy.text = Language.Get("STORE_BUY");
 		store_unlock.text = Language.Get("STORE_UNLOCK");
 		store_buyammo.text = Language.Get("STORE_BUYAMMO");
@@ -653,7 +653,7 @@ public class localization_map : MonoBehaviour
 			{
 				// The slots count from one, as the loadout's "Tech 1" to "Tech 5" do. The first slot
 				// reads as the EQUIP_TECH text, a space and 1, and the eighth ends in 8.
-				equip_tech[i].text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Language.Get("EQUIP_TECH"), " "), i + 1);
+				equip_tech[i].text = Language.Get("EQUIP_TECH") + " " + (i + 1);
 			}
 		}
 		equip_unlimitedammo.text = Language.Get("TECH_UNLIMITEDAMMO");
@@ -663,14 +663,14 @@ public class localization_map : MonoBehaviour
 		// Each subtitle is a number, a space and the shared subtitle text. For example, entry 2
 		// reads "100 " followed by the ACH_PLAYMISSIONS_SUBTITLE text. The numbers sit in the
 		// code, not in the translation, so they always appear before the words in every language.
-		ACH_PLAYMISSIONS_SUBTITLE[0].text = RuntimeServices.op_Addition("10 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
-		ACH_PLAYMISSIONS_SUBTITLE[1].text = RuntimeServices.op_Addition("25 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
-		ACH_PLAYMISSIONS_SUBTITLE[2].text = RuntimeServices.op_Addition("100 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
-		ACH_PLAYMISSIONS_SUBTITLE[3].text = RuntimeServices.op_Addition("250 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
-		ACH_PLAYMISSIONS_SUBTITLE[4].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
-		ACH_PLAYMISSIONS_SUBTITLE[5].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
-		ACH_PLAYMISSIONS_SUBTITLE[6].text = RuntimeServices.op_Addition("2500 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
-		ACH_PLAYMISSIONS_SUBTITLE[7].text = RuntimeServices.op_Addition("5000 ", Language.Get("ACH_PLAYMISSIONS_SUBTITLE"));
+		ACH_PLAYMISSIONS_SUBTITLE[0].text = "10 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
+		ACH_PLAYMISSIONS_SUBTITLE[1].text = "25 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
+		ACH_PLAYMISSIONS_SUBTITLE[2].text = "100 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
+		ACH_PLAYMISSIONS_SUBTITLE[3].text = "250 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
+		ACH_PLAYMISSIONS_SUBTITLE[4].text = "500 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
+		ACH_PLAYMISSIONS_SUBTITLE[5].text = "1000 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
+		ACH_PLAYMISSIONS_SUBTITLE[6].text = "2500 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
+		ACH_PLAYMISSIONS_SUBTITLE[7].text = "5000 " + Language.Get("ACH_PLAYMISSIONS_SUBTITLE");
 		ACH_PLAYMISSIONS_10.text = Language.Get("ACH_PLAYMISSIONS_10");
 		ACH_PLAYMISSIONS_25.text = Language.Get("ACH_PLAYMISSIONS_25");
 		ACH_PLAYMISSIONS_100.text = Language.Get("ACH_PLAYMISSIONS_100");
@@ -679,14 +679,14 @@ public class localization_map : MonoBehaviour
 		ACH_PLAYMISSIONS_1000.text = Language.Get("ACH_PLAYMISSIONS_1000");
 		ACH_PLAYMISSIONS_2500.text = Language.Get("ACH_PLAYMISSIONS_2500");
 		ACH_PLAYMISSIONS_5000.text = Language.Get("ACH_PLAYMISSIONS_5000");
-		ACH_COMPLETEMISSIONS_SUBTITLE[0].text = RuntimeServices.op_Addition("10 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
-		ACH_COMPLETEMISSIONS_SUBTITLE[1].text = RuntimeServices.op_Addition("25 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
-		ACH_COMPLETEMISSIONS_SUBTITLE[2].text = RuntimeServices.op_Addition("100 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
-		ACH_COMPLETEMISSIONS_SUBTITLE[3].text = RuntimeServices.op_Addition("250 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
-		ACH_COMPLETEMISSIONS_SUBTITLE[4].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
-		ACH_COMPLETEMISSIONS_SUBTITLE[5].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
-		ACH_COMPLETEMISSIONS_SUBTITLE[6].text = RuntimeServices.op_Addition("2500 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
-		ACH_COMPLETEMISSIONS_SUBTITLE[7].text = RuntimeServices.op_Addition("5000 ", Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE"));
+		ACH_COMPLETEMISSIONS_SUBTITLE[0].text = "10 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
+		ACH_COMPLETEMISSIONS_SUBTITLE[1].text = "25 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
+		ACH_COMPLETEMISSIONS_SUBTITLE[2].text = "100 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
+		ACH_COMPLETEMISSIONS_SUBTITLE[3].text = "250 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
+		ACH_COMPLETEMISSIONS_SUBTITLE[4].text = "500 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
+		ACH_COMPLETEMISSIONS_SUBTITLE[5].text = "1000 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
+		ACH_COMPLETEMISSIONS_SUBTITLE[6].text = "2500 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
+		ACH_COMPLETEMISSIONS_SUBTITLE[7].text = "5000 " + Language.Get("ACH_COMPLETEMISSIONS_SUBTITLE");
 		ACH_COMPLETEMISSIONS_10.text = Language.Get("ACH_COMPLETEMISSIONS_10");
 		ACH_COMPLETEMISSIONS_25.text = Language.Get("ACH_COMPLETEMISSIONS_25");
 		ACH_COMPLETEMISSIONS_100.text = Language.Get("ACH_COMPLETEMISSIONS_100");
@@ -695,13 +695,13 @@ public class localization_map : MonoBehaviour
 		ACH_COMPLETEMISSIONS_1000.text = Language.Get("ACH_COMPLETEMISSIONS_1000");
 		ACH_COMPLETEMISSIONS_2500.text = Language.Get("ACH_COMPLETEMISSIONS_2500");
 		ACH_COMPLETEMISSIONS_5000.text = Language.Get("ACH_COMPLETEMISSIONS_5000");
-		ACH_TOTALKILLS_SUBTITLE[0].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_TOTALKILLS_SUBTITLE"));
-		ACH_TOTALKILLS_SUBTITLE[1].text = RuntimeServices.op_Addition("200 ", Language.Get("ACH_TOTALKILLS_SUBTITLE"));
-		ACH_TOTALKILLS_SUBTITLE[2].text = RuntimeServices.op_Addition("700 ", Language.Get("ACH_TOTALKILLS_SUBTITLE"));
-		ACH_TOTALKILLS_SUBTITLE[3].text = RuntimeServices.op_Addition("2000 ", Language.Get("ACH_TOTALKILLS_SUBTITLE"));
-		ACH_TOTALKILLS_SUBTITLE[4].text = RuntimeServices.op_Addition("5000 ", Language.Get("ACH_TOTALKILLS_SUBTITLE"));
-		ACH_TOTALKILLS_SUBTITLE[5].text = RuntimeServices.op_Addition("15000 ", Language.Get("ACH_TOTALKILLS_SUBTITLE"));
-		ACH_TOTALKILLS_SUBTITLE[6].text = RuntimeServices.op_Addition("50000 ", Language.Get("ACH_TOTALKILLS_SUBTITLE"));
+		ACH_TOTALKILLS_SUBTITLE[0].text = "50 " + Language.Get("ACH_TOTALKILLS_SUBTITLE");
+		ACH_TOTALKILLS_SUBTITLE[1].text = "200 " + Language.Get("ACH_TOTALKILLS_SUBTITLE");
+		ACH_TOTALKILLS_SUBTITLE[2].text = "700 " + Language.Get("ACH_TOTALKILLS_SUBTITLE");
+		ACH_TOTALKILLS_SUBTITLE[3].text = "2000 " + Language.Get("ACH_TOTALKILLS_SUBTITLE");
+		ACH_TOTALKILLS_SUBTITLE[4].text = "5000 " + Language.Get("ACH_TOTALKILLS_SUBTITLE");
+		ACH_TOTALKILLS_SUBTITLE[5].text = "15000 " + Language.Get("ACH_TOTALKILLS_SUBTITLE");
+		ACH_TOTALKILLS_SUBTITLE[6].text = "50000 " + Language.Get("ACH_TOTALKILLS_SUBTITLE");
 		ACH_TOTALKILLS_50.text = Language.Get("ACH_TOTALKILLS_50");
 		ACH_TOTALKILLS_200.text = Language.Get("ACH_TOTALKILLS_200");
 		ACH_TOTALKILLS_700.text = Language.Get("ACH_TOTALKILLS_700");
@@ -709,81 +709,81 @@ public class localization_map : MonoBehaviour
 		ACH_TOTALKILLS_5000.text = Language.Get("ACH_TOTALKILLS_5000");
 		ACH_TOTALKILLS_15000.text = Language.Get("ACH_TOTALKILLS_15000");
 		ACH_TOTALKILLS_50000.text = Language.Get("ACH_TOTALKILLS_50000");
-		ACH_HEADSHOTS_SUBTITLE[0].text = RuntimeServices.op_Addition("20 ", Language.Get("ACH_HEADSHOTS_SUBTITLE"));
-		ACH_HEADSHOTS_SUBTITLE[1].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_HEADSHOTS_SUBTITLE"));
-		ACH_HEADSHOTS_SUBTITLE[2].text = RuntimeServices.op_Addition("200 ", Language.Get("ACH_HEADSHOTS_SUBTITLE"));
-		ACH_HEADSHOTS_SUBTITLE[3].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_HEADSHOTS_SUBTITLE"));
-		ACH_HEADSHOTS_SUBTITLE[4].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_HEADSHOTS_SUBTITLE"));
+		ACH_HEADSHOTS_SUBTITLE[0].text = "20 " + Language.Get("ACH_HEADSHOTS_SUBTITLE");
+		ACH_HEADSHOTS_SUBTITLE[1].text = "50 " + Language.Get("ACH_HEADSHOTS_SUBTITLE");
+		ACH_HEADSHOTS_SUBTITLE[2].text = "200 " + Language.Get("ACH_HEADSHOTS_SUBTITLE");
+		ACH_HEADSHOTS_SUBTITLE[3].text = "500 " + Language.Get("ACH_HEADSHOTS_SUBTITLE");
+		ACH_HEADSHOTS_SUBTITLE[4].text = "1000 " + Language.Get("ACH_HEADSHOTS_SUBTITLE");
 		ACH_HEADSHOTS_20.text = Language.Get("ACH_HEADSHOTS_20");
 		ACH_HEADSHOTS_50.text = Language.Get("ACH_HEADSHOTS_50");
 		ACH_HEADSHOTS_200.text = Language.Get("ACH_HEADSHOTS_200");
 		ACH_HEADSHOTS_500.text = Language.Get("ACH_HEADSHOTS_500");
 		ACH_HEADSHOTS_1000.text = Language.Get("ACH_HEADSHOTS_1000");
-		ACH_SOLDIERKILLS_SUBTITLE[0].text = RuntimeServices.op_Addition("20 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[1].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[2].text = RuntimeServices.op_Addition("200 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[3].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
-		ACH_SOLDIERKILLS_SUBTITLE[4].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_SOLDIERKILLS_SUBTITLE"));
+		ACH_SOLDIERKILLS_SUBTITLE[0].text = "20 " + Language.Get("ACH_SOLDIERKILLS_SUBTITLE");
+		ACH_SOLDIERKILLS_SUBTITLE[1].text = "50 " + Language.Get("ACH_SOLDIERKILLS_SUBTITLE");
+		ACH_SOLDIERKILLS_SUBTITLE[2].text = "200 " + Language.Get("ACH_SOLDIERKILLS_SUBTITLE");
+		ACH_SOLDIERKILLS_SUBTITLE[3].text = "500 " + Language.Get("ACH_SOLDIERKILLS_SUBTITLE");
+		ACH_SOLDIERKILLS_SUBTITLE[4].text = "1000 " + Language.Get("ACH_SOLDIERKILLS_SUBTITLE");
 		ACH_SOLDIERKILLS_20.text = Language.Get("ACH_SOLDIERKILLS_20");
 		ACH_SOLDIERKILLS_50.text = Language.Get("ACH_SOLDIERKILLS_50");
 		ACH_SOLDIERKILLS_200.text = Language.Get("ACH_SOLDIERKILLS_200");
 		ACH_SOLDIERKILLS_500.text = Language.Get("ACH_SOLDIERKILLS_500");
 		ACH_SOLDIERKILLS_1000.text = Language.Get("ACH_SOLDIERKILLS_1000");
-		ACH_SNIPERKILLS_SUBTITLE[0].text = RuntimeServices.op_Addition("20 ", Language.Get("ACH_SNIPERKILLS_SUBTITLE"));
-		ACH_SNIPERKILLS_SUBTITLE[1].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_SNIPERKILLS_SUBTITLE"));
-		ACH_SNIPERKILLS_SUBTITLE[2].text = RuntimeServices.op_Addition("200 ", Language.Get("ACH_SNIPERKILLS_SUBTITLE"));
-		ACH_SNIPERKILLS_SUBTITLE[3].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_SNIPERKILLS_SUBTITLE"));
-		ACH_SNIPERKILLS_SUBTITLE[4].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_SNIPERKILLS_SUBTITLE"));
+		ACH_SNIPERKILLS_SUBTITLE[0].text = "20 " + Language.Get("ACH_SNIPERKILLS_SUBTITLE");
+		ACH_SNIPERKILLS_SUBTITLE[1].text = "50 " + Language.Get("ACH_SNIPERKILLS_SUBTITLE");
+		ACH_SNIPERKILLS_SUBTITLE[2].text = "200 " + Language.Get("ACH_SNIPERKILLS_SUBTITLE");
+		ACH_SNIPERKILLS_SUBTITLE[3].text = "500 " + Language.Get("ACH_SNIPERKILLS_SUBTITLE");
+		ACH_SNIPERKILLS_SUBTITLE[4].text = "1000 " + Language.Get("ACH_SNIPERKILLS_SUBTITLE");
 		ACH_SNIPERKILLS_20.text = Language.Get("ACH_SNIPERKILLS_20");
 		ACH_SNIPERKILLS_50.text = Language.Get("ACH_SNIPERKILLS_50");
 		ACH_SNIPERKILLS_200.text = Language.Get("ACH_SNIPERKILLS_200");
 		ACH_SNIPERKILLS_500.text = Language.Get("ACH_SNIPERKILLS_500");
 		ACH_SNIPERKILLS_1000.text = Language.Get("ACH_SNIPERKILLS_1000");
-		ACH_AIRCRAFTDESTROYED_SUBTITLE[0].text = RuntimeServices.op_Addition("20 ", Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE"));
-		ACH_AIRCRAFTDESTROYED_SUBTITLE[1].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE"));
-		ACH_AIRCRAFTDESTROYED_SUBTITLE[2].text = RuntimeServices.op_Addition("200 ", Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE"));
-		ACH_AIRCRAFTDESTROYED_SUBTITLE[3].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE"));
-		ACH_AIRCRAFTDESTROYED_SUBTITLE[4].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE"));
+		ACH_AIRCRAFTDESTROYED_SUBTITLE[0].text = "20 " + Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE");
+		ACH_AIRCRAFTDESTROYED_SUBTITLE[1].text = "50 " + Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE");
+		ACH_AIRCRAFTDESTROYED_SUBTITLE[2].text = "200 " + Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE");
+		ACH_AIRCRAFTDESTROYED_SUBTITLE[3].text = "500 " + Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE");
+		ACH_AIRCRAFTDESTROYED_SUBTITLE[4].text = "1000 " + Language.Get("ACH_AIRCRAFTDESTROYED_SUBTITLE");
 		ACH_AIRCRAFTDESTROYED_20.text = Language.Get("ACH_AIRCRAFTDESTROYED_20");
 		ACH_AIRCRAFTDESTROYED_50.text = Language.Get("ACH_AIRCRAFTDESTROYED_50");
 		ACH_AIRCRAFTDESTROYED_200.text = Language.Get("ACH_AIRCRAFTDESTROYED_200");
 		ACH_AIRCRAFTDESTROYED_500.text = Language.Get("ACH_AIRCRAFTDESTROYED_500");
 		ACH_AIRCRAFTDESTROYED_1000.text = Language.Get("ACH_AIRCRAFTDESTROYED_1000");
-		ACH_TANKSDESTROYED_SUBTITLE[0].text = RuntimeServices.op_Addition("20 ", Language.Get("ACH_TANKSDESTROYED_SUBTITLE"));
-		ACH_TANKSDESTROYED_SUBTITLE[1].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_TANKSDESTROYED_SUBTITLE"));
-		ACH_TANKSDESTROYED_SUBTITLE[2].text = RuntimeServices.op_Addition("200 ", Language.Get("ACH_TANKSDESTROYED_SUBTITLE"));
-		ACH_TANKSDESTROYED_SUBTITLE[3].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_TANKSDESTROYED_SUBTITLE"));
-		ACH_TANKSDESTROYED_SUBTITLE[4].text = RuntimeServices.op_Addition("1000 ", Language.Get("ACH_TANKSDESTROYED_SUBTITLE"));
+		ACH_TANKSDESTROYED_SUBTITLE[0].text = "20 " + Language.Get("ACH_TANKSDESTROYED_SUBTITLE");
+		ACH_TANKSDESTROYED_SUBTITLE[1].text = "50 " + Language.Get("ACH_TANKSDESTROYED_SUBTITLE");
+		ACH_TANKSDESTROYED_SUBTITLE[2].text = "200 " + Language.Get("ACH_TANKSDESTROYED_SUBTITLE");
+		ACH_TANKSDESTROYED_SUBTITLE[3].text = "500 " + Language.Get("ACH_TANKSDESTROYED_SUBTITLE");
+		ACH_TANKSDESTROYED_SUBTITLE[4].text = "1000 " + Language.Get("ACH_TANKSDESTROYED_SUBTITLE");
 		ACH_TANKSDESTROYED_20.text = Language.Get("ACH_TANKSDESTROYED_20");
 		ACH_TANKSDESTROYED_50.text = Language.Get("ACH_TANKSDESTROYED_50");
 		ACH_TANKSDESTROYED_200.text = Language.Get("ACH_TANKSDESTROYED_200");
 		ACH_TANKSDESTROYED_500.text = Language.Get("ACH_TANKSDESTROYED_500");
 		ACH_TANKSDESTROYED_1000.text = Language.Get("ACH_TANKSDESTROYED_1000");
-		ACH_BOSSKILLS_SUBTITLE[0].text = RuntimeServices.op_Addition("10 ", Language.Get("ACH_BOSSKILLS_SUBTITLE"));
-		ACH_BOSSKILLS_SUBTITLE[1].text = RuntimeServices.op_Addition("30 ", Language.Get("ACH_BOSSKILLS_SUBTITLE"));
-		ACH_BOSSKILLS_SUBTITLE[2].text = RuntimeServices.op_Addition("100 ", Language.Get("ACH_BOSSKILLS_SUBTITLE"));
-		ACH_BOSSKILLS_SUBTITLE[3].text = RuntimeServices.op_Addition("250 ", Language.Get("ACH_BOSSKILLS_SUBTITLE"));
-		ACH_BOSSKILLS_SUBTITLE[4].text = RuntimeServices.op_Addition("500 ", Language.Get("ACH_BOSSKILLS_SUBTITLE"));
+		ACH_BOSSKILLS_SUBTITLE[0].text = "10 " + Language.Get("ACH_BOSSKILLS_SUBTITLE");
+		ACH_BOSSKILLS_SUBTITLE[1].text = "30 " + Language.Get("ACH_BOSSKILLS_SUBTITLE");
+		ACH_BOSSKILLS_SUBTITLE[2].text = "100 " + Language.Get("ACH_BOSSKILLS_SUBTITLE");
+		ACH_BOSSKILLS_SUBTITLE[3].text = "250 " + Language.Get("ACH_BOSSKILLS_SUBTITLE");
+		ACH_BOSSKILLS_SUBTITLE[4].text = "500 " + Language.Get("ACH_BOSSKILLS_SUBTITLE");
 		ACH_BOSSKILLS_10.text = Language.Get("ACH_BOSSKILLS_10");
 		ACH_BOSSKILLS_30.text = Language.Get("ACH_BOSSKILLS_30");
 		ACH_BOSSKILLS_100.text = Language.Get("ACH_BOSSKILLS_100");
 		ACH_BOSSKILLS_250.text = Language.Get("ACH_BOSSKILLS_250");
 		ACH_BOSSKILLS_500.text = Language.Get("ACH_BOSSKILLS_500");
-		ACH_MEDKITS_SUBTITLE[0].text = RuntimeServices.op_Addition("5 ", Language.Get("ACH_MEDKITS_SUBTITLE"));
-		ACH_MEDKITS_SUBTITLE[1].text = RuntimeServices.op_Addition("15 ", Language.Get("ACH_MEDKITS_SUBTITLE"));
-		ACH_MEDKITS_SUBTITLE[2].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_MEDKITS_SUBTITLE"));
-		ACH_MEDKITS_SUBTITLE[3].text = RuntimeServices.op_Addition("150 ", Language.Get("ACH_MEDKITS_SUBTITLE"));
-		ACH_MEDKITS_SUBTITLE[4].text = RuntimeServices.op_Addition("300 ", Language.Get("ACH_MEDKITS_SUBTITLE"));
+		ACH_MEDKITS_SUBTITLE[0].text = "5 " + Language.Get("ACH_MEDKITS_SUBTITLE");
+		ACH_MEDKITS_SUBTITLE[1].text = "15 " + Language.Get("ACH_MEDKITS_SUBTITLE");
+		ACH_MEDKITS_SUBTITLE[2].text = "50 " + Language.Get("ACH_MEDKITS_SUBTITLE");
+		ACH_MEDKITS_SUBTITLE[3].text = "150 " + Language.Get("ACH_MEDKITS_SUBTITLE");
+		ACH_MEDKITS_SUBTITLE[4].text = "300 " + Language.Get("ACH_MEDKITS_SUBTITLE");
 		ACH_MEDKITS_5.text = Language.Get("ACH_MEDKITS_5");
 		ACH_MEDKITS_15.text = Language.Get("ACH_MEDKITS_15");
 		ACH_MEDKITS_50.text = Language.Get("ACH_MEDKITS_50");
 		ACH_MEDKITS_150.text = Language.Get("ACH_MEDKITS_150");
 		ACH_MEDKITS_300.text = Language.Get("ACH_MEDKITS_300");
-		ACH_AIRSTRIKES_SUBTITLE[0].text = RuntimeServices.op_Addition("5 ", Language.Get("ACH_AIRSTRIKES_SUBTITLE"));
-		ACH_AIRSTRIKES_SUBTITLE[1].text = RuntimeServices.op_Addition("15 ", Language.Get("ACH_AIRSTRIKES_SUBTITLE"));
-		ACH_AIRSTRIKES_SUBTITLE[2].text = RuntimeServices.op_Addition("50 ", Language.Get("ACH_AIRSTRIKES_SUBTITLE"));
-		ACH_AIRSTRIKES_SUBTITLE[3].text = RuntimeServices.op_Addition("150 ", Language.Get("ACH_AIRSTRIKES_SUBTITLE"));
-		ACH_AIRSTRIKES_SUBTITLE[4].text = RuntimeServices.op_Addition("300 ", Language.Get("ACH_AIRSTRIKES_SUBTITLE"));
+		ACH_AIRSTRIKES_SUBTITLE[0].text = "5 " + Language.Get("ACH_AIRSTRIKES_SUBTITLE");
+		ACH_AIRSTRIKES_SUBTITLE[1].text = "15 " + Language.Get("ACH_AIRSTRIKES_SUBTITLE");
+		ACH_AIRSTRIKES_SUBTITLE[2].text = "50 " + Language.Get("ACH_AIRSTRIKES_SUBTITLE");
+		ACH_AIRSTRIKES_SUBTITLE[3].text = "150 " + Language.Get("ACH_AIRSTRIKES_SUBTITLE");
+		ACH_AIRSTRIKES_SUBTITLE[4].text = "300 " + Language.Get("ACH_AIRSTRIKES_SUBTITLE");
 		ACH_AIRSTRIKES_5.text = Language.Get("ACH_AIRSTRIKES_5");
 		ACH_AIRSTRIKES_15.text = Language.Get("ACH_AIRSTRIKES_15");
 		ACH_AIRSTRIKES_50.text = Language.Get("ACH_AIRSTRIKES_50");

@@ -108,8 +108,8 @@ public class localization_map_tutorial : UnityEngine.MonoBehaviour
 		maptop_level.text = Language.Get("MAP_TOP_LEVEL");
 		// The level number is appended after the translated prefix, e.g. the prefix followed by "
 		// 10".
-		MAP_REQUIRESLVL_10.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("STORE_REQUIRESLEVEL"), " 10");
-		MAP_REQUIRESLVL_17.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("STORE_REQUIRESLEVEL"), " 17");
+		MAP_REQUIRESLVL_10.text = Language.Get("STORE_REQUIRESLEVEL") + " 10";
+		MAP_REQUIRESLVL_17.text = Language.Get("STORE_REQUIRESLEVEL") + " 17";
 	}
 
 	public virtual void Main()

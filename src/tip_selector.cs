@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class tip_selector : MonoBehaviour
@@ -51,13 +49,13 @@ public class tip_selector : MonoBehaviour
 		// The index is in [0, Length). An empty array makes Range return 0, and indexing it
 		// throws.
 		selection = UnityEngine.Random.Range(0, low_tips.Length);
-		text.text = RuntimeServices.op_Addition(string.Empty, low_tips[selection]);
+		text.text = string.Empty + low_tips[selection];
 	}
 
 	public virtual void Select_HighTip()
 	{
 		selection = UnityEngine.Random.Range(0, high_tips.Length);
-		text.text = RuntimeServices.op_Addition(string.Empty, high_tips[selection]);
+		text.text = string.Empty + high_tips[selection];
 	}
 
 	public virtual void Main()
