@@ -10,10 +10,10 @@ public class DailyBonus_close : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void OnClick()
 	{
-		dailybonus_panel.transform.localPosition = new UnityEngine.Vector3((float)1000, (float)1500, (float)(-20));
+		dailybonus_panel.transform.localPosition = new UnityEngine.Vector3(1000, 1500, -20);
 		if (Stuff.sale_today)
 		{
-			sale_panel.transform.localPosition = new UnityEngine.Vector3((float)170, (float)(-20), (float)(-20));
+			sale_panel.transform.localPosition = new UnityEngine.Vector3(170, -20, -20);
 		}
 	}
 }

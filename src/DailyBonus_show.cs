@@ -45,7 +45,7 @@ public class DailyBonus_show : UnityEngine.MonoBehaviour
 				// same day hides the panel.
 				if (day_of_year == Stuff.achievements[68])
 				{
-					((UnityEngine.Component)this).transform.localPosition = new UnityEngine.Vector3((float)1000, (float)1500, (float)(-20));
+					transform.localPosition = new UnityEngine.Vector3(1000, 1500, -20);
 					Stuff.is_new_day = false;
 				}
 				else
@@ -65,7 +65,7 @@ public class DailyBonus_show : UnityEngine.MonoBehaviour
 	public void ShowDailyBonus()
 	{
 		Stuff.is_new_day = true;
-		((UnityEngine.Component)this).transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)(-20));
+		transform.localPosition = new UnityEngine.Vector3(0, 0, -20);
 		Stuff.achievements[67] = day_of_week;
 		Stuff.achievements[68] = day_of_year;
 		// achievements[69] is the streak day, kept in 1 to 5: 0 becomes 1, 1 to 4 advance by one,
@@ -93,80 +93,80 @@ public class DailyBonus_show : UnityEngine.MonoBehaviour
 		int day = Stuff.achievements[69];
 		if (day == 1)
 		{
-			day1_highlight.localScale = new UnityEngine.Vector2((float)140, (float)240);
-			day2_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-			day3_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-			day4_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-			day5_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-			day1_BG.localScale = new UnityEngine.Vector2((float)0, (float)0);
-			day2_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-			day3_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-			day4_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-			day5_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
+			day1_highlight.localScale = new UnityEngine.Vector2(140, 240);
+			day2_highlight.localScale = new UnityEngine.Vector2(0, 0);
+			day3_highlight.localScale = new UnityEngine.Vector2(0, 0);
+			day4_highlight.localScale = new UnityEngine.Vector2(0, 0);
+			day5_highlight.localScale = new UnityEngine.Vector2(0, 0);
+			day1_BG.localScale = new UnityEngine.Vector2(0, 0);
+			day2_BG.localScale = new UnityEngine.Vector2(140, 240);
+			day3_BG.localScale = new UnityEngine.Vector2(140, 240);
+			day4_BG.localScale = new UnityEngine.Vector2(140, 240);
+			day5_BG.localScale = new UnityEngine.Vector2(140, 240);
 			return;
 		}
 		else
 		{
 			if (day == 2)
 			{
-				day1_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-				day2_highlight.localScale = new UnityEngine.Vector2((float)140, (float)240);
-				day3_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-				day4_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-				day5_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-				day1_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-				day2_BG.localScale = new UnityEngine.Vector2((float)0, (float)0);
-				day3_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-				day4_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-				day5_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
+				day1_highlight.localScale = new UnityEngine.Vector2(0, 0);
+				day2_highlight.localScale = new UnityEngine.Vector2(140, 240);
+				day3_highlight.localScale = new UnityEngine.Vector2(0, 0);
+				day4_highlight.localScale = new UnityEngine.Vector2(0, 0);
+				day5_highlight.localScale = new UnityEngine.Vector2(0, 0);
+				day1_BG.localScale = new UnityEngine.Vector2(140, 240);
+				day2_BG.localScale = new UnityEngine.Vector2(0, 0);
+				day3_BG.localScale = new UnityEngine.Vector2(140, 240);
+				day4_BG.localScale = new UnityEngine.Vector2(140, 240);
+				day5_BG.localScale = new UnityEngine.Vector2(140, 240);
 				return;
 			}
 			else
 			{
 				if (day == 3)
 				{
-					day1_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-					day2_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-					day3_highlight.localScale = new UnityEngine.Vector2((float)140, (float)240);
-					day4_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-					day5_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-					day1_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-					day2_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-					day3_BG.localScale = new UnityEngine.Vector2((float)0, (float)0);
-					day4_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-					day5_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
+					day1_highlight.localScale = new UnityEngine.Vector2(0, 0);
+					day2_highlight.localScale = new UnityEngine.Vector2(0, 0);
+					day3_highlight.localScale = new UnityEngine.Vector2(140, 240);
+					day4_highlight.localScale = new UnityEngine.Vector2(0, 0);
+					day5_highlight.localScale = new UnityEngine.Vector2(0, 0);
+					day1_BG.localScale = new UnityEngine.Vector2(140, 240);
+					day2_BG.localScale = new UnityEngine.Vector2(140, 240);
+					day3_BG.localScale = new UnityEngine.Vector2(0, 0);
+					day4_BG.localScale = new UnityEngine.Vector2(140, 240);
+					day5_BG.localScale = new UnityEngine.Vector2(140, 240);
 					return;
 				}
 				else
 				{
 					if (day == 4)
 					{
-						day1_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-						day2_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-						day3_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-						day4_highlight.localScale = new UnityEngine.Vector2((float)140, (float)240);
-						day5_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-						day1_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-						day2_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-						day3_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-						day4_BG.localScale = new UnityEngine.Vector2((float)0, (float)0);
-						day5_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
+						day1_highlight.localScale = new UnityEngine.Vector2(0, 0);
+						day2_highlight.localScale = new UnityEngine.Vector2(0, 0);
+						day3_highlight.localScale = new UnityEngine.Vector2(0, 0);
+						day4_highlight.localScale = new UnityEngine.Vector2(140, 240);
+						day5_highlight.localScale = new UnityEngine.Vector2(0, 0);
+						day1_BG.localScale = new UnityEngine.Vector2(140, 240);
+						day2_BG.localScale = new UnityEngine.Vector2(140, 240);
+						day3_BG.localScale = new UnityEngine.Vector2(140, 240);
+						day4_BG.localScale = new UnityEngine.Vector2(0, 0);
+						day5_BG.localScale = new UnityEngine.Vector2(140, 240);
 						return;
 					}
 					else
 					{
 						if (day == 5)
 						{
-							day1_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-							day2_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-							day3_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-							day4_highlight.localScale = new UnityEngine.Vector2((float)0, (float)0);
-							day5_highlight.localScale = new UnityEngine.Vector2((float)140, (float)240);
-							day1_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-							day2_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-							day3_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-							day4_BG.localScale = new UnityEngine.Vector2((float)140, (float)240);
-							day5_BG.localScale = new UnityEngine.Vector2((float)0, (float)0);
+							day1_highlight.localScale = new UnityEngine.Vector2(0, 0);
+							day2_highlight.localScale = new UnityEngine.Vector2(0, 0);
+							day3_highlight.localScale = new UnityEngine.Vector2(0, 0);
+							day4_highlight.localScale = new UnityEngine.Vector2(0, 0);
+							day5_highlight.localScale = new UnityEngine.Vector2(140, 240);
+							day1_BG.localScale = new UnityEngine.Vector2(140, 240);
+							day2_BG.localScale = new UnityEngine.Vector2(140, 240);
+							day3_BG.localScale = new UnityEngine.Vector2(140, 240);
+							day4_BG.localScale = new UnityEngine.Vector2(140, 240);
+							day5_BG.localScale = new UnityEngine.Vector2(0, 0);
 						}
 					}
 				}

@@ -15,9 +15,9 @@ public class FPS_ngui_bar : UnityEngine.MonoBehaviour
 	{
 		timeleft = updateInterval;
 		float x = 75;
-		UnityEngine.Vector3 temp = ((UnityEngine.Component)this).transform.localScale;
+		UnityEngine.Vector3 temp = transform.localScale;
 		temp.x = x;
-		((UnityEngine.Component)this).transform.localScale = temp;
+		transform.localScale = temp;
 	}
 	
 	public void Update()
@@ -32,14 +32,14 @@ public class FPS_ngui_bar : UnityEngine.MonoBehaviour
 			// The bar width is twice the average rate, capped at 400; for example 60 fps gives a
 			// width of 120.
 			float bar = accum/frames*2;
-			UnityEngine.Vector3 temp = ((UnityEngine.Component)this).transform.localScale;
+			UnityEngine.Vector3 temp = transform.localScale;
 			temp.x = bar;
-			((UnityEngine.Component)this).transform.localScale = temp;
-			if (!(((UnityEngine.Component)this).transform.localScale.x <= 400))
+			transform.localScale = temp;
+			if (!(transform.localScale.x <= 400))
 			{
-				temp = ((UnityEngine.Component)this).transform.localScale;
+				temp = transform.localScale;
 				temp.x = 400;
-				((UnityEngine.Component)this).transform.localScale = temp;
+				transform.localScale = temp;
 			}
 			timeleft = updateInterval;
 			accum = 0;

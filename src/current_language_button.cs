@@ -17,5 +17,5 @@ public class current_language_button : MonoBehaviour
     /// <summary>
     /// Moves the panel to on-screen x 0; language_panel_close moves it back to x -1600.
     /// </summary>
-    public virtual void OnClick() => language_panel.transform.localPosition = new Vector3((float) 0, (float) -35, (float) -20);
+    public virtual void OnClick() => language_panel.transform.localPosition = new Vector3(0, -35, -20);
 }

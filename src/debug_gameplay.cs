@@ -16,7 +16,7 @@ public class debug_gameplay : MonoBehaviour
         debug_text = (UILabel) GetComponent(typeof(UILabel));
         // The wait gives the spawner object time to exist before Find runs. If it is still
         // missing, Find returns null and the cast-and-call throws.
-        yield return new WaitForSeconds((float) 0.2);
+        yield return new WaitForSeconds(0.2f);
         infantry_spawner = (InfantrySpawner_script) GameObject.Find("_SuperSpawner").GetComponent(typeof(InfantrySpawner_script));
         ready = true;
     }

@@ -21,7 +21,7 @@ public class download_newgame_icon : MonoBehaviour
     }
     public virtual IEnumerator Start()
     {
-        yield return new WaitForSeconds((float) 0.2);
+        yield return new WaitForSeconds(0.2f);
         // Fetches at most once per qualifying new day, and only if more than 6 days have passed
         // since the last fetch, counted across the turn of the year. Chinese system language skips
         // the fetch.

@@ -11,7 +11,7 @@ public class language_panel_close : MonoBehaviour
     public virtual void OnClick()
     {
         // Moves the panel off-screen to x -1600, the reverse of current_language_button.
-        language_panel.transform.localPosition = new Vector3((float) -1600, (float) -35, (float) -20);
+        language_panel.transform.localPosition = new Vector3(-1600, -35, -20);
         Stuff.current_language = string.Empty + Language.CurrentLanguage();
         // Persisted so the choice survives restarts under the key "current_language".
         PlayerPrefs.SetString("current_language", Stuff.current_language);

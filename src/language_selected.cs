@@ -39,7 +39,7 @@ public class language_selected : MonoBehaviour
     /// an event.
     /// </summary>
     public virtual void Start() =>
-        InvokeRepeating("DisplayLanguage", (float)0.3, (float)0.5);
+        InvokeRepeating("DisplayLanguage", 0.3f, 0.5f);
 
     public virtual void DisplayLanguage()
     {

@@ -13,8 +13,8 @@ public class subtitle_cleaner_warmap : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		subtitle = (UILabel)((UnityEngine.Component)this).GetComponent(typeof(UILabel));
-		subtitle_transform = ((UnityEngine.Component)this).transform;
+		subtitle = (UILabel)GetComponent(typeof(UILabel));
+		subtitle_transform = transform;
 		// Subtitles only run on a first launch, when no "data" key is saved and the tutorial is
 		// not yet complete.
 		if (!UnityEngine.PlayerPrefs.HasKey("data") && !Stuff.tutorial_complete)
