@@ -14,9 +14,8 @@ public class FPS_ngui_bar : UnityEngine.MonoBehaviour
 	public void Start()
 	{
 		timeleft = updateInterval;
-		float x = 75;
 		UnityEngine.Vector3 temp = transform.localScale;
-		temp.x = x;
+		temp.x = 75;
 		transform.localScale = temp;
 	}
 	
@@ -31,9 +30,8 @@ public class FPS_ngui_bar : UnityEngine.MonoBehaviour
 		{
 			// The bar width is twice the average rate, capped at 400; for example 60 fps gives a
 			// width of 120.
-			float bar = accum/frames*2;
 			UnityEngine.Vector3 temp = transform.localScale;
-			temp.x = bar;
+			temp.x = accum/frames*2;
 			transform.localScale = temp;
 			if (!(transform.localScale.x <= 400))
 			{

@@ -45,9 +45,8 @@ public class Sale_Control : MonoBehaviour
         {
             // Drops the normal price to y = -25 and shrinks it so the sale price and strikeout fit
             // above it.
-            float price_y = -25;
             Vector3 price_position = this.normal_prices[i].transform.localPosition;
-            price_position.y = price_y;
+            price_position.y = -25;
             this.normal_prices[i].transform.localPosition = price_position;
             this.normal_prices[i].transform.localScale = new Vector2(32, 32);
             this.sale_prices[i].transform.localScale = new Vector2(46, 46);
@@ -64,9 +63,8 @@ public class Sale_Control : MonoBehaviour
         int i = 0;
         while (i < this.normal_prices.Length)
         {
-            float price_y = 0;
             Vector3 price_position = this.normal_prices[i].transform.localPosition;
-            price_position.y = price_y;
+            price_position.y = 0;
             this.normal_prices[i].transform.localPosition = price_position;
             this.normal_prices[i].transform.localScale = new Vector2(40, 40);
             // A zero scale hides the sale price and the strikeout while keeping the objects

@@ -12,10 +12,8 @@ public class button_close_firstpurchase : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		int pos;
-		pos = 1400;
 		UnityEngine.Vector3 position = firstpurchase_panel.transform.localPosition;
-		position.y = pos;
+		position.y = 1400;
 		firstpurchase_panel.transform.localPosition = position;
 	}
 

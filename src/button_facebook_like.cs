@@ -13,10 +13,8 @@ public class button_facebook_like : MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		int pos;
-		pos = 1900;
 		Vector3 position = tapjoy_panel.transform.localPosition;
-		position.y = pos;
+		position.y = 1900;
 		tapjoy_panel.transform.localPosition = position;
 		Stuff.tapjoy_award = 0;
 	}

@@ -18,8 +18,7 @@ public class checkbox_subtitle : MonoBehaviour
 	
     public virtual void OnClick()
     {	
-		bool trueBool = true;
-		if(Stuff.subtitles_on == trueBool)
+		if(Stuff.subtitles_on)
 		{
 			Stuff.subtitles_on = false;
 			Stuff.subtitle_INT = 0;

@@ -31,8 +31,7 @@ public class checkbox_subtitle_ingame : MonoBehaviour
 
 	public virtual void OnClick()
 	{
-		bool flag = true;
-		if (Stuff.subtitles_on == flag)
+		if (Stuff.subtitles_on)
 		{
 			Stuff.subtitles_on = false;
 			Stuff.subtitle_INT = 0;

@@ -14,10 +14,9 @@ public class close_tapjoypanel : MonoBehaviour
 	{
 		// The panel is moved off screen instead of being deactivated. Closing it also clears any
 		// pending award.
-		int num = 1900;
-		Vector3 vector = tapjoy_panel.transform.localPosition;
-		vector.y = num;
-		tapjoy_panel.transform.localPosition = vector;
+		Vector3 position = tapjoy_panel.transform.localPosition;
+		position.y = 1900;
+		tapjoy_panel.transform.localPosition = position;
 		Stuff.tapjoy_award = 0;
 	}
 

@@ -17,18 +17,14 @@ public class language_turnonNextButton : MonoBehaviour
     {
         if (Stuff.user_changed_language)
         {
-            int new_x;
             Vector3 position;
             // A negative x means the button is parked off to the left; moving it to 420 happens
             // once, because later frames find x at or above zero.
             if (!(next_button.localPosition.x >= 0))
             {
-                new_x = 420;
                 position = next_button.localPosition;
-                float assigned_x;
-                position.x = assigned_x = new_x;
-                Vector3 assigned_position;
-                next_button.localPosition = assigned_position = position;
+                position.x = 420;
+                next_button.localPosition = position;
             }
         }
     }

@@ -13,14 +13,10 @@ public class loadbar_scale : MonoBehaviour
 
     public virtual void Start()
     {
-        int new_x;
         Vector3 scale;
-        new_x = 5;
         scale = transform.localScale;
-        float assigned_x;
-        scale.x = assigned_x = new_x;
-        Vector3 assigned_scale;
-        transform.localScale = assigned_scale = scale;
+        scale.x = 5;
+        transform.localScale = scale;
     }
 
     public virtual void Main()

@@ -23,11 +23,9 @@ public class subtitle_cleaner_warmap : UnityEngine.MonoBehaviour
 		}
 		if (can_play_subtitles)
 		{
-			UnityEngine.Vector3 _localPositionValue = subtitle_transform.localPosition;
-			float num = 0f;
-			_localPositionValue.y = num;
-			UnityEngine.Vector3 num2 = default(UnityEngine.Vector3);
-			subtitle_transform.localPosition = num2 = _localPositionValue;
+			UnityEngine.Vector3 position = subtitle_transform.localPosition;
+			position.y = 0f;
+			subtitle_transform.localPosition = position;
 		}
 	}
 
