@@ -14,9 +14,9 @@ public class FPS_ngui_bar : UnityEngine.MonoBehaviour
 	public void Start()
 	{
 		timeleft = updateInterval;
-		UnityEngine.Vector3 temp = transform.localScale;
-		temp.x = 75;
-		transform.localScale = temp;
+		UnityEngine.Vector3 scale = transform.localScale;
+		scale.x = 75;
+		transform.localScale = scale;
 	}
 	
 	public void Update()
@@ -30,14 +30,14 @@ public class FPS_ngui_bar : UnityEngine.MonoBehaviour
 		{
 			// The bar width is twice the average rate, capped at 400; for example 60 fps gives a
 			// width of 120.
-			UnityEngine.Vector3 temp = transform.localScale;
-			temp.x = accum/frames*2;
-			transform.localScale = temp;
+			UnityEngine.Vector3 scale = transform.localScale;
+			scale.x = accum/frames*2;
+			transform.localScale = scale;
 			if (!(transform.localScale.x <= 400))
 			{
-				temp = transform.localScale;
-				temp.x = 400;
-				transform.localScale = temp;
+				scale = transform.localScale;
+				scale.x = 400;
+				transform.localScale = scale;
 			}
 			timeleft = updateInterval;
 			accum = 0;

@@ -61,24 +61,24 @@ public class localization_map_tutorial : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void RefreshLanguage()
 	{
-		LanguageCode _enum = Language.CurrentLanguage();
-		if (_enum == LanguageCode.KO)
+		LanguageCode languageCode = Language.CurrentLanguage();
+		if (languageCode == LanguageCode.KO)
 		{
 			selected_font = korean_font;
 		}
-		else if (_enum == LanguageCode.JA)
+		else if (languageCode == LanguageCode.JA)
 		{
 			selected_font = japanese_font;
 		}
-		else if (_enum == LanguageCode.RU)
+		else if (languageCode == LanguageCode.RU)
 		{
 			selected_font = russian_font;
 		}
-		else if (_enum == LanguageCode.TH)
+		else if (languageCode == LanguageCode.TH)
 		{
 			selected_font = thai_font;
 		}
-		else if (_enum == LanguageCode.ZH)
+		else if (languageCode == LanguageCode.ZH)
 		{
 			selected_font = chinese_font;
 		}

@@ -37,28 +37,28 @@ public class localization_missionload : MonoBehaviour
 
 	public virtual void RefreshLanguage()
 	{
-		var cs = Language.CurrentLanguage();
-		if (cs == LanguageCode.KO)
+		var languageCode = Language.CurrentLanguage();
+		if (languageCode == LanguageCode.KO)
 		{
 			selected_font = korean_font;
 		}
-		else if (cs == LanguageCode.JA)
+		else if (languageCode == LanguageCode.JA)
 		{
 			selected_font = japanese_font;
 		}
-		else if (cs == LanguageCode.RU)
+		else if (languageCode == LanguageCode.RU)
 		{
 			selected_font = russian_font;
 		}
-		else if (cs == LanguageCode.TH)
+		else if (languageCode == LanguageCode.TH)
 		{
 			selected_font = thai_font;
 		}
-		else if (cs == LanguageCode.ZH)
+		else if (languageCode == LanguageCode.ZH)
 		{
 			selected_font = chinese_font;
 		}
-		else if (cs == LanguageCode.AR)
+		else if (languageCode == LanguageCode.AR)
 		{
 			selected_font = arabic_font;
 		}
