@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine;
 
 /// <summary>
 /// Chooses, once per scene load, between the weekend sale layout and the normal price layout in the

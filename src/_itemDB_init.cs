@@ -34,7 +34,7 @@ public class _itemDB_init
 		// moment this runs, so a language change afterwards does not reach them until InitDatabase
 		// runs again.
 		itemDB.name[1] = Language.Get("GUN_NAME_1");
-		(itemDB.spriteSize[1]) = new UnityEngine.Vector2(350, 142);
+		itemDB.spriteSize[1] = new UnityEngine.Vector2(350, 142);
 		itemDB.cashprice[1] = 1000;
 		itemDB.bin[1] = 35765;
 		itemDB.aws[1] = 25638;
@@ -53,7 +53,7 @@ public class _itemDB_init
 		itemDB.accuracy[1] = 0.08f;
 		itemDB.reloadspeed[1] = 3;
 		itemDB.name[2] = Language.Get("GUN_NAME_2");
-		(itemDB.spriteSize[2]) = new UnityEngine.Vector2(400, 174);
+		itemDB.spriteSize[2] = new UnityEngine.Vector2(400, 174);
 		itemDB.cashprice[2] = 5000;
 		itemDB.bin[2] = 39765;
 		itemDB.aws[2] = 37638;
@@ -69,7 +69,7 @@ public class _itemDB_init
 		itemDB.accuracy[2] = 0.08f;
 		itemDB.reloadspeed[2] = 3;
 		itemDB.name[3] = Language.Get("GUN_NAME_3");
-		(itemDB.spriteSize[3]) = new UnityEngine.Vector2(400, 174);
+		itemDB.spriteSize[3] = new UnityEngine.Vector2(400, 174);
 		itemDB.cashprice[3] = 6000;
 		itemDB.bin[3] = 40765;
 		itemDB.aws[3] = 40638;
@@ -87,7 +87,7 @@ public class _itemDB_init
 		itemDB.accuracy[3] = 0.06f;
 		itemDB.reloadspeed[3] = 1.5f;
 		itemDB.name[4] = Language.Get("GUN_NAME_4");
-		(itemDB.spriteSize[4]) = new UnityEngine.Vector2(450, 157);
+		itemDB.spriteSize[4] = new UnityEngine.Vector2(450, 157);
 		itemDB.cashprice[4] = 15000;
 		itemDB.bin[4] = 49765;
 		itemDB.aws[4] = 67638;
@@ -103,7 +103,7 @@ public class _itemDB_init
 		itemDB.accuracy[4] = 0.15f;
 		itemDB.reloadspeed[4] = 4;
 		itemDB.name[5] = Language.Get("GUN_NAME_5");
-		(itemDB.spriteSize[5]) = new UnityEngine.Vector2(450, 157);
+		itemDB.spriteSize[5] = new UnityEngine.Vector2(450, 157);
 		itemDB.cashprice[5] = 20000;
 		itemDB.bin[5] = 54765;
 		itemDB.aws[5] = 82638;
@@ -119,7 +119,7 @@ public class _itemDB_init
 		itemDB.accuracy[5] = 0.12f;
 		itemDB.reloadspeed[5] = 2;
 		itemDB.name[6] = Language.Get("GUN_NAME_6");
-		(itemDB.spriteSize[6]) = new UnityEngine.Vector2(450, 171);
+		itemDB.spriteSize[6] = new UnityEngine.Vector2(450, 171);
 		itemDB.cashprice[6] = 30000;
 		itemDB.bin[6] = 64765;
 		itemDB.aws[6] = 112638;
@@ -135,7 +135,7 @@ public class _itemDB_init
 		itemDB.accuracy[6] = 0.05f;
 		itemDB.reloadspeed[6] = 4;
 		itemDB.name[7] = Language.Get("GUN_NAME_7");
-		(itemDB.spriteSize[7]) = new UnityEngine.Vector2(450, 171);
+		itemDB.spriteSize[7] = new UnityEngine.Vector2(450, 171);
 		itemDB.cashprice[7] = 45000;
 		itemDB.bin[7] = 79765;
 		itemDB.aws[7] = 157638;
@@ -151,7 +151,7 @@ public class _itemDB_init
 		itemDB.accuracy[7] = 0.04f;
 		itemDB.reloadspeed[7] = 2;
 		itemDB.name[8] = Language.Get("GUN_NAME_8");
-		(itemDB.spriteSize[8]) = new UnityEngine.Vector2(500, 105);
+		itemDB.spriteSize[8] = new UnityEngine.Vector2(500, 105);
 		itemDB.cashprice[8] = 7500;
 		itemDB.bin[8] = 42265;
 		itemDB.aws[8] = 45138;
@@ -169,7 +169,7 @@ public class _itemDB_init
 		itemDB.accuracy[8] = 0.03f;
 		itemDB.reloadspeed[8] = 4;
 		itemDB.name[9] = Language.Get("GUN_NAME_9");
-		(itemDB.spriteSize[9]) = new UnityEngine.Vector2(500, 105);
+		itemDB.spriteSize[9] = new UnityEngine.Vector2(500, 105);
 		itemDB.cashprice[9] = 10000;
 		itemDB.bin[9] = 44765;
 		itemDB.aws[9] = 52638;
@@ -185,7 +185,7 @@ public class _itemDB_init
 		itemDB.accuracy[9] = 0.02f;
 		itemDB.reloadspeed[9] = 2.5f;
 		itemDB.name[10] = Language.Get("GUN_NAME_10");
-		(itemDB.spriteSize[10]) = new UnityEngine.Vector2(470, 171);
+		itemDB.spriteSize[10] = new UnityEngine.Vector2(470, 171);
 		itemDB.cashprice[10] = 30000;
 		itemDB.bin[10] = 64765;
 		itemDB.aws[10] = 112638;
@@ -201,7 +201,7 @@ public class _itemDB_init
 		itemDB.accuracy[10] = 0.03f;
 		itemDB.reloadspeed[10] = 4;
 		itemDB.name[11] = Language.Get("GUN_NAME_11");
-		(itemDB.spriteSize[11]) = new UnityEngine.Vector2(470, 171);
+		itemDB.spriteSize[11] = new UnityEngine.Vector2(470, 171);
 		itemDB.cashprice[11] = 45000;
 		itemDB.bin[11] = 79765;
 		itemDB.aws[11] = 157638;
@@ -217,7 +217,7 @@ public class _itemDB_init
 		itemDB.accuracy[11] = 0.02f;
 		itemDB.reloadspeed[11] = 2.5f;
 		itemDB.name[12] = Language.Get("GUN_NAME_12");
-		(itemDB.spriteSize[12]) = new UnityEngine.Vector2(500, 184);
+		itemDB.spriteSize[12] = new UnityEngine.Vector2(500, 184);
 		itemDB.cashprice[12] = 60000;
 		itemDB.bin[12] = 94765;
 		itemDB.aws[12] = 202638;
@@ -233,7 +233,7 @@ public class _itemDB_init
 		itemDB.accuracy[12] = 0.02f;
 		itemDB.reloadspeed[12] = 4;
 		itemDB.name[13] = Language.Get("GUN_NAME_13");
-		(itemDB.spriteSize[13]) = new UnityEngine.Vector2(500, 184);
+		itemDB.spriteSize[13] = new UnityEngine.Vector2(500, 184);
 		itemDB.cashprice[13] = 90000;
 		itemDB.bin[13] = 124765;
 		itemDB.aws[13] = 292638;
@@ -249,7 +249,7 @@ public class _itemDB_init
 		itemDB.accuracy[13] = 0.01f;
 		itemDB.reloadspeed[13] = 2.5f;
 		itemDB.name[14] = Language.Get("GUN_NAME_14");
-		(itemDB.spriteSize[14]) = new UnityEngine.Vector2(530, 110);
+		itemDB.spriteSize[14] = new UnityEngine.Vector2(530, 110);
 		itemDB.cashprice[14] = 200000;
 		itemDB.bin[14] = 234765;
 		itemDB.aws[14] = 622638;
@@ -265,7 +265,7 @@ public class _itemDB_init
 		itemDB.accuracy[14] = 0.02f;
 		itemDB.reloadspeed[14] = 4.5f;
 		itemDB.name[15] = Language.Get("GUN_NAME_15");
-		(itemDB.spriteSize[15]) = new UnityEngine.Vector2(530, 110);
+		itemDB.spriteSize[15] = new UnityEngine.Vector2(530, 110);
 		itemDB.cashprice[15] = 270000;
 		itemDB.bin[15] = 304765;
 		itemDB.aws[15] = 832638;
@@ -281,7 +281,7 @@ public class _itemDB_init
 		itemDB.accuracy[15] = 0.01f;
 		itemDB.reloadspeed[15] = 3;
 		itemDB.name[16] = Language.Get("GUN_NAME_16");
-		(itemDB.spriteSize[16]) = new UnityEngine.Vector2(500, 165);
+		itemDB.spriteSize[16] = new UnityEngine.Vector2(500, 165);
 		itemDB.cashprice[16] = 100000;
 		itemDB.bin[16] = 134765;
 		itemDB.aws[16] = 322638;
@@ -297,7 +297,7 @@ public class _itemDB_init
 		itemDB.accuracy[16] = 0.08f;
 		itemDB.reloadspeed[16] = 5;
 		itemDB.name[17] = Language.Get("GUN_NAME_17");
-		(itemDB.spriteSize[17]) = new UnityEngine.Vector2(500, 165);
+		itemDB.spriteSize[17] = new UnityEngine.Vector2(500, 165);
 		itemDB.cashprice[17] = 140000;
 		itemDB.bin[17] = 174765;
 		itemDB.aws[17] = 442638;
@@ -313,7 +313,7 @@ public class _itemDB_init
 		itemDB.accuracy[17] = 0.06f;
 		itemDB.reloadspeed[17] = 3;
 		itemDB.name[18] = Language.Get("GUN_NAME_18");
-		(itemDB.spriteSize[18]) = new UnityEngine.Vector2(440, 198);
+		itemDB.spriteSize[18] = new UnityEngine.Vector2(440, 198);
 		itemDB.cashprice[18] = 400000;
 		itemDB.bin[18] = 434765;
 		itemDB.aws[18] = 1222638;
@@ -329,7 +329,7 @@ public class _itemDB_init
 		itemDB.accuracy[18] = 0.06f;
 		itemDB.reloadspeed[18] = 7;
 		itemDB.name[19] = Language.Get("GUN_NAME_19");
-		(itemDB.spriteSize[19]) = new UnityEngine.Vector2(400, 237);
+		itemDB.spriteSize[19] = new UnityEngine.Vector2(400, 237);
 		itemDB.cashprice[19] = 700000;
 		itemDB.bin[19] = 734765;
 		itemDB.aws[19] = 2122638;
@@ -347,7 +347,7 @@ public class _itemDB_init
 		itemDB.accuracy[19] = 0.6f;
 		itemDB.reloadspeed[19] = 6;
 		itemDB.name[20] = Language.Get("GUN_NAME_20");
-		(itemDB.spriteSize[20]) = new UnityEngine.Vector2(470, 189);
+		itemDB.spriteSize[20] = new UnityEngine.Vector2(470, 189);
 		itemDB.cashprice[20] = 500000;
 		itemDB.bin[20] = 534765;
 		itemDB.aws[20] = 1522638;
@@ -363,7 +363,7 @@ public class _itemDB_init
 		itemDB.accuracy[20] = 0.04f;
 		itemDB.reloadspeed[20] = 4.5f;
 		itemDB.name[21] = Language.Get("GUN_NAME_21");
-		(itemDB.spriteSize[21]) = new UnityEngine.Vector2(470, 189);
+		itemDB.spriteSize[21] = new UnityEngine.Vector2(470, 189);
 		itemDB.cashprice[21] = 600000;
 		itemDB.bin[21] = 634765;
 		itemDB.aws[21] = 1822638;
@@ -379,7 +379,7 @@ public class _itemDB_init
 		itemDB.accuracy[21] = 0.03f;
 		itemDB.reloadspeed[21] = 3;
 		itemDB.name[22] = Language.Get("GUN_NAME_22");
-		(itemDB.spriteSize[22]) = new UnityEngine.Vector2(530, 157);
+		itemDB.spriteSize[22] = new UnityEngine.Vector2(530, 157);
 		itemDB.cashprice[22] = 900000;
 		itemDB.bin[22] = 934765;
 		itemDB.aws[22] = 2722638;
@@ -395,7 +395,7 @@ public class _itemDB_init
 		itemDB.accuracy[22] = 0.03f;
 		itemDB.reloadspeed[22] = 5;
 		itemDB.name[23] = Language.Get("GUN_NAME_23");
-		(itemDB.spriteSize[23]) = new UnityEngine.Vector2(550, 149);
+		itemDB.spriteSize[23] = new UnityEngine.Vector2(550, 149);
 		itemDB.cashprice[23] = 1000000;
 		itemDB.bin[23] = 1034765;
 		itemDB.aws[23] = 3022638;
@@ -411,7 +411,7 @@ public class _itemDB_init
 		itemDB.accuracy[23] = 0.2f;
 		itemDB.reloadspeed[23] = 6;
 		itemDB.name[24] = Language.Get("GUN_NAME_24");
-		(itemDB.spriteSize[24]) = new UnityEngine.Vector2(420, 176);
+		itemDB.spriteSize[24] = new UnityEngine.Vector2(420, 176);
 		itemDB.cashprice[24] = 60000;
 		itemDB.bin[24] = 94765;
 		itemDB.aws[24] = 202638;
@@ -429,7 +429,7 @@ public class _itemDB_init
 		itemDB.accuracy[24] = 0.07f;
 		itemDB.reloadspeed[24] = 1.5f;
 		itemDB.name[25] = Language.Get("GUN_NAME_25");
-		(itemDB.spriteSize[25]) = new UnityEngine.Vector2(470, 181);
+		itemDB.spriteSize[25] = new UnityEngine.Vector2(470, 181);
 		itemDB.cashprice[25] = 120000;
 		itemDB.bin[25] = 154765;
 		itemDB.aws[25] = 382638;
@@ -445,7 +445,7 @@ public class _itemDB_init
 		itemDB.accuracy[25] = 0.04f;
 		itemDB.reloadspeed[25] = 2;
 		itemDB.name[26] = Language.Get("GUN_NAME_26");
-		(itemDB.spriteSize[26]) = new UnityEngine.Vector2(470, 181);
+		itemDB.spriteSize[26] = new UnityEngine.Vector2(470, 181);
 		itemDB.cashprice[26] = 200000;
 		itemDB.bin[26] = 234765;
 		itemDB.aws[26] = 622638;
@@ -461,7 +461,7 @@ public class _itemDB_init
 		itemDB.accuracy[26] = 0.03f;
 		itemDB.reloadspeed[26] = 2;
 		itemDB.name[27] = Language.Get("GUN_NAME_27");
-		(itemDB.spriteSize[27]) = new UnityEngine.Vector2(470, 139);
+		itemDB.spriteSize[27] = new UnityEngine.Vector2(470, 139);
 		itemDB.cashprice[27] = 300000;
 		itemDB.bin[27] = 334765;
 		itemDB.aws[27] = 922638;
@@ -477,7 +477,7 @@ public class _itemDB_init
 		itemDB.accuracy[27] = 0.08f;
 		itemDB.reloadspeed[27] = 2;
 		itemDB.name[28] = Language.Get("GUN_NAME_28");
-		(itemDB.spriteSize[28]) = new UnityEngine.Vector2(470, 156);
+		itemDB.spriteSize[28] = new UnityEngine.Vector2(470, 156);
 		itemDB.cashprice[28] = 600000;
 		itemDB.bin[28] = 634765;
 		itemDB.aws[28] = 1822638;
@@ -493,7 +493,7 @@ public class _itemDB_init
 		itemDB.accuracy[28] = 0.01f;
 		itemDB.reloadspeed[28] = 2;
 		itemDB.name[29] = Language.Get("GUN_NAME_29");
-		(itemDB.spriteSize[29]) = new UnityEngine.Vector2(500, 155);
+		itemDB.spriteSize[29] = new UnityEngine.Vector2(500, 155);
 		itemDB.cashprice[29] = 900000;
 		itemDB.bin[29] = 934765;
 		itemDB.aws[29] = 2722638;
@@ -509,7 +509,7 @@ public class _itemDB_init
 		itemDB.accuracy[29] = 0.15f;
 		itemDB.reloadspeed[29] = 2;
 		itemDB.name[30] = Language.Get("GUN_NAME_30");
-		(itemDB.spriteSize[30]) = new UnityEngine.Vector2(500, 249);
+		itemDB.spriteSize[30] = new UnityEngine.Vector2(500, 249);
 		itemDB.cashprice[30] = 1000000;
 		itemDB.bin[30] = 1034765;
 		itemDB.aws[30] = 3022638;
@@ -528,7 +528,7 @@ public class _itemDB_init
 		// Their combat stats go to maxhitpoints, reloadboost, damagereduce and accuracyboost at id
 		// minus 35. So armour 36 writes stat index 1, and armour 46 writes stat index 11.
 		itemDB.name[36] = Language.Get("ARMOR_36");
-		(itemDB.spriteSize[36]) = new UnityEngine.Vector2(205, 330);
+		itemDB.spriteSize[36] = new UnityEngine.Vector2(205, 330);
 		itemDB.cashprice[36] = 500;
 		itemDB.bin[36] = 35265;
 		itemDB.aws[36] = 24138;
@@ -543,7 +543,7 @@ public class _itemDB_init
 		itemDB.damagereduce[1] = 5;
 		itemDB.accuracyboost[1] = 5;
 		itemDB.name[37] = Language.Get("ARMOR_37");
-		(itemDB.spriteSize[37]) = new UnityEngine.Vector2(206, 330);
+		itemDB.spriteSize[37] = new UnityEngine.Vector2(206, 330);
 		itemDB.cashprice[37] = 1000;
 		itemDB.bin[37] = 35765;
 		itemDB.aws[37] = 25638;
@@ -556,7 +556,7 @@ public class _itemDB_init
 		itemDB.damagereduce[2] = 10;
 		itemDB.accuracyboost[2] = 10;
 		itemDB.name[38] = Language.Get("ARMOR_38");
-		(itemDB.spriteSize[38]) = new UnityEngine.Vector2(237, 330);
+		itemDB.spriteSize[38] = new UnityEngine.Vector2(237, 330);
 		itemDB.cashprice[38] = 2500;
 		itemDB.bin[38] = 37265;
 		itemDB.aws[38] = 30138;
@@ -569,7 +569,7 @@ public class _itemDB_init
 		itemDB.damagereduce[3] = 20;
 		itemDB.accuracyboost[3] = 20;
 		itemDB.name[39] = Language.Get("ARMOR_39");
-		(itemDB.spriteSize[39]) = new UnityEngine.Vector2(346, 330);
+		itemDB.spriteSize[39] = new UnityEngine.Vector2(346, 330);
 		itemDB.cashprice[39] = 5000;
 		itemDB.bin[39] = 39765;
 		itemDB.aws[39] = 37638;
@@ -582,7 +582,7 @@ public class _itemDB_init
 		itemDB.damagereduce[4] = 30;
 		itemDB.accuracyboost[4] = 30;
 		itemDB.name[40] = Language.Get("ARMOR_40");
-		(itemDB.spriteSize[40]) = new UnityEngine.Vector2(353, 320);
+		itemDB.spriteSize[40] = new UnityEngine.Vector2(353, 320);
 		itemDB.cashprice[40] = 10000;
 		itemDB.bin[40] = 44765;
 		itemDB.aws[40] = 52638;
@@ -595,7 +595,7 @@ public class _itemDB_init
 		itemDB.damagereduce[5] = 40;
 		itemDB.accuracyboost[5] = 40;
 		itemDB.name[41] = Language.Get("ARMOR_41");
-		(itemDB.spriteSize[41]) = new UnityEngine.Vector2(319, 330);
+		itemDB.spriteSize[41] = new UnityEngine.Vector2(319, 330);
 		itemDB.cashprice[41] = 20000;
 		itemDB.bin[41] = 54765;
 		itemDB.aws[41] = 82638;
@@ -608,7 +608,7 @@ public class _itemDB_init
 		itemDB.damagereduce[6] = 50;
 		itemDB.accuracyboost[6] = 50;
 		itemDB.name[42] = Language.Get("ARMOR_42");
-		(itemDB.spriteSize[42]) = new UnityEngine.Vector2(265, 330);
+		itemDB.spriteSize[42] = new UnityEngine.Vector2(265, 330);
 		itemDB.cashprice[42] = 30000;
 		itemDB.bin[42] = 64765;
 		itemDB.aws[42] = 112638;
@@ -621,7 +621,7 @@ public class _itemDB_init
 		itemDB.damagereduce[7] = 60;
 		itemDB.accuracyboost[7] = 60;
 		itemDB.name[43] = Language.Get("ARMOR_43");
-		(itemDB.spriteSize[43]) = new UnityEngine.Vector2(339, 330);
+		itemDB.spriteSize[43] = new UnityEngine.Vector2(339, 330);
 		itemDB.cashprice[43] = 50000;
 		itemDB.bin[43] = 84765;
 		itemDB.aws[43] = 172638;
@@ -634,7 +634,7 @@ public class _itemDB_init
 		itemDB.damagereduce[8] = 70;
 		itemDB.accuracyboost[8] = 70;
 		itemDB.name[44] = Language.Get("ARMOR_44");
-		(itemDB.spriteSize[44]) = new UnityEngine.Vector2(281, 330);
+		itemDB.spriteSize[44] = new UnityEngine.Vector2(281, 330);
 		itemDB.cashprice[44] = 100000;
 		itemDB.bin[44] = 134765;
 		itemDB.aws[44] = 322638;
@@ -647,7 +647,7 @@ public class _itemDB_init
 		itemDB.damagereduce[9] = 80;
 		itemDB.accuracyboost[9] = 80;
 		itemDB.name[45] = Language.Get("ARMOR_45");
-		(itemDB.spriteSize[45]) = new UnityEngine.Vector2(265, 330);
+		itemDB.spriteSize[45] = new UnityEngine.Vector2(265, 330);
 		itemDB.cashprice[45] = 200000;
 		itemDB.bin[45] = 234765;
 		itemDB.aws[45] = 622638;
@@ -660,7 +660,7 @@ public class _itemDB_init
 		itemDB.damagereduce[10] = 100;
 		itemDB.accuracyboost[10] = 100;
 		itemDB.name[46] = Language.Get("ARMOR_46");
-		(itemDB.spriteSize[46]) = new UnityEngine.Vector2(339, 330);
+		itemDB.spriteSize[46] = new UnityEngine.Vector2(339, 330);
 		itemDB.cashprice[46] = 1000000;
 		itemDB.bin[46] = 1034765;
 		itemDB.aws[46] = 3022638;
@@ -677,7 +677,7 @@ public class _itemDB_init
 		// Helmets follow the same id minus 35 rule. Helmet 49 writes stat index 14 and helmet 59
 		// writes index 24. Adding armour beyond id 48 would collide with these stat indices.
 		itemDB.name[49] = Language.Get("HELMET_49");
-		(itemDB.spriteSize[49]) = new UnityEngine.Vector2(300, 152);
+		itemDB.spriteSize[49] = new UnityEngine.Vector2(300, 152);
 		itemDB.cashprice[49] = 200;
 		itemDB.bin[49] = 34965;
 		itemDB.aws[49] = 23238;
@@ -692,7 +692,7 @@ public class _itemDB_init
 		itemDB.damagereduce[14] = 0;
 		itemDB.accuracyboost[14] = 0;
 		itemDB.name[50] = Language.Get("HELMET_50");
-		(itemDB.spriteSize[50]) = new UnityEngine.Vector2(300, 203);
+		itemDB.spriteSize[50] = new UnityEngine.Vector2(300, 203);
 		itemDB.cashprice[50] = 500;
 		itemDB.bin[50] = 35265;
 		itemDB.aws[50] = 24138;
@@ -705,7 +705,7 @@ public class _itemDB_init
 		itemDB.damagereduce[15] = 0;
 		itemDB.accuracyboost[15] = 0;
 		itemDB.name[51] = Language.Get("HELMET_51");
-		(itemDB.spriteSize[51]) = new UnityEngine.Vector2(300, 176);
+		itemDB.spriteSize[51] = new UnityEngine.Vector2(300, 176);
 		itemDB.cashprice[51] = 1000;
 		itemDB.bin[51] = 35765;
 		itemDB.aws[51] = 25638;
@@ -718,7 +718,7 @@ public class _itemDB_init
 		itemDB.damagereduce[16] = 15;
 		itemDB.accuracyboost[16] = 0;
 		itemDB.name[52] = Language.Get("HELMET_52");
-		(itemDB.spriteSize[52]) = new UnityEngine.Vector2(300, 243);
+		itemDB.spriteSize[52] = new UnityEngine.Vector2(300, 243);
 		itemDB.cashprice[52] = 2000;
 		itemDB.bin[52] = 36765;
 		itemDB.aws[52] = 28638;
@@ -731,7 +731,7 @@ public class _itemDB_init
 		itemDB.damagereduce[17] = 20;
 		itemDB.accuracyboost[17] = 0;
 		itemDB.name[53] = Language.Get("HELMET_53");
-		(itemDB.spriteSize[53]) = new UnityEngine.Vector2(300, 243);
+		itemDB.spriteSize[53] = new UnityEngine.Vector2(300, 243);
 		itemDB.cashprice[53] = 3300;
 		itemDB.bin[53] = 38065;
 		itemDB.aws[53] = 32538;
@@ -744,7 +744,7 @@ public class _itemDB_init
 		itemDB.damagereduce[18] = 20;
 		itemDB.accuracyboost[18] = 0;
 		itemDB.name[54] = Language.Get("HELMET_54");
-		(itemDB.spriteSize[54]) = new UnityEngine.Vector2(218, 300);
+		itemDB.spriteSize[54] = new UnityEngine.Vector2(218, 300);
 		itemDB.cashprice[54] = 5000;
 		itemDB.bin[54] = 39765;
 		itemDB.aws[54] = 37638;
@@ -757,7 +757,7 @@ public class _itemDB_init
 		itemDB.damagereduce[19] = 25;
 		itemDB.accuracyboost[19] = 0;
 		itemDB.name[55] = Language.Get("HELMET_55");
-		(itemDB.spriteSize[55]) = new UnityEngine.Vector2(222, 300);
+		itemDB.spriteSize[55] = new UnityEngine.Vector2(222, 300);
 		itemDB.cashprice[55] = 10000;
 		itemDB.bin[55] = 44765;
 		itemDB.aws[55] = 52638;
@@ -770,7 +770,7 @@ public class _itemDB_init
 		itemDB.damagereduce[20] = 30;
 		itemDB.accuracyboost[20] = 0;
 		itemDB.name[56] = Language.Get("HELMET_56");
-		(itemDB.spriteSize[56]) = new UnityEngine.Vector2(239, 300);
+		itemDB.spriteSize[56] = new UnityEngine.Vector2(239, 300);
 		itemDB.cashprice[56] = 25000;
 		itemDB.bin[56] = 59765;
 		itemDB.aws[56] = 97638;
@@ -783,7 +783,7 @@ public class _itemDB_init
 		itemDB.damagereduce[21] = 40;
 		itemDB.accuracyboost[21] = 0;
 		itemDB.name[57] = Language.Get("HELMET_57");
-		(itemDB.spriteSize[57]) = new UnityEngine.Vector2(224, 300);
+		itemDB.spriteSize[57] = new UnityEngine.Vector2(224, 300);
 		itemDB.cashprice[57] = 50000;
 		itemDB.bin[57] = 84765;
 		itemDB.aws[57] = 172638;
@@ -796,7 +796,7 @@ public class _itemDB_init
 		itemDB.damagereduce[22] = 50;
 		itemDB.accuracyboost[22] = 0;
 		itemDB.name[58] = Language.Get("HELMET_58");
-		(itemDB.spriteSize[58]) = new UnityEngine.Vector2(222, 300);
+		itemDB.spriteSize[58] = new UnityEngine.Vector2(222, 300);
 		itemDB.cashprice[58] = 100000;
 		itemDB.bin[58] = 134765;
 		itemDB.aws[58] = 322638;
@@ -809,7 +809,7 @@ public class _itemDB_init
 		itemDB.damagereduce[23] = 50;
 		itemDB.accuracyboost[23] = 0;
 		itemDB.name[59] = Language.Get("HELMET_59");
-		(itemDB.spriteSize[59]) = new UnityEngine.Vector2(239, 300);
+		itemDB.spriteSize[59] = new UnityEngine.Vector2(239, 300);
 		itemDB.cashprice[59] = 1000000;
 		itemDB.bin[59] = 1034765;
 		itemDB.aws[59] = 3022638;
@@ -827,70 +827,70 @@ public class _itemDB_init
 		// lvl_unlock and all combat fields are not written for ids 75 and up, so they keep
 		// whatever the arrays already held.
 		itemDB.name[75] = Language.Get("TECH_MEDKIT");
-		(itemDB.spriteSize[75]) = new UnityEngine.Vector2(210, 190);
+		itemDB.spriteSize[75] = new UnityEngine.Vector2(210, 190);
 		// A goldprice of 4 yields lux 8316 + 28 = 8344 and na 7089 + 12 = 7101. That is the same
 		// pair repeated for every 4-gold consumable.
 		itemDB.goldprice[75] = 4;
 		itemDB.lux[75] = 8344;
 		itemDB.na[75] = 7101;
 		itemDB.name[76] = Language.Get("TECH_AIRSTRIKE");
-		(itemDB.spriteSize[76]) = new UnityEngine.Vector2(210, 200);
+		itemDB.spriteSize[76] = new UnityEngine.Vector2(210, 200);
 		itemDB.goldprice[76] = 4;
 		itemDB.lux[76] = 8344;
 		itemDB.na[76] = 7101;
 		itemDB.name[77] = Language.Get("TECH_ARMORREPAIR");
-		(itemDB.spriteSize[77]) = new UnityEngine.Vector2(242, 182);
+		itemDB.spriteSize[77] = new UnityEngine.Vector2(242, 182);
 		itemDB.goldprice[77] = 4;
 		itemDB.lux[77] = 8344;
 		itemDB.na[77] = 7101;
 		itemDB.name[78] = Language.Get("TECH_BARRIERREPAIR");
-		(itemDB.spriteSize[78]) = new UnityEngine.Vector2(242, 173);
+		itemDB.spriteSize[78] = new UnityEngine.Vector2(242, 173);
 		itemDB.goldprice[78] = 4;
 		itemDB.lux[78] = 8344;
 		itemDB.na[78] = 7101;
 		// This name is a literal string and does not go through Language.Get, so it reads the same
 		// in every language. Its goldprice is 3, which gives lux 8337 and na 7098.
 		itemDB.name[79] = "---Slow Motion";
-		(itemDB.spriteSize[79]) = new UnityEngine.Vector2(210, 210);
+		itemDB.spriteSize[79] = new UnityEngine.Vector2(210, 210);
 		itemDB.goldprice[79] = 3;
 		itemDB.lux[79] = 8337;
 		itemDB.na[79] = 7098;
 		itemDB.name[85] = Language.Get("TECH_MAXHEALTH");
-		(itemDB.spriteSize[85]) = new UnityEngine.Vector2(165, 189);
+		itemDB.spriteSize[85] = new UnityEngine.Vector2(165, 189);
 		itemDB.goldprice[85] = 4;
 		itemDB.lux[85] = 8344;
 		itemDB.na[85] = 7101;
 		itemDB.name[86] = Language.Get("TECH_DAMAGEBOOST");
-		(itemDB.spriteSize[86]) = new UnityEngine.Vector2(210, 170);
+		itemDB.spriteSize[86] = new UnityEngine.Vector2(210, 170);
 		itemDB.goldprice[86] = 4;
 		itemDB.lux[86] = 8344;
 		itemDB.na[86] = 7101;
 		itemDB.name[87] = Language.Get("TECH_FIRERATE");
-		(itemDB.spriteSize[87]) = new UnityEngine.Vector2(210, 171);
+		itemDB.spriteSize[87] = new UnityEngine.Vector2(210, 171);
 		itemDB.goldprice[87] = 4;
 		itemDB.lux[87] = 8344;
 		itemDB.na[87] = 7101;
 		itemDB.name[88] = Language.Get("TECH_MONEYBOOST");
-		(itemDB.spriteSize[88]) = new UnityEngine.Vector2(210, 181);
+		itemDB.spriteSize[88] = new UnityEngine.Vector2(210, 181);
 		itemDB.goldprice[88] = 4;
 		itemDB.lux[88] = 8344;
 		itemDB.na[88] = 7101;
 		itemDB.name[89] = Language.Get("TECH_XPBOOST");
-		(itemDB.spriteSize[89]) = new UnityEngine.Vector2(210, 173);
+		itemDB.spriteSize[89] = new UnityEngine.Vector2(210, 173);
 		itemDB.goldprice[89] = 4;
 		itemDB.lux[89] = 8344;
 		itemDB.na[89] = 7101;
 		// With goldprice 5 this gives lux 8351 and na 7104, matching armour 36 and helmet 49,
 		// which also cost 5 gold.
 		itemDB.name[90] = Language.Get("TECH_BARRIER");
-		(itemDB.spriteSize[90]) = new UnityEngine.Vector2(228, 174);
+		itemDB.spriteSize[90] = new UnityEngine.Vector2(228, 174);
 		itemDB.goldprice[90] = 5;
 		itemDB.lux[90] = 8351;
 		itemDB.na[90] = 7104;
 		// This is priced at 1000 gold, far above the other consumables. It yields lux 15316 and na
 		// 10089, the same as any other 1000-gold entry.
 		itemDB.name[91] = Language.Get("TECH_NONSTOP");
-		(itemDB.spriteSize[91]) = new UnityEngine.Vector2(304, 120);
+		itemDB.spriteSize[91] = new UnityEngine.Vector2(304, 120);
 		itemDB.goldprice[91] = 1000;
 		itemDB.lux[91] = 15316;
 		itemDB.na[91] = 10089;

@@ -40,7 +40,7 @@ public class download_newgame_icon : MonoBehaviour
                 yield return www_image;
                 if (!string.IsNullOrEmpty(www_image.error))
                     yield break;
-                Stuff.exit_gameImage = (www_image.texture);
+                Stuff.exit_gameImage = www_image.texture;
                 Stuff.exit_gameName = game_name;
             }
             // The day is recorded even when the name was unchanged, which delays the next check by

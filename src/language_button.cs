@@ -8,7 +8,7 @@ using UnityEngine;
 public class language_button : MonoBehaviour
 {
     public string button_name;
-    public virtual void Start() => button_name = (transform).name;
+    public virtual void Start() => button_name = transform.name;
     public virtual void OnClick()
     {
         Language.SwitchLanguage(button_name);

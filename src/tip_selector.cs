@@ -26,7 +26,7 @@ public class tip_selector : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		text = (GetComponent(typeof(UILabel)) as UILabel);
+		text = GetComponent(typeof(UILabel)) as UILabel;
 	}
 
 	public virtual void Start()
