@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Chooses, once per scene load, between the weekend sale layout and the normal price layout in the
@@ -47,9 +44,8 @@ public class Sale_Control : MonoBehaviour
         {
             // Drops the normal price to y = -25 and shrinks it so the sale price and strikeout fit
             // above it.
-            float price_y = -25;
             Vector3 price_position = this.normal_prices[i].transform.localPosition;
-            price_position.y = price_y;
+            price_position.y = -25;
             this.normal_prices[i].transform.localPosition = price_position;
             this.normal_prices[i].transform.localScale = new Vector2(32, 32);
             this.sale_prices[i].transform.localScale = new Vector2(46, 46);
@@ -66,9 +62,8 @@ public class Sale_Control : MonoBehaviour
         int i = 0;
         while (i < this.normal_prices.Length)
         {
-            float price_y = 0;
             Vector3 price_position = this.normal_prices[i].transform.localPosition;
-            price_position.y = price_y;
+            price_position.y = 0;
             this.normal_prices[i].transform.localPosition = price_position;
             this.normal_prices[i].transform.localScale = new Vector2(40, 40);
             // A zero scale hides the sale price and the strikeout while keeping the objects

@@ -61,24 +61,24 @@ public class localization_map_tutorial : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void RefreshLanguage()
 	{
-		LanguageCode _enum = Language.CurrentLanguage();
-		if (_enum == LanguageCode.KO)
+		LanguageCode languageCode = Language.CurrentLanguage();
+		if (languageCode == LanguageCode.KO)
 		{
 			selected_font = korean_font;
 		}
-		else if (_enum == LanguageCode.JA)
+		else if (languageCode == LanguageCode.JA)
 		{
 			selected_font = japanese_font;
 		}
-		else if (_enum == LanguageCode.RU)
+		else if (languageCode == LanguageCode.RU)
 		{
 			selected_font = russian_font;
 		}
-		else if (_enum == LanguageCode.TH)
+		else if (languageCode == LanguageCode.TH)
 		{
 			selected_font = thai_font;
 		}
-		else if (_enum == LanguageCode.ZH)
+		else if (languageCode == LanguageCode.ZH)
 		{
 			selected_font = chinese_font;
 		}
@@ -108,8 +108,8 @@ public class localization_map_tutorial : UnityEngine.MonoBehaviour
 		maptop_level.text = Language.Get("MAP_TOP_LEVEL");
 		// The level number is appended after the translated prefix, e.g. the prefix followed by "
 		// 10".
-		MAP_REQUIRESLVL_10.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("STORE_REQUIRESLEVEL"), " 10");
-		MAP_REQUIRESLVL_17.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Language.Get("STORE_REQUIRESLEVEL"), " 17");
+		MAP_REQUIRESLVL_10.text = Language.Get("STORE_REQUIRESLEVEL") + " 10";
+		MAP_REQUIRESLVL_17.text = Language.Get("STORE_REQUIRESLEVEL") + " 17";
 	}
 
 	public virtual void Main()
