@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-using UnityEngine;
 using UnityEngine;
 
 /// <summary>
@@ -341,7 +339,7 @@ public class achievement_list : MonoBehaviour
             this.@percent = this.stat_amount / this.achievement_amount * 100;
             // The value is floored, so 99.9 shows as 99% and the label never reads 100% before the
             // goal is reached.
-            this.@label_percent.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Mathf.Floor(this.percent)), "%");
+            this.@label_percent.text = "" + Mathf.Floor(this.percent) + "%";
         }
     }
     public virtual void HundredPercent()

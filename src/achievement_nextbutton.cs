@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 /// <summary>
 /// Button that saves progress, works out the player level from experience, flags a level-up and

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -23,30 +22,20 @@ public class level_up_updater : MonoBehaviour
                 typeof(UILabel)
             ) as UILabel;
         // For example, level 7 gives "Level 7".
-        level.text =
-            RuntimeServices.op_Addition(
-                "Level ",
-                Stuff.player_level
-            );
+        level.text = "Level " + Stuff.player_level;
         // Badges exist for levels 2 through 20. The matching one is switched on and the rest off.
         // At level 1, or above 20, every badge is hidden.
         for (i = 2; i < 21; i++)
             if (Stuff.player_level == i)
                 GameObject
                     .Find(
-                        RuntimeServices.op_Addition(
-                            "Root/Camera/Anchor/Panel/level_",
-                            Stuff.player_level
-                        )
+                        "Root/Camera/Anchor/Panel/level_" + Stuff.player_level
                     )
                     .SetActiveRecursively(true);
             else
                 GameObject
                     .Find(
-                        RuntimeServices.op_Addition(
-                            "Root/Camera/Anchor/Panel/level_",
-                            i
-                        )
+                        "Root/Camera/Anchor/Panel/level_" + i
                     )
                     .SetActiveRecursively(false);
     }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -35,23 +34,23 @@ public class stat_updater : MonoBehaviour
 	{
 		// The first refresh runs half a second after Start and then once every second for as long
 		// as the component stays enabled.
-		InvokeRepeating("RefreshStats", (float)0.5, (float)1);
+		InvokeRepeating("RefreshStats", 0.5f, 1f);
 	}
 
 	public virtual void RefreshStats()
 	{
 		// Concatenating with an empty string turns each value into its text form. The indexes used
 		// below are 0, 2 to 7, 9, 12 and 16, so mg_player_array must have at least 17 entries.
-		player_level.text = RuntimeServices.op_Addition(string.Empty, Stuff.player_level);
-		total_xp.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[0]);
-		missions_played.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[12]);
-		missions_completed.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[16]);
-		total_kills.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[2]);
-		headshots.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[3]);
-		soldier_kills.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[4]);
-		sniper_kills.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[5]);
-		tank_kills.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[6]);
-		aircraft_kills.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[7]);
-		boss_kills.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[9]);
+		player_level.text = "" + Stuff.player_level;
+		total_xp.text = "" + Stuff.mg_player_array[0];
+		missions_played.text = "" + Stuff.mg_player_array[12];
+		missions_completed.text = "" + Stuff.mg_player_array[16];
+		total_kills.text = "" + Stuff.mg_player_array[2];
+		headshots.text = "" + Stuff.mg_player_array[3];
+		soldier_kills.text = "" + Stuff.mg_player_array[4];
+		sniper_kills.text = "" + Stuff.mg_player_array[5];
+		tank_kills.text = "" + Stuff.mg_player_array[6];
+		aircraft_kills.text = "" + Stuff.mg_player_array[7];
+		boss_kills.text = "" + Stuff.mg_player_array[9];
 	}
 }
