@@ -27,7 +27,7 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 		title = (UILabel)UnityEngine.GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/Group_mission/mission_title").GetComponent( typeof(UILabel) );
 		description = (UILabel)UnityEngine.GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/Group_mission/mission_description").GetComponent( typeof(UILabel) );
 		MG = (_Mission_Generator)UnityEngine.GameObject.Find("MISSION_GENERATOR").GetComponent( typeof(_Mission_Generator) );
-		label = (UILabel)((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("Label")).GetComponent( typeof(UILabel) );
+		label = (UILabel)transform.Find("Label").GetComponent( typeof(UILabel) );
 		missionhelper = (mission_helper_video)UnityEngine.GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission").GetComponent( typeof(mission_helper_video) );
 	}
 	
@@ -88,10 +88,10 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 		label.font = selected_font;
 		// The object name must carry the location number from character 10 onward; a shorter or
 		// non-numeric name breaks the parse.
-		location_ID = UnityScript.Lang.UnityBuiltins.parseInt(((UnityEngine.Object)this).name.Substring(10));
+		location_ID = UnityScript.Lang.UnityBuiltins.parseInt(name.Substring(10));
 		// Waits briefly before reading mission data from MG.
 		yield return new UnityEngine.WaitForSeconds(0.1f);
-		LocationMissionText((object)location_ID);
+		LocationMissionText(location_ID);
 		// Leaves the flag set for another second so every map icon's Update can pick up the
 		// change, then clears it.
 		if (Stuff.language_has_changed_mapicons)
@@ -321,7 +321,7 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 		Stuff.aircraft_2 = MG.aircraft_2_mission[location_ID];
 		Stuff.aircraft_3 = MG.aircraft_3_mission[location_ID];
 		Stuff.total_enemies = MG.total_enemies_mission[location_ID];
-		Stuff.time = (int)MG.time_mission[location_ID];
+		Stuff.time = MG.time_mission[location_ID];
 		Stuff.clear_type = MG.clear_type_mission[location_ID];
 		Stuff.clear_total = MG.clear_total_mission[location_ID];
 		Stuff.boss_prefab = MG.boss_prefab;

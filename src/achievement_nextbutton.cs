@@ -12,7 +12,7 @@ public class achievement_nextbutton : MonoBehaviour
     public achievement_nextbutton()
     {
     }
-    public virtual void Awake() => this.@label_text = ((UILabel)this.transform.Find("Label").GetComponent(typeof(UILabel)) as UILabel);
+    public virtual void Awake() => this.label_text = (UILabel)this.transform.Find("Label").GetComponent(typeof(UILabel));
     public virtual void OnClick() => this.ButtonPushed();
     public virtual void Update()
     {
@@ -25,7 +25,7 @@ public class achievement_nextbutton : MonoBehaviour
         this.label_text.text = "Loading";
         // The old level is captured before it is overwritten, so the comparison below can detect a
         // rise.
-        this.@current_level = Stuff.player_level;
+        this.current_level = Stuff.player_level;
         // Level thresholds use mg_player_array[0]. Each range includes its lower bound and
         // excludes its upper bound. For example, 30800 gives level 8 and 29999 gives level 7.
         // Anything at or above 1000000 gives level 20.

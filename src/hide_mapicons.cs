@@ -42,7 +42,7 @@ public class hide_mapicons : MonoBehaviour {
 	}
 	
 	public virtual void FreqInvoke (  ) {
-		if ( (bool)icon.activeSelf ) {
+		if ( icon.activeSelf ) {
 			// A scale of exactly 0.01 is taken to mean the shrink animation has finished, so the
 			// icon counts as off and can grow again.
 			if ( icon.transform.localScale.x == 0.01f ) {
@@ -54,7 +54,7 @@ public class hide_mapicons : MonoBehaviour {
 			PlayReverse();
 		}
 		// The icon only grows when the panel sits at x = -650 and the cloud sync notice is hidden.
-		if ( button_panel.transform.localPosition.x == -650 && icon_on == false && !(bool)cloudsync_button.activeSelf ) {
+		if ( button_panel.transform.localPosition.x == -650 && icon_on == false && !cloudsync_button.activeSelf ) {
 			icon_on = true;
 			PlayForward();
 		}
