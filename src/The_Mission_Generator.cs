@@ -114,7 +114,7 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			int i_RM;
+			int typeSelect;
 			// Levels 1 to 3 share one rule: select 4 or 5 turns the slot into a sniper CLEAR
 			// mission by overwriting type_mission. A slot that was WAVE or DEFEND then takes the
 			// 600-enemy path below, because the "WAVE" test now sees "CLEAR". Select 6 has no case
@@ -126,16 +126,14 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 				// 23.
 				this.xp_reward_mission[location_RM] = 200;
 				this.cash_reward_mission[location_RM] = 500;
-				// i_RM is declared once above all the level blocks and reassigned in each one. Its
-				// value is only meaningful inside the block that has just set it.
-				i_RM = this.mission_type_select[location_RM];
-				bool is_type_four;
-				is_type_four = i_RM == 4;
+				// typeSelect is declared once above all the level blocks and reassigned in each one.
+				// Its value is only meaningful inside the block that has just set it.
+				typeSelect = this.mission_type_select[location_RM];
 				// Selects other than 4 and 5 leave type_mission, clear_type_mission and
 				// clear_total_mission as they were. A slot that already held "SNIPER" from an
 				// earlier generation keeps it, and the test further down still sends it to the
 				// sniper roster.
-				if (is_type_four || (i_RM == 5))
+				if (typeSelect == 4 || typeSelect == 5)
 				{
 					this.type_mission[location_RM] = "CLEAR";
 					this.clear_type_mission[location_RM] = "SNIPER";
@@ -229,10 +227,8 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 				{
 					this.xp_reward_mission[location_RM] = 150;
 					this.cash_reward_mission[location_RM] = 700;
-					i_RM = this.mission_type_select[location_RM];
-					bool is_type_four;
-					is_type_four = i_RM == 4;
-					if (is_type_four || (i_RM == 5))
+					typeSelect = this.mission_type_select[location_RM];
+					if (typeSelect == 4 || typeSelect == 5)
 					{
 						this.type_mission[location_RM] = "CLEAR";
 						this.clear_type_mission[location_RM] = "SNIPER";
@@ -323,10 +319,8 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 					{
 						this.xp_reward_mission[location_RM] = 100;
 						this.cash_reward_mission[location_RM] = 900;
-						i_RM = this.mission_type_select[location_RM];
-						bool is_type_four;
-						is_type_four = i_RM == 4;
-						if (is_type_four || (i_RM == 5))
+						typeSelect = this.mission_type_select[location_RM];
+						if (typeSelect == 4 || typeSelect == 5)
 						{
 							this.type_mission[location_RM] = "CLEAR";
 							this.clear_type_mission[location_RM] = "SNIPER";
@@ -417,16 +411,14 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 						{
 							this.xp_reward_mission[location_RM] = 0;
 							this.cash_reward_mission[location_RM] = 1100;
-							i_RM = this.mission_type_select[location_RM];
-							bool is_type_four;
-							is_type_four = i_RM == 4;
+							typeSelect = this.mission_type_select[location_RM];
 							// At level 4, select 6 sets clear_type_mission to "AIRCRAFT" but
 							// leaves type_mission alone. Selects 4 and 5 still force type_mission
 							// to "CLEAR". Any other select keeps the previous clear strings, and
 							// with them the previous clear_total_mission.
-							if (!(is_type_four || (i_RM == 5)))
+							if (!(typeSelect == 4 || typeSelect == 5))
 							{
-								if (i_RM == 6)
+								if (typeSelect == 6)
 								{
 									this.clear_type_mission[location_RM] = "AIRCRAFT";
 									this.clear_total_mission[location_RM] = 2;
@@ -535,20 +527,16 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 							{
 								this.xp_reward_mission[location_RM] = 0;
 								this.cash_reward_mission[location_RM] = 1300;
-								i_RM = this.mission_type_select[location_RM];
-								bool is_type_four;
-								is_type_four = i_RM == 4;
+								typeSelect = this.mission_type_select[location_RM];
 								// The nested negations reduce to three cases: 4 gives sniper, 5
 								// gives vehicle and 6 gives aircraft. Any other select leaves
 								// clear_type_mission and clear_total_mission untouched. The same
 								// shape repeats in every level block above this one.
-								if (!(is_type_four))
+								if (typeSelect != 4)
 								{
-									if (!((i_RM == 5)))
+									if (typeSelect != 5)
 									{
-										bool is_type_six;
-										is_type_six = i_RM == 6;
-										if (is_type_six)
+										if (typeSelect == 6)
 										{
 											this.clear_type_mission[location_RM] = "AIRCRAFT";
 											this.clear_total_mission[location_RM] = 3;
@@ -683,16 +671,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 								{
 									this.xp_reward_mission[location_RM] = 0;
 									this.cash_reward_mission[location_RM] = 1500;
-									i_RM = this.mission_type_select[location_RM];
-									bool is_type_four;
-									is_type_four = i_RM == 4;
-									if (!(is_type_four))
+									typeSelect = this.mission_type_select[location_RM];
+									if (typeSelect != 4)
 									{
-										if (!((i_RM == 5)))
+										if (typeSelect != 5)
 										{
-											bool is_type_six;
-											is_type_six = i_RM == 6;
-											if (is_type_six)
+											if (typeSelect == 6)
 											{
 												this.clear_type_mission[location_RM] = "AIRCRAFT";
 												this.clear_total_mission[location_RM] = 4;
@@ -804,16 +788,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 									{
 										this.xp_reward_mission[location_RM] = 0;
 										this.cash_reward_mission[location_RM] = 1800;
-										i_RM = this.mission_type_select[location_RM];
-										bool is_type_four;
-										is_type_four = i_RM == 4;
-										if (!(is_type_four))
+										typeSelect = this.mission_type_select[location_RM];
+										if (typeSelect != 4)
 										{
-											if (!((i_RM == 5)))
+											if (typeSelect != 5)
 											{
-												bool is_type_six;
-												is_type_six = i_RM == 6;
-												if (is_type_six)
+												if (typeSelect == 6)
 												{
 													this.clear_type_mission[location_RM] = "AIRCRAFT";
 													this.clear_total_mission[location_RM] = 4;
@@ -929,16 +909,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 										{
 											this.xp_reward_mission[location_RM] = 0;
 											this.cash_reward_mission[location_RM] = 2000;
-											i_RM = this.mission_type_select[location_RM];
-											bool is_type_four;
-											is_type_four = i_RM == 4;
-											if (!(is_type_four))
+											typeSelect = this.mission_type_select[location_RM];
+											if (typeSelect != 4)
 											{
-												if (!((i_RM == 5)))
+												if (typeSelect != 5)
 												{
-													bool is_type_six;
-													is_type_six = i_RM == 6;
-													if (is_type_six)
+													if (typeSelect == 6)
 													{
 														this.clear_type_mission[location_RM] = "AIRCRAFT";
 														this.clear_total_mission[location_RM] = 5;
@@ -1046,16 +1022,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 											{
 												this.xp_reward_mission[location_RM] = 0;
 												this.cash_reward_mission[location_RM] = 2250;
-												i_RM = this.mission_type_select[location_RM];
-												bool is_type_four;
-												is_type_four = i_RM == 4;
-												if (!(is_type_four))
+												typeSelect = this.mission_type_select[location_RM];
+												if (typeSelect != 4)
 												{
-													if (!((i_RM == 5)))
+													if (typeSelect != 5)
 													{
-														bool is_type_six;
-														is_type_six = i_RM == 6;
-														if (is_type_six)
+														if (typeSelect == 6)
 														{
 															this.clear_type_mission[location_RM] = "AIRCRAFT";
 															this.clear_total_mission[location_RM] = 6;
@@ -1167,16 +1139,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 												{
 													this.xp_reward_mission[location_RM] = 0;
 													this.cash_reward_mission[location_RM] = 2500;
-													i_RM = this.mission_type_select[location_RM];
-													bool is_type_four;
-													is_type_four = i_RM == 4;
-													if (!(is_type_four))
+													typeSelect = this.mission_type_select[location_RM];
+													if (typeSelect != 4)
 													{
-														if (!((i_RM == 5)))
+														if (typeSelect != 5)
 														{
-															bool is_type_six;
-															is_type_six = i_RM == 6;
-															if (is_type_six)
+															if (typeSelect == 6)
 															{
 																this.clear_type_mission[location_RM] = "AIRCRAFT";
 																this.clear_total_mission[location_RM] = 6;
@@ -1287,16 +1255,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 													{
 														this.xp_reward_mission[location_RM] = 0;
 														this.cash_reward_mission[location_RM] = 2800;
-														i_RM = this.mission_type_select[location_RM];
-														bool is_type_four;
-														is_type_four = i_RM == 4;
-														if (!(is_type_four))
+														typeSelect = this.mission_type_select[location_RM];
+														if (typeSelect != 4)
 														{
-															if (!((i_RM == 5)))
+															if (typeSelect != 5)
 															{
-																bool is_type_six;
-																is_type_six = i_RM == 6;
-																if (is_type_six)
+																if (typeSelect == 6)
 																{
 																	this.clear_type_mission[location_RM] = "AIRCRAFT";
 																	this.clear_total_mission[location_RM] = 6;
@@ -1405,16 +1369,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 														{
 															this.xp_reward_mission[location_RM] = 0;
 															this.cash_reward_mission[location_RM] = 3000;
-															i_RM = this.mission_type_select[location_RM];
-															bool is_type_four;
-															is_type_four = i_RM == 4;
-															if (!(is_type_four))
+															typeSelect = this.mission_type_select[location_RM];
+															if (typeSelect != 4)
 															{
-																if (!((i_RM == 5)))
+																if (typeSelect != 5)
 																{
-																	bool is_type_six;
-																	is_type_six = i_RM == 6;
-																	if (is_type_six)
+																	if (typeSelect == 6)
 																	{
 																		this.clear_type_mission[location_RM] = "AIRCRAFT";
 																		this.clear_total_mission[location_RM] = 7;
@@ -1515,16 +1475,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 															{
 																this.xp_reward_mission[location_RM] = 0;
 																this.cash_reward_mission[location_RM] = 3300;
-																i_RM = this.mission_type_select[location_RM];
-																bool is_type_four;
-																is_type_four = i_RM == 4;
-																if (!(is_type_four))
+																typeSelect = this.mission_type_select[location_RM];
+																if (typeSelect != 4)
 																{
-																	if (!((i_RM == 5)))
+																	if (typeSelect != 5)
 																	{
-																		bool is_type_six;
-																		is_type_six = i_RM == 6;
-																		if (is_type_six)
+																		if (typeSelect == 6)
 																		{
 																			this.clear_type_mission[location_RM] = "AIRCRAFT";
 																			this.clear_total_mission[location_RM] = 7;
@@ -1629,16 +1585,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																{
 																	this.xp_reward_mission[location_RM] = 0;
 																	this.cash_reward_mission[location_RM] = 3600;
-																	i_RM = this.mission_type_select[location_RM];
-																	bool is_type_four;
-																	is_type_four = i_RM == 4;
-																	if (!(is_type_four))
+																	typeSelect = this.mission_type_select[location_RM];
+																	if (typeSelect != 4)
 																	{
-																		if (!((i_RM == 5)))
+																		if (typeSelect != 5)
 																		{
-																			bool is_type_six;
-																			is_type_six = i_RM == 6;
-																			if (is_type_six)
+																			if (typeSelect == 6)
 																			{
 																				this.clear_type_mission[location_RM] = "AIRCRAFT";
 																				this.clear_total_mission[location_RM] = 7;
@@ -1746,16 +1698,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																	{
 																		this.xp_reward_mission[location_RM] = 0;
 																		this.cash_reward_mission[location_RM] = 3600;
-																		i_RM = this.mission_type_select[location_RM];
-																		bool is_type_four;
-																		is_type_four = i_RM == 4;
-																		if (!(is_type_four))
+																		typeSelect = this.mission_type_select[location_RM];
+																		if (typeSelect != 4)
 																		{
-																			if (!((i_RM == 5)))
+																			if (typeSelect != 5)
 																			{
-																				bool is_type_six;
-																				is_type_six = i_RM == 6;
-																				if (is_type_six)
+																				if (typeSelect == 6)
 																				{
 																					this.clear_type_mission[location_RM] = "AIRCRAFT";
 																					this.clear_total_mission[location_RM] = 8;
@@ -1857,16 +1805,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																		{
 																			this.xp_reward_mission[location_RM] = 0;
 																			this.cash_reward_mission[location_RM] = 4000;
-																			i_RM = this.mission_type_select[location_RM];
-																			bool is_type_four;
-																			is_type_four = i_RM == 4;
-																			if (!(is_type_four))
+																			typeSelect = this.mission_type_select[location_RM];
+																			if (typeSelect != 4)
 																			{
-																				if (!((i_RM == 5)))
+																				if (typeSelect != 5)
 																				{
-																					bool is_type_six;
-																					is_type_six = i_RM == 6;
-																					if (is_type_six)
+																					if (typeSelect == 6)
 																					{
 																						this.clear_type_mission[location_RM] = "AIRCRAFT";
 																						this.clear_total_mission[location_RM] = 8;
@@ -1975,16 +1919,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																			{
 																				this.xp_reward_mission[location_RM] = 0;
 																				this.cash_reward_mission[location_RM] = 4500;
-																				i_RM = this.mission_type_select[location_RM];
-																				bool is_type_four;
-																				is_type_four = i_RM == 4;
-																				if (!(is_type_four))
+																				typeSelect = this.mission_type_select[location_RM];
+																				if (typeSelect != 4)
 																				{
-																					if (!((i_RM == 5)))
+																					if (typeSelect != 5)
 																					{
-																						bool is_type_six;
-																						is_type_six = i_RM == 6;
-																						if (is_type_six)
+																						if (typeSelect == 6)
 																						{
 																							this.clear_type_mission[location_RM] = "AIRCRAFT";
 																							this.clear_total_mission[location_RM] = 8;
@@ -2086,16 +2026,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																				{
 																					this.xp_reward_mission[location_RM] = 0;
 																					this.cash_reward_mission[location_RM] = 5000;
-																					i_RM = this.mission_type_select[location_RM];
-																					bool is_type_four;
-																					is_type_four = i_RM == 4;
-																					if (!(is_type_four))
+																					typeSelect = this.mission_type_select[location_RM];
+																					if (typeSelect != 4)
 																					{
-																						if (!((i_RM == 5)))
+																						if (typeSelect != 5)
 																						{
-																							bool is_type_six;
-																							is_type_six = i_RM == 6;
-																							if (is_type_six)
+																							if (typeSelect == 6)
 																							{
 																								this.clear_type_mission[location_RM] = "AIRCRAFT";
 																								this.clear_total_mission[location_RM] = 8;
@@ -2197,16 +2133,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																					{
 																						this.xp_reward_mission[location_RM] = 0;
 																						this.cash_reward_mission[location_RM] = 5500;
-																						i_RM = this.mission_type_select[location_RM];
-																						bool is_type_four;
-																						is_type_four = i_RM == 4;
-																						if (!(is_type_four))
+																						typeSelect = this.mission_type_select[location_RM];
+																						if (typeSelect != 4)
 																						{
-																							if (!((i_RM == 5)))
+																							if (typeSelect != 5)
 																							{
-																								bool is_type_six;
-																								is_type_six = i_RM == 6;
-																								if (is_type_six)
+																								if (typeSelect == 6)
 																								{
 																									this.clear_type_mission[location_RM] = "AIRCRAFT";
 																									this.clear_total_mission[location_RM] = 8;
@@ -2311,16 +2243,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																						{
 																							this.xp_reward_mission[location_RM] = 0;
 																							this.cash_reward_mission[location_RM] = 6000;
-																							i_RM = this.mission_type_select[location_RM];
-																							bool is_type_four;
-																							is_type_four = i_RM == 4;
-																							if (!(is_type_four))
+																							typeSelect = this.mission_type_select[location_RM];
+																							if (typeSelect != 4)
 																							{
-																								if (!((i_RM == 5)))
+																								if (typeSelect != 5)
 																								{
-																									bool is_type_six;
-																									is_type_six = i_RM == 6;
-																									if (is_type_six)
+																									if (typeSelect == 6)
 																									{
 																										this.clear_type_mission[location_RM] = "AIRCRAFT";
 																										this.clear_total_mission[location_RM] = 10;
@@ -2431,16 +2359,12 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour
 																							// 8000 cash, the highest reward, with clear targets
 																							// of 12 snipers, 10 tanks or 10 aircraft.
 																							this.cash_reward_mission[location_RM] = 8000;
-																							i_RM = this.mission_type_select[location_RM];
-																							bool is_type_four;
-																							is_type_four = i_RM == 4;
-																							if (!(is_type_four))
+																							typeSelect = this.mission_type_select[location_RM];
+																							if (typeSelect != 4)
 																							{
-																								if (!((i_RM == 5)))
+																								if (typeSelect != 5)
 																								{
-																									bool is_type_six;
-																									is_type_six = i_RM == 6;
-																									if (is_type_six)
+																									if (typeSelect == 6)
 																									{
 																										this.clear_type_mission[location_RM] = "AIRCRAFT";
 																										this.clear_total_mission[location_RM] = 10;
