@@ -34,33 +34,29 @@ public class switch_stats_items : MonoBehaviour
 		// switch runs on only one frame.
 		if (Stuff.switched_button)
 		{
-			string a = Stuff.current_button;
-			if (a == "button_stats")
+			string buttonName = Stuff.current_button;
+			if (buttonName == "button_stats")
 			{
 				stats_list.SetActiveRecursively(true);
 				achieve_list.SetActiveRecursively(false);
-				int num = 80;
 				Vector3 localScale = stats_button.transform.localScale;
-				float num2;
 				// Only the y scale changes: 80 marks the active tab and 50 marks an inactive one.
 				// The x and z scales are kept.
-				localScale.y = (num2 = (float)num);
+				localScale.y = 80;
 				stats_button.transform.localScale = localScale;
-				int num3 = 50;
 				Vector3 localScale2 = achieve_button.transform.localScale;
-				float num4;
-				localScale2.y = (num4 = (float)num3);
+				localScale2.y = 50;
 				achieve_button.transform.localScale = localScale2;
 				Stuff.check_missions = true;
 				Stuff.switched_button = false;
 			}
 			else
 			{
-				if (!(a == "button_achievements"))
+				if (buttonName != "button_achievements")
 				{
-					if (!(a == "button_missionlog"))
+					if (buttonName != "button_missionlog")
 					{
-						if (!(a == "button_missions_B"))
+						if (buttonName != "button_missions_B")
 						{
 							// For an unknown button name the flag is not cleared, so the check
 							// repeats every frame until the button name or the flag changes.
@@ -70,15 +66,11 @@ public class switch_stats_items : MonoBehaviour
 						// both tabs and turn off check_missions.
 						stats_list.SetActiveRecursively(false);
 						achieve_list.SetActiveRecursively(false);
-						int num14 = 50;
 						Vector3 localScale7 = stats_button.transform.localScale;
-						float num15;
-						localScale7.y = (num15 = (float)num14);
+						localScale7.y = 50;
 						stats_button.transform.localScale = localScale7;
-						int num16 = 50;
 						Vector3 localScale8 = achieve_button.transform.localScale;
-						float num17;
-						localScale8.y = (num17 = (float)num16);
+						localScale8.y = 50;
 						achieve_button.transform.localScale = localScale8;
 						Stuff.check_missions = false;
 						Stuff.switched_button = false;
@@ -86,15 +78,11 @@ public class switch_stats_items : MonoBehaviour
 					}
 					stats_list.SetActiveRecursively(false);
 					achieve_list.SetActiveRecursively(false);
-					int num10 = 50;
 					Vector3 localScale5 = stats_button.transform.localScale;
-					float num11;
-					localScale5.y = (num11 = (float)num10);
+					localScale5.y = 50;
 					stats_button.transform.localScale = localScale5;
-					int num12 = 50;
 					Vector3 localScale6 = achieve_button.transform.localScale;
-					float num13;
-					localScale6.y = (num13 = (float)num12);
+					localScale6.y = 50;
 					achieve_button.transform.localScale = localScale6;
 					Stuff.check_missions = false;
 					Stuff.switched_button = false;
@@ -102,15 +90,11 @@ public class switch_stats_items : MonoBehaviour
 				}
 				stats_list.SetActiveRecursively(false);
 				achieve_list.SetActiveRecursively(true);
-				int num5 = 50;
 				Vector3 localScale3 = stats_button.transform.localScale;
-				float num6;
-				localScale3.y = (num6 = (float)num5);
+				localScale3.y = 50;
 				stats_button.transform.localScale = localScale3;
-				int num7 = 80;
 				Vector3 localScale4 = achieve_button.transform.localScale;
-				float num8;
-				localScale4.y = (num8 = (float)num7);
+				localScale4.y = 80;
 				achieve_button.transform.localScale = localScale4;
 				Stuff.check_missions = true;
 				Stuff.switched_button = false;

@@ -26,10 +26,8 @@ public class switch_stats_items_INFINITE : MonoBehaviour
 		achieve_button = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_stats/button_achievements/Background");
 		stats_list.SetActiveRecursively(false);
 		achieve_list.SetActiveRecursively(false);
-		int num = 80;
 		Vector3 localScale = stats_button.transform.localScale;
-		float num2;
-		localScale.y = (num2 = (float)num);
+		localScale.y = 80;
 		stats_button.transform.localScale = localScale;
 	}
 
@@ -39,24 +37,20 @@ public class switch_stats_items_INFINITE : MonoBehaviour
 		{
 			return;
 		}
-		string a = Stuff.current_button;
+		string buttonName = Stuff.current_button;
 		// For any other button name the flag is never cleared here, so it stays set for whichever
 		// handler deals with that name.
-		if (!(a == "button_stats"))
+		if (buttonName != "button_stats")
 		{
-			if (a == "button_achievements")
+			if (buttonName == "button_achievements")
 			{
 				stats_list.SetActiveRecursively(false);
 				achieve_list.SetActiveRecursively(true);
-				int num7 = 50;
 				Vector3 localScale3 = stats_button.transform.localScale;
-				float num8;
-				localScale3.y = (num8 = (float)num7);
+				localScale3.y = 50;
 				stats_button.transform.localScale = localScale3;
-				int num9 = 80;
 				Vector3 localScale4 = achieve_button.transform.localScale;
-				float num10;
-				localScale4.y = (num10 = (float)num9);
+				localScale4.y = 80;
 				achieve_button.transform.localScale = localScale4;
 				Stuff.check_missions = true;
 				Stuff.switched_button = false;
@@ -66,15 +60,11 @@ public class switch_stats_items_INFINITE : MonoBehaviour
 		{
 			stats_list.SetActiveRecursively(true);
 			achieve_list.SetActiveRecursively(false);
-			int num = 80;
 			Vector3 localScale = stats_button.transform.localScale;
-			float num2;
-			localScale.y = (num2 = (float)num);
+			localScale.y = 80;
 			stats_button.transform.localScale = localScale;
-			int num3 = 50;
 			Vector3 localScale2 = achieve_button.transform.localScale;
-			float num4;
-			localScale2.y = (num4 = (float)num3);
+			localScale2.y = 50;
 			achieve_button.transform.localScale = localScale2;
 			Stuff.check_missions = true;
 			Stuff.switched_button = false;
