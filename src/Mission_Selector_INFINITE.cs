@@ -104,35 +104,35 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 	public void LocationMissionText(object location_ID)
 	{
 		// location_ID indexes every MG mission array, so it must lie within each of them.
-		string a = MG.type_mission[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(location_ID)];
-		if (a == "WAVE")
+		string missionType = MG.type_mission[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(location_ID)];
+		if (missionType == "WAVE")
 		{
 			label.text = Language.Get("MAP_ELIMINATE");
 		}
 		else
 		{
-			if (a == "CLEAR")
+			if (missionType == "CLEAR")
 			{
-				string b = MG.clear_type_mission[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(location_ID)];
-				if (b == "SNIPER")
+				string clearType = MG.clear_type_mission[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(location_ID)];
+				if (clearType == "SNIPER")
 				{
 					title_target_type = Language.Get("MAP_SNIPERS");
 				}
 				else
 				{
-					if (b == "VEHICLE")
+					if (clearType == "VEHICLE")
 					{
 						title_target_type = Language.Get("MAP_TANKS");
 					}
 					else
 					{
-						if (b == "AIRCRAFT")
+						if (clearType == "AIRCRAFT")
 						{
 							title_target_type = Language.Get("MAP_AIRCRAFT");
 						}
 						else
 						{
-							if (b == "MECH")
+							if (clearType == "MECH")
 							{
 								title_target_type = Language.Get("MAP_ROBOTS");
 							}
@@ -144,19 +144,19 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				if (a == "TIME")
+				if (missionType == "TIME")
 				{
 					label.text = Language.Get("MAP_SURVIVE");
 				}
 				else
 				{
-					if (a == "DEFEND")
+					if (missionType == "DEFEND")
 					{
 						label.text = Language.Get("MAP_DEFEND");
 					}
 					else
 					{
-						if (a == "BOSS")
+						if (missionType == "BOSS")
 						{
 							label.text = Language.Get("MAP_BOSSATTACK");
 						}
@@ -169,59 +169,58 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 	public void OnClick()
 	{
 		mission_selected = false;
-		int a = location_ID;
 		// Locations 0 to 7 each map to a fixed level scene; any other ID shows an error title and
 		// leaves Stuff.location unchanged.
-		if (a == 0)
+		if (location_ID == 0)
 		{
 			Stuff.location = "postapo_cam4_level";
 			title.text = Language.Get("STATS_MISSIONS_BOMBEDZONE") + " - " + label.text;
 		}
 		else
 		{
-			if (a == 1)
+			if (location_ID == 1)
 			{
 				Stuff.location = "scifi_cam1_level";
 				title.text = Language.Get("STATS_MISSIONS_STEELCITY") + " - " + label.text;
 			}
 			else
 			{
-				if (a == 2)
+				if (location_ID == 2)
 				{
 					Stuff.location = "postapo_cam1_level";
 					title.text = Language.Get("STATS_MISSIONS_CITY") + " - " + label.text;
 				}
 				else
 				{
-					if (a == 3)
+					if (location_ID == 3)
 					{
 						Stuff.location = "rockspack_cam1_level";
 						title.text = Language.Get("STATS_MISSIONS_MOUNTAINTOP") + " - " + label.text;
 					}
 					else
 					{
-						if (a == 4)
+						if (location_ID == 4)
 						{
 							Stuff.location = "afghan_cam1_level";
 							title.text = Language.Get("STATS_MISSIONS_DEATHVALLEY") + " - " + label.text;
 						}
 						else
 						{
-							if (a == 5)
+							if (location_ID == 5)
 							{
 								Stuff.location = "postapo_cam2_level";
 								title.text = Language.Get("STATS_MISSIONS_OLDCITY") + " - " + label.text;
 							}
 							else
 							{
-								if (a == 6)
+								if (location_ID == 6)
 								{
 									Stuff.location = "indenv_cam1_level";
 									title.text = Language.Get("STATS_MISSIONS_FACTORYALLEY") + " - " + label.text;
 								}
 								else
 								{
-									if (a == 7)
+									if (location_ID == 7)
 									{
 										Stuff.location = "scifi_cam2_level";
 										title.text = Language.Get("STATS_MISSIONS_ALIENFORTRESS") + " - " + label.text;
@@ -245,8 +244,8 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 		// can be reached.
 		if (Stuff.mission_type == "CLEAR")
 		{
-			string b = Stuff.clear_type;
-			if (b == "SNIPER")
+			string clearType = Stuff.clear_type;
+			if (clearType == "SNIPER")
 			{
 				if (Stuff.snipers_onscreen <= 0 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Stuff.snipers_onscreen, null))
 				{
@@ -255,7 +254,7 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				if (b == "VEHICLE")
+				if (clearType == "VEHICLE")
 				{
 					if (Stuff.vehicles_onscreen <= 0 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Stuff.vehicles_onscreen, null))
 					{
@@ -264,7 +263,7 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					if (b == "AIRCRAFT")
+					if (clearType == "AIRCRAFT")
 					{
 						if (Stuff.aircraft_onscreen <= 0 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Stuff.aircraft_onscreen, null))
 						{
