@@ -23,21 +23,21 @@ public partial class The_Mission_Generator : MonoBehaviour
 		if(Stuff.boss_mission_count > 3)
 		{
 			
-			// mission_shown, type_mission and the three mapicon arrays are all indexed by i, so
-			// each must hold at least total_location_amount entries.
-			for(int i=0;i<total_location_amount;i++)//setup boss location
+			// mission_shown, type_mission and the three mapicon arrays are all indexed by location,
+			// so each must hold at least total_location_amount entries.
+			for(int location=0;location<total_location_amount;location++)//setup boss location
 			{
-				if(mission_shown[i] == 2)
+				if(mission_shown[location] == 2)
 				{
 					// When several locations have mission_shown equal to 2, every one of them is
 					// relabelled and turned red. boss_location keeps only the last matching index,
 					// so only that one receives the level settings below. If no location matches,
 					// boss_location keeps whatever value it had before this call, and the switch
 					// writes into that slot.
-					boss_location = i;
+					boss_location = location;
 					// This tag is written for every matching location, not only the one that ends
 					// up in boss_location.
-					type_mission[i]="BOSS";
+					type_mission[location]="BOSS";
 				
 					// The path is built by plain concatenation, so index 3 gives "location_03" and
 					// index 12 gives "location_012". The grid children must be named to match.
@@ -45,13 +45,13 @@ public partial class The_Mission_Generator : MonoBehaviour
 					// matches. In that case GetComponent throws before the icons or any mission
 					// value are set. If the object has no UILabel, the as cast gives null and the
 					// text assignment throws instead.
-					boss_label=GameObject.Find("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0"+i+"/Label").GetComponent(typeof(UILabel))as UILabel;
+					boss_label=GameObject.Find("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0"+location+"/Label").GetComponent(typeof(UILabel))as UILabel;
 					boss_label.text = Language.Get("MAP_BOSSATTACK");
 					// Blue and orange are switched off and red switched on, so exactly one of the
 					// three icons shows for a boss location.
-					mapicon_blue[i].SetActive(false);
-					mapicon_orange[i].SetActive(false);
-					mapicon_red[i].SetActive(true);
+					mapicon_blue[location].SetActive(false);
+					mapicon_orange[location].SetActive(false);
+					mapicon_red[location].SetActive(true);
 				
 				}
 			
