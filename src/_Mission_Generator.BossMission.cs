@@ -41,7 +41,7 @@ public partial class _Mission_Generator : MonoBehaviour
                     // ".../UIGrid/location_012/Label". GameObject.Find returns null when no object
                     // matches, and GetComponent on that null then throws. The scene names must
                     // follow this pattern for every index that can hold a 2.
-                    boss_label = GameObject.Find(("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0" + location + "/Label")).GetComponent(typeof(UILabel)) as UILabel;
+                    boss_label = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0" + location + "/Label").GetComponent(typeof(UILabel)) as UILabel;
                     boss_label.text = Language.Get("MAP_BOSSATTACK");
                     // mapicon_blue, mapicon_orange and mapicon_red are indexed by the same
                     // location as mission_shown, so each needs at least as many entries. Blue and
