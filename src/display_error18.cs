@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Money label. It shows the value only while the value agrees with both paired check entries.
@@ -16,7 +15,7 @@ public class display_error18 : MonoBehaviour
         // money 100 needs b4 = 12447 and b5 = 16687.
         if (Stuff.mg_player_array[10] == Stuff.mg_bin_array[4]/9-1283 && Stuff.mg_player_array[10] == (Stuff.mg_bin_array[5]-15987)/7)
         {
-            this_label.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[10]);
+            this_label.text = string.Empty + Stuff.mg_player_array[10];
         }
         else
         {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Gold label, using the same paired-check scheme as money but with its own constants.
@@ -16,7 +15,7 @@ public class display_hex128 : MonoBehaviour
         // b10 = 2893.
         if (Stuff.mg_player_array[11] == Stuff.mg_bin_array[7]/6-1457 && Stuff.mg_player_array[11] == (Stuff.mg_bin_array[10]-2763)/13)
         {
-            this_label.text = RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[11]);
+            this_label.text = string.Empty + Stuff.mg_player_array[11];
         }
         else
         {

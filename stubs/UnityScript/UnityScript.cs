@@ -2,26 +2,10 @@
 using System;
 using System.Globalization;
 
-namespace Boo.Lang
-{
-	/// <summary>Only the namespace is used by the scripts.</summary>
-	public static class Builtins
-	{
-	}
-}
-
 namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		static string Text(object o) => Convert.ToString(o, CultureInfo.InvariantCulture) ?? "";
-
-		public static string op_Addition(string lhs, string rhs) => lhs + rhs;
-
-		public static string op_Addition(string lhs, object rhs) => lhs + Text(rhs);
-
-		public static string op_Addition(object lhs, string rhs) => Text(lhs) + rhs;
-
 		/// <summary>Numbers compare by value whatever their type; null equals only null.</summary>
 		public static bool EqualityOperator(object lhs, object rhs)
 		{
@@ -44,10 +28,5 @@ namespace UnityScript.Lang
 	public static class UnityBuiltins
 	{
 		public static int parseInt(string value) => int.Parse(value, CultureInfo.InvariantCulture);
-	}
-
-	public static class Extensions
-	{
-		public static int get_length(Array array) => array.Length;
 	}
 }
