@@ -33,7 +33,7 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 	
 	public void Start()
 	{
-		StartCoroutine_Auto(Show_CurrentMission());
+		StartCoroutine(Show_CurrentMission());
 	}
 	
 	public void Update()
@@ -42,7 +42,7 @@ public class Mission_Selector_Infinite : UnityEngine.MonoBehaviour
 		{
 			// Update starts this coroutine every frame while the flag is set, so several can run
 			// at once.
-			StartCoroutine_Auto(Show_CurrentMission());
+			StartCoroutine(Show_CurrentMission());
 		}
 	}
 	

@@ -50,9 +50,9 @@ public class NGUI_setup_script : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Start()
     {
-        this.StartCoroutine_Auto(this.SetButtons());
+        this.StartCoroutine(this.SetButtons());
         yield return new WaitForSeconds(2);
-        this.StartCoroutine_Auto(this.SetButtons());
+        this.StartCoroutine(this.SetButtons());
     }
     public virtual System.Collections.IEnumerator SetButtons()
     {

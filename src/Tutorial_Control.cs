@@ -281,9 +281,9 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         this.input_aim.id = string.Empty;
         this.input_reload.id = string.Empty;
         this.input_switchweapon.id = string.Empty;
-        this.StartCoroutine_Auto(this.Step_005());
+        this.StartCoroutine(this.Step_005());
         // FadeSounds runs alongside the intro and lowers the music while the first prompts play.
-        this.StartCoroutine_Auto(this.FadeSounds());
+        this.StartCoroutine(this.FadeSounds());
     }
 
     /// <summary>
@@ -312,7 +312,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
             this.Step_020_end = true;
             this.player.health = 100;
             this.arrow_medkit.SetActive(false);
-            this.StartCoroutine_Auto(this.Step_030());
+            this.StartCoroutine(this.Step_030());
         }
         if (this.Step_030_start) {
             // Unity reports localEulerAngles between 0 and 360. Any turn of more than 2 degrees
@@ -320,7 +320,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
             // Step_030_start is cleared so Step_040 starts only once.
             if (((this.player_transform.transform.localEulerAngles.y > 2) || !(this.player_transform.transform.localEulerAngles.y >= -2))) {
                 this.Step_030_start = false;
-                this.StartCoroutine_Auto(this.Step_040());
+                this.StartCoroutine(this.Step_040());
             }
         }
         if (this.firebutton_pushed && !this.Step_040_end) {
@@ -331,14 +331,14 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         // The second infantry kill ends the shooting lesson and starts the reload lesson.
         if ((this.Step_050_start && (!this.Step_050_end && (Stuff.level_infantry_kills == 2)))) {
             this.Step_050_end = true;
-            this.StartCoroutine_Auto(this.Step_070());
+            this.StartCoroutine(this.Step_070());
         }
         // This runs in the same frame that Step_050_end is set. Raising the counter to 3 makes the
         // "good kill" line play only once. It also satisfies the kills == 3 check that Step_080
         // waits for.
         if ((Stuff.level_infantry_kills == 2) && this.Step_050_end) {
             Stuff.level_infantry_kills = 3;
-            this.StartCoroutine_Auto(this.Step_065());
+            this.StartCoroutine(this.Step_065());
         }
         // Hides the reload arrow, whether the button was pressed after Step_070 showed it or
         // before.
@@ -354,33 +354,33 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         // player is still on the reload prompt.
         if ((this.Step_070_end && ((Stuff.level_infantry_kills == 3) && !this.Step_080_start))) {
             this.Step_080_start = true;
-            this.StartCoroutine_Auto(this.Step_080());
+            this.StartCoroutine(this.Step_080());
         }
         if (this.crouch_pushed && !this.Step_080_end) {
             this.Step_080_end = true;
             this.arrow_crouch.SetActive(false);
-            this.StartCoroutine_Auto(this.Step_090());
+            this.StartCoroutine(this.Step_090());
         }
         if (this.aim_pushed && !this.Step_090_end) {
             this.Step_090_end = true;
             this.arrow_aim.SetActive(false);
-            this.StartCoroutine_Auto(this.Step_095());
+            this.StartCoroutine(this.Step_095());
         }
         // The counter is raised to 2 right away so this block fires once, even though the kill
         // stays counted.
         if (Stuff.level_sniper_kills == 1) {
             Stuff.level_sniper_kills = 2;
-            this.StartCoroutine_Auto(this.Step_100());
+            this.StartCoroutine(this.Step_100());
         }
         if (this.airstrike_pushed && !this.Step_100_end) {
             this.Step_100_end = true;
             this.arrow_airstrike.SetActive(false);
-            this.StartCoroutine_Auto(this.Step_110());
+            this.StartCoroutine(this.Step_110());
         }
         // Same latch for the tank: 1 becomes 2, so Step_120 starts only once.
         if (Stuff.level_vehicle_kills == 1) {
             Stuff.level_vehicle_kills = 2;
-            this.StartCoroutine_Auto(this.Step_120());
+            this.StartCoroutine(this.Step_120());
         }
         if (!this.reached_bottom_of_update) {
             this.reached_bottom_of_update = true;
@@ -393,7 +393,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
     /// the 1s point, so it destroys the overlay at about 5.5s, after the fade has finished.
     /// </summary>
     public virtual System.Collections.IEnumerator Step_005() {
-        this.StartCoroutine_Auto(this.tutorial_airstrike.IntroBombs());
+        this.StartCoroutine(this.tutorial_airstrike.IntroBombs());
         yield return new UnityEngine.WaitForSeconds(1F);
         this.playeranim.animation.Play("get_up_start");
         iTween.FadeTo(this.fade_black, iTween.Hash(new object[] {
@@ -405,7 +405,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
                     1,
                     "easetype",
                     iTween.EaseType.easeInOutSine}));
-        this.StartCoroutine_Auto(this.Step_010());
+        this.StartCoroutine(this.Step_010());
     }
 
     public virtual System.Collections.IEnumerator Step_010() {
@@ -490,7 +490,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         this.arrow_shoot.SetActive(true);
         this.shoot_button.SetActive(true);
         this.input_fire1.id = "Fire1";
-        this.StartCoroutine_Auto(this.ngui_setup.SetupControls());
+        this.StartCoroutine(this.ngui_setup.SetupControls());
         yield return new UnityEngine.WaitForSeconds(2F);
         this.audio.clip = this.I_shortbursts;
         this.subtitle.text = Language.Get("TUTORIAL_SHORTBURST");
@@ -550,7 +550,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         this.reload_button.SetActive(true);
         this.arrow_reload.SetActive(true);
         this.input_reload.id = "Reload";
-        this.StartCoroutine_Auto(this.ngui_setup.SetupControls());
+        this.StartCoroutine(this.ngui_setup.SetupControls());
         // Buys ammo on the player's behalf by calling the in-game buy-ammo handler directly, so
         // the reload that follows has ammo to load.
         this.buyammo_ingame.OnClick();
@@ -579,7 +579,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         this.arrow_crouch.SetActive(true);
         this.crouch_button.SetActive(true);
         this.input_crouch.id = "Crouch";
-        this.StartCoroutine_Auto(this.ngui_setup.SetupControls());
+        this.StartCoroutine(this.ngui_setup.SetupControls());
     }
 
     public virtual System.Collections.IEnumerator Step_090() {
@@ -596,7 +596,7 @@ public class Tutorial_Control : UnityEngine.MonoBehaviour {
         this.arrow_aim.SetActive(true);
         this.aim_button.SetActive(true);
         this.input_aim.id = "Aim";
-        this.StartCoroutine_Auto(this.ngui_setup.SetupControls());
+        this.StartCoroutine(this.ngui_setup.SetupControls());
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 		playeranim.animation.Play("get_up_start");
 		// Fades the black overlay to alpha 0 over 3 s after a 1 s delay.
 		iTween.FadeTo(fade_black, iTween.Hash("alpha", 0, "time", 3, "delay", 1, "easetype", iTween.EaseType.easeInOutSine));
-		StartCoroutine_Auto(Step_010());
+		StartCoroutine(Step_010());
 	}
 
 	public virtual System.Collections.IEnumerator Step_010()
@@ -97,7 +97,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 		// picked up. The crouch and aim steps repeat this.
 		input_fire1.id = "Fire1";
 		input_reload.id = "Reload";
-		StartCoroutine_Auto(ngui_setup.SetupControls());
+		StartCoroutine(ngui_setup.SetupControls());
 		yield return new WaitForSeconds(2f);
 		audio.clip = I_shortbursts;
 		subtitle.text = Language.Get("TUTORIAL_SHORTBURST");
@@ -179,7 +179,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 		arrow_crouch.SetActive(true);
 		crouch_button.SetActive(true);
 		input_crouch.id = "Crouch";
-		StartCoroutine_Auto(ngui_setup.SetupControls());
+		StartCoroutine(ngui_setup.SetupControls());
 	}
 
 	public virtual System.Collections.IEnumerator Step_090()
@@ -197,7 +197,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 		arrow_aim.SetActive(true);
 		aim_button.SetActive(true);
 		input_aim.id = "Aim";
-		StartCoroutine_Auto(ngui_setup.SetupControls());
+		StartCoroutine(ngui_setup.SetupControls());
 	}
 
 	public virtual System.Collections.IEnumerator Step_095()
@@ -413,8 +413,8 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 		input_aim.id = string.Empty;
 		input_reload.id = string.Empty;
 		input_switchweapon.id = string.Empty;
-		StartCoroutine_Auto(Step_005());
-		StartCoroutine_Auto(FadeSounds());
+		StartCoroutine(Step_005());
+		StartCoroutine(FadeSounds());
 	}
 
 	public virtual void Update()
@@ -448,7 +448,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 				Step_020_end = true;
 				player.health = 100;
 				arrow_medkit.SetActive(false);
-				StartCoroutine_Auto(Step_030());
+				StartCoroutine(Step_030());
 			}
 		}
 		// Movement step - wait for player to turn the view
@@ -459,7 +459,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 			if (player_transform.transform.localEulerAngles.y > 2.0f || player_transform.transform.localEulerAngles.y < -2.0f)
 			{
 				Step_030_start = false;
-				StartCoroutine_Auto(Step_040());
+				StartCoroutine(Step_040());
 			}
 		}
 		// Fire button step
@@ -482,7 +482,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 				if (!Step_050_end)
 				{
 					Step_050_end = true;
-					StartCoroutine_Auto(Step_060());
+					StartCoroutine(Step_060());
 				}
 			}
 		}
@@ -492,7 +492,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 			if (Step_050_end)
 			{
 				Stuff.level_infantry_kills = 3;
-				StartCoroutine_Auto(Step_065());
+				StartCoroutine(Step_065());
 			}
 		}
 		// Buyammo step
@@ -502,7 +502,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 			{
 				Step_060_end = true;
 				arrow_buyammo.SetActive(false);
-				StartCoroutine_Auto(Step_070());
+				StartCoroutine(Step_070());
 			}
 		}
 		// Reload step
@@ -530,7 +530,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 				if (!Step_080_start)
 				{
 					Step_080_start = true;
-					StartCoroutine_Auto(Step_080());
+					StartCoroutine(Step_080());
 				}
 			}
 		}
@@ -541,7 +541,7 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 			{
 				Step_080_end = true;
 				arrow_crouch.SetActive(false);
-				StartCoroutine_Auto(Step_090());
+				StartCoroutine(Step_090());
 			}
 		}
 		// Aim step
@@ -551,14 +551,14 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 			{
 				Step_090_end = true;
 				arrow_aim.SetActive(false);
-				StartCoroutine_Auto(Step_095());
+				StartCoroutine(Step_095());
 			}
 		}
 		// Wait for player to take out sniper, start new step
 		if (Stuff.level_sniper_kills == 1)
 		{
 			Stuff.level_sniper_kills = 2;
-			StartCoroutine_Auto(Step_100());
+			StartCoroutine(Step_100());
 		}
 		if (airstrike_pushed)
 		{
@@ -566,14 +566,14 @@ public class Tutorial_Control_ES1_original : MonoBehaviour
 			{
 				Step_100_end = true;
 				arrow_airstrike.SetActive(false);
-				StartCoroutine_Auto(Step_110());
+				StartCoroutine(Step_110());
 			}
 		}
 		// Same one-shot pattern: a single vehicle kill moves the count to 2 and starts the ending.
 		if (Stuff.level_vehicle_kills == 1)
 		{
 			Stuff.level_vehicle_kills = 2;
-			StartCoroutine_Auto(Step_120());
+			StartCoroutine(Step_120());
 		}
 		// Only becomes true once Update has run to the end at least once.
 		if (!reached_bottom_of_update)
