@@ -60,11 +60,11 @@ public class PlayerHealth : MonoBehaviour
 	/// helmet, and what they cannot hold comes off health. At zero health the player dies and is
 	/// frozen.
 	/// </summary>
-	public virtual void ApplyDamagetoPlayer(object[] damage_info)
+	public virtual void ApplyDamagetoPlayer(object[] hit)
 	{
 		if (Missile_Attack || player_death.dead)
 			return;
-		float damage = System.Convert.ToSingle(damage_info[0]);
+		float damage = System.Convert.ToSingle(hit[0]);
 		float taken = Mathf.Clamp(damage, 0, armor_hitpoints);
 		armor_hitpoints -= taken;
 		damage -= taken;
