@@ -9,8 +9,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 4: money and gold labels (J9), daily bonus (J10), weekend sale (J11), ads at scene load
-/// (J12), downloads (J13), debug overlays and cheats (J14), then the rules they rest on.
+/// Money and gold labels, daily bonus, weekend sale, ads at scene load, downloads, debug overlays
+/// and cheats, then the rules they rest on.
 /// </summary>
 public class BalanceBonusAdsTests : Scene
 {
@@ -126,7 +126,6 @@ public class BalanceBonusAdsTests : Scene
 		}
 	}
 
-	// J9
 	[Fact]
 	public void Money_and_gold_labels_show_the_balance_and_blank_restore_and_report_a_tampered_one()
 	{
@@ -148,7 +147,6 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal("10", gold.text);
 	}
 
-	// J10
 	[Fact]
 	public void A_new_day_shows_the_calendar_pays_the_days_reward_moves_the_streak_on_and_saves()
 	{
@@ -176,7 +174,6 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal(Vector3.zero, close.sale_panel.transform.localPosition);
 	}
 
-	// J11
 	[Fact]
 	public void The_sale_shows_its_prices_on_a_Saturday_and_hides_its_panel_on_a_weekday()
 	{
@@ -196,7 +193,6 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal(Vector3.zero, sale.sale_prices[0].transform.localScale);
 	}
 
-	// J12
 	[Fact]
 	public void An_ad_due_at_scene_load_is_asked_of_the_ad_stand_ins_shows_nothing_and_moves_the_counters_on()
 	{
@@ -211,7 +207,6 @@ public class BalanceBonusAdsTests : Scene
 		Assert.True(Stuff.chartboost_ad_toggle);
 	}
 
-	// J13
 	[Fact]
 	public void Downloads_come_from_the_local_server_into_the_code_and_the_exit_screens_game()
 	{
@@ -238,7 +233,6 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal(3, server.requested.Count);
 	}
 
-	// J14
 	[Fact]
 	public void Debug_labels_show_the_values_they_name_and_the_cheats_change_them()
 	{
@@ -341,7 +335,7 @@ public class BalanceBonusAdsTests : Scene
 		Assert.Equal(new[] { 1, 1 * 23 }, new[] { Stuff.equip[3], Stuff.equip[23] });
 	}
 
-	// J40: the next launch loads the save, so the same day pays no second bonus and the war map
+	// The next launch loads the save, so the same day pays no second bonus and the war map
 	// plays no first-launch subtitles.
 	[Fact]
 	public void A_relaunch_loads_the_saved_player_and_the_same_day_pays_no_second_bonus()

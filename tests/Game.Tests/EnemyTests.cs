@@ -10,7 +10,6 @@ using Xunit;
 /// </summary>
 public class EnemyTests : Scene
 {
-	// J35
 	[Fact]
 	public void Spawners_wait_for_the_go_then_fill_their_points_and_paths_up_to_the_cap_and_call_the_radio()
 	{
@@ -59,7 +58,6 @@ public class EnemyTests : Scene
 		NoErrors();
 	}
 
-	// J36
 	[Fact]
 	public void Soldier_runs_to_a_free_position_and_a_head_shot_kills_it_credits_the_kill_and_frees_its_place()
 	{
@@ -96,7 +94,6 @@ public class EnemyTests : Scene
 		NoErrors();
 	}
 
-	// J37
 	[Fact]
 	public void Tank_smokes_at_half_health_then_blows_up_credits_the_kill_and_frees_its_path()
 	{
@@ -132,7 +129,6 @@ public class EnemyTests : Scene
 		NoErrors();
 	}
 
-	// J34
 	[Fact]
 	public void Defend_waves_walk_their_paths_the_points_bar_follows_them_and_the_mission_fails_at_the_cap()
 	{
@@ -635,7 +631,7 @@ public class EnemyTests : Scene
 		NoErrors();
 	}
 
-	// J14: the aircraft health overlay
+	// The aircraft health overlay
 	[Fact]
 	public void Aircraft_health_overlay_shows_the_idle_aircrafts_hit_points()
 	{

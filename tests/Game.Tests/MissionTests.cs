@@ -89,7 +89,7 @@ public class MissionTests : Scene
 		return m;
 	}
 
-	// J35, the older infantry spawner
+	// The older infantry spawner
 	[Fact]
 	public void Older_infantry_spawner_starts_after_two_seconds_and_spawns_tinted_soldiers_one_a_wait_up_to_its_cap()
 	{

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The store (jobs J15 to J21): navigation, item details, buying, ammo, the level-up jump, videos, receipts.</summary>
+/// <summary>The store: navigation, item details, buying, ammo, the level-up jump, videos, receipts.</summary>
 public class StoreTests : Scene
 {
 	const string W = "UI_Root/Camera/Anchor/Window_Root/";

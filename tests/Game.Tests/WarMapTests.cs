@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The war map (J23, J24), the stats screen (J25) and the level-up screen (J26).</summary>
+/// <summary>The war map, the stats screen and the level-up screen.</summary>
 public class WarMapTests : Scene
 {
 	static readonly string[] Scenes = { "postapo_cam4_level", "scifi_cam1_level", "postapo_cam1_level", "rockspack_cam1_level", "afghan_cam1_level", "postapo_cam2_level", "indenv_cam1_level", "scifi_cam2_level" };
