@@ -377,16 +377,16 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // buttons untouched and the check runs again each frame.
         if (!back_button_set)
         {
-            string a;
-            if ((a = store_back_button) != null)
+            string back_target;
+            if ((back_target = store_back_button) != null)
             {
-                if (a == "Panel_buttons")
+                if (back_target == "Panel_buttons")
                 {
                     back_button_set = true;
                     back_button_default.SetActiveRecursively(true);
                     back_button_mission.SetActiveRecursively(false);
                 }
-                else if (a == "Panel_mission")
+                else if (back_target == "Panel_mission")
                 {
                     back_button_set = true;
                     back_button_default.SetActiveRecursively(false);
@@ -411,10 +411,10 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         // so backing out leaves it empty. Each branch clears the click flag so it runs once.
         if (Stuff.inventory_button_clicked)
         {
-            string a;
-            if ((a = Stuff.inventory_slot) != null)
+            string slot;
+            if ((slot = Stuff.inventory_slot) != null)
             {
-                if (a == "Select Weapon 1")
+                if (slot == "Select Weapon 1")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(true);
@@ -429,7 +429,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Select Weapon 2")
+                else if (slot == "Select Weapon 2")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(true);
@@ -442,7 +442,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Select Armor")
+                else if (slot == "Select Armor")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -464,7 +464,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     hitpoints_armor_label.text = string.Empty;
                     repair_armor_button.SetActive(false);
                 }
-                else if (a == "Select Helmet")
+                else if (slot == "Select Helmet")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -482,7 +482,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     hitpoints_helmet_label.text = string.Empty;
                     repair_helmet_button.SetActive(false);
                 }
-                else if (a == "Tech 1")
+                else if (slot == "Tech 1")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -497,7 +497,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Tech 2")
+                else if (slot == "Tech 2")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -510,7 +510,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Tech 3")
+                else if (slot == "Tech 3")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -523,7 +523,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Tech 4")
+                else if (slot == "Tech 4")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -536,7 +536,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Tech 5")
+                else if (slot == "Tech 5")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -549,7 +549,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Select NonStop")
+                else if (slot == "Select NonStop")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -562,7 +562,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Select Equip 1")
+                else if (slot == "Select Equip 1")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -577,7 +577,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Select Equip 2")
+                else if (slot == "Select Equip 2")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -590,7 +590,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Select Equip 3")
+                else if (slot == "Select Equip 3")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -603,7 +603,7 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                     UpdateInventory();
                     Stuff.inventory_button_clicked = false;
                 }
-                else if (a == "Select Equip 4")
+                else if (slot == "Select Equip 4")
                 {
                     inventory_window.SetActiveRecursively(true);
                     gun_inventory.SetActiveRecursively(false);
@@ -660,17 +660,17 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 // store_category. For "sho", armor_ID keeps its last value.
                 armor_category = Stuff.inventory_item.Substring(0, 3);
                 object_ID = UnityBuiltins.parseInt(Stuff.inventory_item.Substring(3));
-                string a;
-                if ((a = armor_category) != null)
+                string category;
+                if ((category = armor_category) != null)
                 {
-                    if (a == "arm")
+                    if (category == "arm")
                     {
                         // Armor catalogue IDs follow the guns at offset 35. For example, "arm4"
                         // gives 39, and helmets start at offset 48, so "hel4" gives 52.
                         armor_ID = object_ID + 35;
                         Stuff.store_category = "armor";
                     }
-                    else if (a == "hel")
+                    else if (category == "hel")
                     {
                         armor_ID = object_ID + 48;
                         Stuff.store_category = "helmets";
@@ -682,118 +682,118 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 // together.
                 if ((armor_category == "arm" && Stuff.items_list[armor_ID] == "qv3" && Stuff.items_check[armor_ID] == "4a7") || ((armor_category == "hel" && Stuff.items_list[armor_ID] == "b8l" && Stuff.items_check[armor_ID] == "9i8") || (armor_category == "sho" && Stuff.items_list[armor_ID] == "xqh" && Stuff.items_check[armor_ID] == "q8m")))
                 {
-                    string a2;
-                    if ((a2 = Stuff.inventory_item) != null)
+                    string item;
+                    if ((item = Stuff.inventory_item) != null)
                     {
                         // These hand-tuned scale and offset pairs must match the tables in
                         // CheckForLoadout, or an item will jump in size between being picked and
                         // the screen reopening.
-                        if (a2 == "arm1")
+                        if (item == "arm1")
                         {
                             picture_scale = new Vector2(179f, 288.5f);
                             picture_trans = new Vector3(0f, 5f, -10f);
                         }
-                        else if (a2 == "arm2")
+                        else if (item == "arm2")
                         {
                             picture_scale = new Vector2(179f, 288.5f);
                             picture_trans = new Vector3(0f, 5f, -10f);
                         }
-                        else if (a2 == "arm3")
+                        else if (item == "arm3")
                         {
                             picture_scale = new Vector2(201f, 279f);
                             picture_trans = new Vector3(-3f, 20f, -10f);
                         }
-                        else if (a2 == "arm4")
+                        else if (item == "arm4")
                         {
                             picture_scale = new Vector2(293f, 279f);
                             picture_trans = new Vector3(-21f, 26f, -10f);
                         }
-                        else if (a2 == "arm5")
+                        else if (item == "arm5")
                         {
                             picture_scale = new Vector2(301f, 273f);
                             picture_trans = new Vector3(-10f, 31f, -10f);
                         }
-                        else if (a2 == "arm6")
+                        else if (item == "arm6")
                         {
                             picture_scale = new Vector2(296f, 306f);
                             picture_trans = new Vector3(-17f, 4.3f, -10f);
                         }
-                        else if (a2 == "arm7")
+                        else if (item == "arm7")
                         {
                             picture_scale = new Vector2(292f, 362f);
                             picture_trans = new Vector3(-8f, 0f, -10f);
                         }
-                        else if (a2 == "arm8")
+                        else if (item == "arm8")
                         {
                             picture_scale = new Vector2(335f, 326f);
                             picture_trans = new Vector3(1f, 8f, -10f);
                         }
-                        else if (a2 == "arm9")
+                        else if (item == "arm9")
                         {
                             picture_scale = new Vector2(300f, 353f);
                             picture_trans = new Vector3(-9f, 3f, -10f);
                         }
-                        else if (a2 == "arm10")
+                        else if (item == "arm10")
                         {
                             picture_scale = new Vector2(292f, 362f);
                             picture_trans = new Vector3(-8f, 0f, -10f);
                         }
-                        else if (a2 == "arm11")
+                        else if (item == "arm11")
                         {
                             picture_scale = new Vector2(335f, 326f);
                             picture_trans = new Vector3(1f, 8f, -10f);
                         }
-                        else if (a2 == "hel1")
+                        else if (item == "hel1")
                         {
                             picture_scale = new Vector2(155f, 78f);
                             picture_trans = new Vector3(1.5f, 38.5f, -10f);
                         }
-                        else if (a2 == "hel2")
+                        else if (item == "hel2")
                         {
                             picture_scale = new Vector2(112f, 76f);
                             picture_trans = new Vector3(-2.3f, 41.5f, -10f);
                         }
-                        else if (a2 == "hel3")
+                        else if (item == "hel3")
                         {
                             picture_scale = new Vector2(129f, 76f);
                             picture_trans = new Vector3(-0.4f, 35.7f, -10f);
                         }
-                        else if (a2 == "hel4")
+                        else if (item == "hel4")
                         {
                             picture_scale = new Vector2(137f, 111f);
                             picture_trans = new Vector3(12.4f, 15.8f, -10f);
                         }
-                        else if (a2 == "hel5")
+                        else if (item == "hel5")
                         {
                             picture_scale = new Vector2(143f, 116f);
                             picture_trans = new Vector3(3.9f, 25.9f, -10f);
                         }
-                        else if (a2 == "hel6")
+                        else if (item == "hel6")
                         {
                             picture_scale = new Vector2(115f, 158f);
                             picture_trans = new Vector3(0.8f, -4f, -10f);
                         }
-                        else if (a2 == "hel7")
+                        else if (item == "hel7")
                         {
                             picture_scale = new Vector2(114f, 154f);
                             picture_trans = new Vector3(1.5f, -3.1f, -10f);
                         }
-                        else if (a2 == "hel8")
+                        else if (item == "hel8")
                         {
                             picture_scale = new Vector2(121f, 151f);
                             picture_trans = new Vector3(4f, -2f, -10f);
                         }
-                        else if (a2 == "hel9")
+                        else if (item == "hel9")
                         {
                             picture_scale = new Vector2(116f, 155.5f);
                             picture_trans = new Vector3(1.9f, -2.8f, -10f);
                         }
-                        else if (a2 == "hel10")
+                        else if (item == "hel10")
                         {
                             picture_scale = new Vector2(114f, 154f);
                             picture_trans = new Vector3(1.5f, -3.1f, -10f);
                         }
-                        else if (a2 == "hel11")
+                        else if (item == "hel11")
                         {
                             picture_scale = new Vector2(121f, 151f);
                             picture_trans = new Vector3(4f, -2f, -10f);
@@ -895,22 +895,22 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 // it.
                 if (Stuff.equip[equ_ID + 2] > 0 && Stuff.equip[equ_ID + 22] == (equ_ID + 22) * Stuff.equip[equ_ID + 2])
                 {
-                    string a;
-                    if ((a = Stuff.inventory_item) != null)
+                    string item;
+                    if ((item = Stuff.inventory_item) != null)
                     {
-                        if (a == "equ1")
+                        if (item == "equ1")
                         {
                             equ_sprite = 1;
                         }
-                        else if (a == "equ2")
+                        else if (item == "equ2")
                         {
                             equ_sprite = 2;
                         }
-                        else if (a == "equ3")
+                        else if (item == "equ3")
                         {
                             equ_sprite = 3;
                         }
-                        else if (a == "equ4")
+                        else if (item == "equ4")
                         {
                             equ_sprite = 4;
                         }
@@ -976,22 +976,22 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
             // label "x 0" and a blank image.
             for (int i = 1; i < 5; i++)
             {
-                string a2;
-                if ((a2 = Stuff.inventory_slot) != null)
+                string slot;
+                if ((slot = Stuff.inventory_slot) != null)
                 {
-                    if (a2 == "Select Equip 1")
+                    if (slot == "Select Equip 1")
                     {
                         skip_check = 1;
                     }
-                    else if (a2 == "Select Equip 2")
+                    else if (slot == "Select Equip 2")
                     {
                         skip_check = 2;
                     }
-                    else if (a2 == "Select Equip 3")
+                    else if (slot == "Select Equip 3")
                     {
                         skip_check = 3;
                     }
-                    else if (a2 == "Select Equip 4")
+                    else if (slot == "Select Equip 4")
                     {
                         skip_check = 4;
                     }
@@ -1292,58 +1292,58 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Weapon " + (k + 1) + "/Image").transform.localScale = itemDB.spriteSize[1] * 0.5f;
             }
         }
-        string a = Stuff.armor_equipped;
-        if (a == "arm1")
+        string armor = Stuff.armor_equipped;
+        if (armor == "arm1")
         {
             picture_scale = new Vector2(179f, 288.5f);
             picture_trans = new Vector3(0f, 5f, -10f);
         }
-        else if (a == "arm2")
+        else if (armor == "arm2")
         {
             picture_scale = new Vector2(179f, 288.5f);
             picture_trans = new Vector3(0f, 5f, -10f);
         }
-        else if (a == "arm3")
+        else if (armor == "arm3")
         {
             picture_scale = new Vector2(201f, 279f);
             picture_trans = new Vector3(-3f, 20f, -10f);
         }
-        else if (a == "arm4")
+        else if (armor == "arm4")
         {
             picture_scale = new Vector2(293f, 279f);
             picture_trans = new Vector3(-21f, 26f, -10f);
         }
-        else if (a == "arm5")
+        else if (armor == "arm5")
         {
             picture_scale = new Vector2(301f, 273f);
             picture_trans = new Vector3(-10f, 31f, -10f);
         }
-        else if (a == "arm6")
+        else if (armor == "arm6")
         {
             picture_scale = new Vector2(296f, 306f);
             picture_trans = new Vector3(-17f, 4.3f, -10f);
         }
-        else if (a == "arm7")
+        else if (armor == "arm7")
         {
             picture_scale = new Vector2(292f, 362f);
             picture_trans = new Vector3(-8f, 0f, -10f);
         }
-        else if (a == "arm8")
+        else if (armor == "arm8")
         {
             picture_scale = new Vector2(335f, 326f);
             picture_trans = new Vector3(1f, 8f, -10f);
         }
-        else if (a == "arm9")
+        else if (armor == "arm9")
         {
             picture_scale = new Vector2(300f, 353f);
             picture_trans = new Vector3(-9f, 3f, -10f);
         }
-        else if (a == "arm10")
+        else if (armor == "arm10")
         {
             picture_scale = new Vector2(292f, 362f);
             picture_trans = new Vector3(-8f, 0f, -10f);
         }
-        else if (a == "arm11")
+        else if (armor == "arm11")
         {
             picture_scale = new Vector2(335f, 326f);
             picture_trans = new Vector3(1f, 8f, -10f);
@@ -1358,58 +1358,58 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localScale = picture_scale;
         GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Select Armor/Image").transform.localPosition = picture_trans;
         UpdateArmorHitpoints();
-        string b = Stuff.helmet_equipped;
-        if (b == "hel1")
+        string helmet = Stuff.helmet_equipped;
+        if (helmet == "hel1")
         {
             picture_scale = new Vector2(155f, 78f);
             picture_trans = new Vector3(1.5f, 38.5f, -10f);
         }
-        else if (b == "hel2")
+        else if (helmet == "hel2")
         {
             picture_scale = new Vector2(112f, 76f);
             picture_trans = new Vector3(-2.3f, 41.5f, -10f);
         }
-        else if (b == "hel3")
+        else if (helmet == "hel3")
         {
             picture_scale = new Vector2(129f, 76f);
             picture_trans = new Vector3(-0.4f, 35.7f, -10f);
         }
-        else if (b == "hel4")
+        else if (helmet == "hel4")
         {
             picture_scale = new Vector2(137f, 111f);
             picture_trans = new Vector3(12.4f, 15.8f, -10f);
         }
-        else if (b == "hel5")
+        else if (helmet == "hel5")
         {
             picture_scale = new Vector2(143f, 116f);
             picture_trans = new Vector3(3.9f, 25.9f, -10f);
         }
-        else if (b == "hel6")
+        else if (helmet == "hel6")
         {
             picture_scale = new Vector2(115f, 158f);
             picture_trans = new Vector3(0.8f, -4f, -10f);
         }
-        else if (b == "hel7")
+        else if (helmet == "hel7")
         {
             picture_scale = new Vector2(114f, 154f);
             picture_trans = new Vector3(1.5f, -3.1f, -10f);
         }
-        else if (b == "hel8")
+        else if (helmet == "hel8")
         {
             picture_scale = new Vector2(121f, 151f);
             picture_trans = new Vector3(4f, -2f, -10f);
         }
-        else if (b == "hel9")
+        else if (helmet == "hel9")
         {
             picture_scale = new Vector2(116f, 155.5f);
             picture_trans = new Vector3(1.9f, -2.8f, -10f);
         }
-        else if (b == "hel10")
+        else if (helmet == "hel10")
         {
             picture_scale = new Vector2(114f, 154f);
             picture_trans = new Vector3(1.5f, -3.1f, -10f);
         }
-        else if (b == "hel11")
+        else if (helmet == "hel11")
         {
             picture_scale = new Vector2(121f, 151f);
             picture_trans = new Vector3(4f, -2f, -10f);
@@ -1424,38 +1424,38 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         UpdateHelmetHitpoints();
         for (int l = 0; l < 5; l++)
         {
-            string a2 = Stuff.tech_slot_equipped[l];
-            if (a2 == "pow1")
+            string tech = Stuff.tech_slot_equipped[l];
+            if (tech == "pow1")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow1";
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[85] * 0.4f;
                 continue;
             }
-            if (a2 == "pow2")
+            if (tech == "pow2")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow2";
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[86] * 0.4f;
                 continue;
             }
-            if (a2 == "pow3")
+            if (tech == "pow3")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow3";
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[87] * 0.4f;
                 continue;
             }
-            if (a2 == "pow4")
+            if (tech == "pow4")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow4";
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[88] * 0.4f;
                 continue;
             }
-            if (a2 == "pow5")
+            if (tech == "pow5")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow5";
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[89] * 0.4f;
                 continue;
             }
-            if (a2 == "pow6")
+            if (tech == "pow6")
             {
                 ((UISprite)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").GetComponent(typeof(UISprite))).spriteName = "pow6";
                 GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_loadout/Tech " + (l + 1) + "/Image").transform.localScale = itemDB.spriteSize[90] * 0.4f;
@@ -1471,20 +1471,20 @@ public class loadout_switch_inventory_ZO : MonoBehaviour
         }
         for (int m = 0; m < 4; m++)
         {
-            string a3 = Stuff.tech_slot_equipped[m + 14];
-            if (a3 == "equ1")
+            string equipment = Stuff.tech_slot_equipped[m + 14];
+            if (equipment == "equ1")
             {
                 equ_sprite = 1;
             }
-            else if (a3 == "equ2")
+            else if (equipment == "equ2")
             {
                 equ_sprite = 2;
             }
-            else if (a3 == "equ3")
+            else if (equipment == "equ3")
             {
                 equ_sprite = 3;
             }
-            else if (a3 == "equ4")
+            else if (equipment == "equ4")
             {
                 equ_sprite = 4;
             }
